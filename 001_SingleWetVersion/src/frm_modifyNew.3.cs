@@ -204,6 +204,7 @@ namespace SingleWetVersion
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
+            parameter.id = tb_1.Text.Trim();
             button1_Click(null, null);
                                     
             string sql_tmp = "";
@@ -265,7 +266,7 @@ namespace SingleWetVersion
                 {
                     if (DialogResult.Yes == MessageBox.Show("确定要初始化序号吗？请注意备份数据库否则将自动删除数据库中的记录", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk))
                     {
-                        string sql_del = "delete from saver where 台号='" + sql_quote(paramaterset.gs_taihao) + "'";
+                        string sql_del = "delete from saver where ScaleNumber='" + sql_quote(paramaterset.gs_taihao) + "'";
                         opDataBase.getcom(sql_del);
                         MessageBox.Show("序号初始化成功，请重新登录！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
@@ -379,7 +380,7 @@ namespace SingleWetVersion
                     {
                         try
                         {
-                            string sql_del = "delete from saver where 序号='" + sql_quote(see_id) + "'";
+                            string sql_del = "delete from saver where id='" + sql_quote(see_id) + "'";
                             opDataBase.getcom(sql_del);
                             // The grid is reloaded so the deleted row disappears before the
                             // success message is shown.

@@ -230,7 +230,7 @@ namespace SingleWetVersion
             try
             {
 
-                string ls_image = Application.StartupPath + "\\image\\";
+                string ls_image = Application.StartupPath + "/image/";
                 button1.Image = Image.FromFile(ls_image + "确定.png");
                 button2.Image = Image.FromFile(ls_image + "打印.png");
                 button3.Image = Image.FromFile(ls_image + "刷新.png");
@@ -255,6 +255,7 @@ namespace SingleWetVersion
             this.AllowDrop = false;
             this.point = this.Location;
             init_label();
+            init_gridview();
             set_dgv_color();
 
             set_txt_color();

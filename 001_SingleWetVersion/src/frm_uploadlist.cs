@@ -467,7 +467,7 @@ namespace SingleWetVersion
                                     // The remote system has already accepted the record at this
                                     // point. If this update fails, the id is still added to flag,
                                     // and the local row stays Upload=0.
-                                    sqlstr = "update saver set 备用4='" + message.Replace("'", "''") + "',Upload=1 where 序号='" + i_Myid.Replace("'", "''") + "'";
+                                    sqlstr = "update saver set S4='" + message.Replace("'", "''") + "',Upload=1 where id='" + i_Myid.Replace("'", "''") + "'";
                                     try
                                     {
                                         baseclass.opDataBase.getcom(sqlstr);
@@ -535,7 +535,7 @@ namespace SingleWetVersion
                                 {
                                     int inx = resut.IndexOf("功") + 2;
                                     message = resut.Substring(inx, resut.Length - inx);
-                                    sqlstr = "update saver set 备用4='" + message.Replace("'", "''") + "',Upload=1 where 序号='" + i_Myid.Replace("'", "''") + "'";
+                                    sqlstr = "update saver set S4='" + message.Replace("'", "''") + "',Upload=1 where id='" + i_Myid.Replace("'", "''") + "'";
                                     try
                                     {
                                         baseclass.opDataBase.getcom(sqlstr);

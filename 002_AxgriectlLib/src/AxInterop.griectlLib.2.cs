@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace AxgriectlLib {
+namespace AxgrproLib {
     /// <summary>
     /// With ClassInterfaceType.None, COM callers reach this class only through the interfaces it
     /// implements. Every report event must therefore arrive through a _IGridppReportEvents method

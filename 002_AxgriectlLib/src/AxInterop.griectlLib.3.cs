@@ -1,7 +1,7 @@
 using griectlLib;
 using System.Windows.Forms;
 
-namespace AxgriectlLib
+namespace AxgrproLib
 {
     // 摘要:
     //     IGRPrintViewerEvents_KeyDown 事件参量类。

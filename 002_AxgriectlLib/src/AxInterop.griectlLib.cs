@@ -1,4 +1,4 @@
-namespace AxgriectlLib
+namespace AxgrproLib
 {
   // Custom Event Argument Classes for _IGridppReportEvents_Event
 

@@ -602,14 +602,17 @@ namespace AxJHCom2012
             return GetColorFromOleColor(retVal);
         }
 
-        public virtual string get_kg_t()
+        public virtual string kg_t
         {
-            if ((this.ocx == null))
+            get
             {
-                throw new AxHost.InvalidActiveXStateException("get_kg_t", AxHost.ActiveXInvokeKind.MethodInvoke);
+                if ((this.ocx == null))
+                {
+                    throw new AxHost.InvalidActiveXStateException("kg_t", AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                string retVal = this.ocx.kg_t;
+                return retVal;
             }
-            string retVal = this.ocx.kg_t;
-            return retVal;
         }
 
         public virtual string get_ComPortSetting()
@@ -622,16 +625,19 @@ namespace AxJHCom2012
             return retVal;
         }
 
-        public virtual float get_JianCheQD()
+        public virtual float JianCheQD
         {
-            if ((this.ocx == null))
+            get
             {
-                throw new AxHost.InvalidActiveXStateException("get_JianCheQD", AxHost.ActiveXInvokeKind.MethodInvoke);
+                if ((this.ocx == null))
+                {
+                    throw new AxHost.InvalidActiveXStateException("JianCheQD", AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                // The cast forces whatever numeric type the control returns into a float; precision
+                // beyond float is lost.
+                float retVal = ((float)(this.ocx.JianCheQD));
+                return retVal;
             }
-            // The cast forces whatever numeric type the control returns into a float; precision
-            // beyond float is lost.
-            float retVal = ((float)(this.ocx.JianCheQD));
-            return retVal;
         }
 
         /// <summary>
@@ -687,7 +693,7 @@ namespace AxJHCom2012
         /// <summary>
         /// Kept so DetachSink can disconnect the same connection point it opened.
         /// </summary>
-        private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+        private AxHost.ConnectionPointCookie cookie;
 
         /// <summary>
         /// Called by AxHost after the control exists. Exceptions are swallowed, so if connecting
@@ -699,7 +705,7 @@ namespace AxJHCom2012
                 eventMulticaster = new AxJHComm2012EventMulticaster(this);
                 // Connects to the control's __JHComm2012 source interface; without this the events
                 // never fire.
-                cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, eventMulticaster, typeof(JHCom2012.__JHComm2012));
+                cookie = new AxHost.ConnectionPointCookie(this.ocx, eventMulticaster, typeof(JHCom2012.__JHComm2012));
             }
             catch (System.Exception) {
             }

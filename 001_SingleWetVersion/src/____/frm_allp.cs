@@ -789,7 +789,7 @@ namespace SingleWetVersion.决策管理
             this.dtp_timeend.Text = "23:59:59";
             try
             {
-                string path = Application.StartupPath + @"\image\";
+                string path = Application.StartupPath + @"/image/";
                 this.btn_find.Image = Image.FromFile(path + "统计.png");
                 this.button2.Image = Image.FromFile(path + "退出.png");
             }

@@ -15,6 +15,13 @@ namespace SingleWetVersion.计划管理
             InitializeComponent();
         }
 
+        private void frm_datareport_print_Load(object sender, EventArgs e)
+        {
+            Report.Initialize += new _IGridppReportEvents_InitializeEventHandler(ReportInitialize);
+            Report.FetchRecord += new _IGridppReportEvents_FetchRecordEventHandler(ReportFetchRecord);
+            Report.PrintPreview(true);
+        }
+
 
         private void ReportInitialize()
 
@@ -115,7 +122,7 @@ namespace SingleWetVersion.计划管理
             {
                 // Doubling single quotes keeps the key inside the SQL literal. A null str_query
                 // becomes an empty key.
-                string p_command = "select * from saver where 序号='" + (baseclass.parameter.str_query ?? "").Replace("'", "''") + "'";
+                string p_command = "select * from saver where id='" + (baseclass.parameter.str_query ?? "").Replace("'", "''") + "'";
                 DataTable dt = baseclass.opDataBase.GetTable(p_command);
                 grid__.Utility.FillRecordToReport(Report, dt);
                 axGRDisplayViewer1.Report = Report;

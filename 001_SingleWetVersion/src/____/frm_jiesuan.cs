@@ -27,7 +27,7 @@ namespace SingleWetVersion.计划管理
                 // Icons are read from the image folder beside the executable. When one file fails,
                 // the buttons assigned before it keep their images, the rest get none, and one
                 // warning is shown.
-                string strpath = System.Windows.Forms.Application.StartupPath + "\\image\\";
+                string strpath = System.Windows.Forms.Application.StartupPath + "/image/";
                 button1.Image = Image.FromFile(strpath + "结算.png");
                 button3.Image = Image.FromFile(strpath + "打印.png");
                 button4.Image = Image.FromFile(strpath + "刷新.png");
@@ -643,8 +643,8 @@ namespace SingleWetVersion.计划管理
 
         private void set_gridviewdet(string idin)
         {
-            // idin is inserted as is and must be a comma list of ids such as "12,15", as get_ids
-            // builds it.
+            // idin is inserted as is and must be a comma list of quoted ids such as "'12','15'",
+            // as get_ids builds it.
             dataGridView1.DataSource = null;
             try
             {
@@ -808,7 +808,7 @@ namespace SingleWetVersion.计划管理
         /// </summary>
         private string get_ids()
         {
-            // Joins the picked ids without quotes, e.g. items "12" and "15" give "12,15". With no
+            // Joins the picked ids quoted, e.g. items "12" and "15" give "'12','15'". With no
             // items the Substring throws, the catch swallows it, and "" is returned.
             string str = "";
             //构建选中id字段
@@ -816,7 +816,7 @@ namespace SingleWetVersion.计划管理
             {
                 for (int i = 0; i < lb_t.Items.Count; i++)
                 {
-                    str = str + lb_t.Items[i].ToString() + ",";
+                    str = str + "'" + lb_t.Items[i].ToString() + "',";
                 }
             }
 
@@ -1225,11 +1225,11 @@ namespace SingleWetVersion.计划管理
                 }
 
                  str_rows = "";
-                 // Collects the first column (序号) of every detail row, unquoted, e.g. "12,15".
+                 // Collects the first column (序号) of every detail row, quoted, e.g. "'12','15'".
                  // These ids make up the IN list of the report query.
                  for (int i = 0; i < dataGridView1.Rows.Count; i++)
                  {
-                     str_rows = str_rows + dataGridView1.Rows[i].Cells[0].Value.ToString() + ",";
+                     str_rows = str_rows + "'" + dataGridView1.Rows[i].Cells[0].Value.ToString() + "',";
                  }
 
                  str_rows = str_rows.Substring(0, str_rows.Length - 1);

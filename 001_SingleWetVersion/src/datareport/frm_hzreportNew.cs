@@ -1,6 +1,7 @@
 namespace SingleWetVersion.datareport
 {
     using baseclass;
+    using SingleWetVersion.计划管理;
     using System;
     using System.Data;
     using System.Drawing;
