@@ -4,9 +4,12 @@ using System.Data.OleDb;
 using System.Text;
 using System.Windows.Forms;
 using baseclass;
+using SingleWetVersion.datareport;
 using SingleWetVersion.切换用户;
+using SingleWetVersion.决策管理;
 using SingleWetVersion.日志管理;
 using SingleWetVersion.数据维护;
+using SingleWetVersion.计划管理;
 
 namespace SingleWetVersion
 {
@@ -61,16 +64,113 @@ namespace SingleWetVersion
             frm.Dispose();
         }
 
+        //车辆称重->称重显示
+        private void pictureBox1_Click(object sender, EventArgs e)
+        {
+            this.show_form(this.tabPage1, new frm_weightmanage());
+        }
+
+        //车辆称重->大屏称重
+        private void pictureBox2_Click(object sender, EventArgs e)
+        {
+            this.show_form(this.tabPage1, new frm_bigweightmanage());
+        }
+
+        //报表管理->日汇总
+        private void pictureBox3_Click(object sender, EventArgs e)
+        {
+            parameter.btnstate = "日汇总";
+            this.show_form(this.tabPage3, new frm_hzreportNew());
+        }
+
+        //报表管理->月汇总
+        private void pictureBox4_Click(object sender, EventArgs e)
+        {
+            parameter.btnstate = "月汇总";
+            this.show_form(this.tabPage3, new frm_hzreportNew());
+        }
+
+        //报表管理->季汇总
+        private void pictureBox5_Click(object sender, EventArgs e)
+        {
+            parameter.btnstate = "季汇总";
+            this.show_form(this.tabPage3, new frm_hzreportNew());
+        }
+
+        //报表管理->自定义汇总
+        private void pictureBox6_Click(object sender, EventArgs e)
+        {
+            parameter.btnstate = "自定义汇总";
+            this.show_form(this.tabPage3, new frm_hzreportNew());
+        }
+
+        //决策管理->综合决策
+        private void pictureBox7_Click(object sender, EventArgs e)
+        {
+            this.show_form(this.tabPage4, new frm_allp());
+        }
+
         //日志管理->开关机记录
         private void pictureBox15_Click(object sender, EventArgs e)
         {
             this.show_form(this.tabPage7, new frm_clopen());
         }
 
+        //基础信息->各基础资料维护(Tag: 类别,名称)
+        private void base_Click(object sender, EventArgs e)
+        {
+            string[] ls_tag = ((Control)sender).Tag.ToString().Split(',');
+            frm_base frm = new frm_base();
+            frm.ls_main = "0";
+            parameter.basekind = ls_tag[0];
+            parameter.basefield = ls_tag[1];
+            parameter.isret = false;
+            this.show_dialog(frm);
+        }
+
+        //基础信息->车号皮重
+        private void pictureBox39_Click(object sender, EventArgs e)
+        {
+            parameter.isret = false;
+            this.show_dialog(new frm_carid());
+        }
+
         //切换用户
         private void pictureBox16_Click(object sender, EventArgs e)
         {
             this.show_dialog(new frm_relogin());
+        }
+
+        //计划管理->计划管理
+        private void pictureBox8_Click(object sender, EventArgs e)
+        {
+            this.show_form(this.tabPage5, new frm_plan());
+        }
+
+        //计划管理->货款结算
+        private void pictureBox9_Click(object sender, EventArgs e)
+        {
+            this.show_form(this.tabPage5, new frm_jiesuan());
+        }
+
+        //计划管理->上传管理
+        private void pictureBox10_Click(object sender, EventArgs e)
+        {
+            this.show_dialog(new frm_uploadlist());
+        }
+
+        //数据维护->修改(单据由窗体中的查询或列表双击选择)
+        private void pictureBox11_Click(object sender, EventArgs e)
+        {
+            parameter.btnstate = "修改";
+            this.show_form(this.tabPage6, new frm_modifyNew());
+        }
+
+        //数据维护->补录
+        private void pictureBox12_Click(object sender, EventArgs e)
+        {
+            parameter.btnstate = "补录";
+            this.show_form(this.tabPage6, new frm_modifyNew());
         }
 
         //数据维护->数据库备份

@@ -251,7 +251,7 @@ namespace SingleWetVersion
                 string ls_str = ls_num.ToString();
 
                 // The number is drawn 15 px right and 5 px down from the row's top-left corner.
-                e.Graphics.DrawString(ls_str, e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 15
+                e.Graphics.DrawString(ls_str, this.dv_list.DefaultCellStyle.Font, b, e.RowBounds.Location.X + 15
 
                 , e.RowBounds.Location.Y + 5);
 

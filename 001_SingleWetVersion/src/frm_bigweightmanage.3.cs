@@ -11,15 +11,6 @@ namespace SingleWetVersion
     public partial class frm_bigweightmanage : Form
     {
         #region 自定义方法读取车号
-        /// <summary>
-        /// Doubles single quotes so the value can sit inside a '...' SQL literal, e.g. a'b becomes
-        /// a''b; null becomes an empty string.
-        /// </summary>
-        private static string sql_str(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
         private void readchxx(string id)
         {
             // Loads only pending (cs=0) or expired (cs=3) records, so a record timer4 has marked
@@ -305,7 +296,7 @@ namespace SingleWetVersion
             {
                 // Only a focused text box placed after tb_9 in tab order is advanced here; any
                 // other focused control keeps focus.
-                ControlCollection cl = this.panel1.Controls;
+                Control.ControlCollection cl = this.panel1.Controls;
                 Control fcs = new Control();
                 foreach (Control ctl in cl)
                 {
@@ -351,7 +342,7 @@ namespace SingleWetVersion
         private void focus_move(Int32 OldTabIndex)
         {
             Int32 TabIndex = 0;
-            ControlCollection cl = this.panel1.Controls;
+            Control.ControlCollection cl = this.panel1.Controls;
             Control fcs = new Control();
             foreach (Control ctl in cl)
             {

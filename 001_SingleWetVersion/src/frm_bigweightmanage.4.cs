@@ -1,12 +1,8 @@
-using SingleWetVersion.BLL;
-using SingleWetVersion.Common;
-using SingleWetVersion.Model;
 using System.Data;
 using System.ServiceModel;
 using System.Windows.Forms;
 using System.Media;
 using SpeechLib;
-using Singlewet.DAL;
 using System.Configuration.Install;
 
 namespace SingleWetVersion

@@ -506,7 +506,7 @@ namespace SingleWetVersion
                 i= Convert.ToInt32 (str)+1;
 
                 str = i.ToString();
-                e.Graphics.DrawString(str, e.InheritedRowStyle.Font, br, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);//调节行头数据字体位置
+                e.Graphics.DrawString(str, this.dv_list.DefaultCellStyle.Font, br, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);//调节行头数据字体位置
             }
         }
 

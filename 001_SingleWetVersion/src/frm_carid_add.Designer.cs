@@ -41,12 +41,11 @@ namespace SingleWetVersion
             // 
             // label1
             // 
+            this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(6, 18);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(60, 12);
             this.label1.TabIndex = 4;
             this.label1.Text = "车号";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // tb_1
             // 
@@ -58,12 +57,11 @@ namespace SingleWetVersion
             // 
             // label2
             // 
+            this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(6, 48);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(60, 12);
             this.label2.TabIndex = 5;
             this.label2.Text = "皮重";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // tb_2
             // 

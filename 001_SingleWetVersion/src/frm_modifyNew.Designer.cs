@@ -6,6 +6,7 @@ namespace SingleWetVersion
 
         private void InitializeComponent()
         {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_modifyNew));
             this.jhcom = new AxJHCom2012.AxJHComm2012();
             this.panel2 = new System.Windows.Forms.Panel();
@@ -970,12 +971,14 @@ namespace SingleWetVersion
             this.dv_list.AllowUserToAddRows = false;
             this.dv_list.AllowUserToDeleteRows = false;
             this.dv_list.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dv_list.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dv_list.Location = new System.Drawing.Point(0, 0);
             this.dv_list.MultiSelect = false;
             this.dv_list.Name = "dv_list";
             this.dv_list.ReadOnly = true;
             this.dv_list.RowHeadersWidth = 50;
+            this.dv_list.RowTemplate.DefaultCellStyle = dataGridViewCellStyle1;
             this.dv_list.RowTemplate.Height = 23;
             this.dv_list.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dv_list.Size = new System.Drawing.Size(986, 324);
@@ -1390,8 +1393,6 @@ namespace SingleWetVersion
             // 
             // frm_modifyNew
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Controls.Add(this.gb_show);
             this.Controls.Add(this.panel1);

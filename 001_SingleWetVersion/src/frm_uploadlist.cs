@@ -168,7 +168,7 @@ namespace SingleWetVersion
                 crntRowIndx = Convert.ToInt32(strRowNumber) + 1;
 
                 strRowNumber = crntRowIndx.ToString();
-                e.Graphics.DrawString(strRowNumber, e.InheritedRowStyle.Font, v_SolidBrush, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(strRowNumber, this.dv_list.DefaultCellStyle.Font, v_SolidBrush, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
             }
         }
 
@@ -197,7 +197,7 @@ namespace SingleWetVersion
                 crntRowIndx = Convert.ToInt32(strRowNumber) + 1;
 
                 strRowNumber = crntRowIndx.ToString();
-                e.Graphics.DrawString(strRowNumber, e.InheritedRowStyle.Font, v_SolidBrush, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(strRowNumber, this.dv_uplist.DefaultCellStyle.Font, v_SolidBrush, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
             }
         }
 

@@ -159,7 +159,7 @@ namespace SingleWetVersion
         {
             try
             {
-                string ls_jpgpath = Application.StartupPath + "\\image\\";
+                string ls_jpgpath = Application.StartupPath + "/image/";
                 this.button1.Image = Image.FromFile(ls_jpgpath + "保存.png");
                 this.button2.Image = Image.FromFile(ls_jpgpath + "打印.png");
                 this.button3.Image = Image.FromFile(ls_jpgpath + "刷新.png");

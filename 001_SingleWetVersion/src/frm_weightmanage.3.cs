@@ -800,7 +800,7 @@ namespace SingleWetVersion
                 string l_index = l_num.ToString();
                 e.Graphics.DrawString(
                    l_index,
-                   e.InheritedRowStyle.Font,
+                   this.dv_list.DefaultCellStyle.Font,
                      brush,
                     e.RowBounds.Location.X + 15,
                 e.RowBounds.Location.Y + 5);

@@ -541,7 +541,7 @@ namespace SingleWetVersion
                 {
                     return;
                 }
-                string sql = "select cczz as 卡号 from cizu where bbzz='l' and pinyin like '" + sql_escape(tb_6.Text.Trim()) + "%'";
+                string sql = "select cczz as 卡号 from cizu where bbzz='k' and pinyin like '" + sql_escape(tb_42.Text.Trim()) + "%'";
                 DataTable found = baseclass.opDataBase.GetTable(sql);
                 if (found.Rows.Count == 1)
                 {

@@ -44,10 +44,7 @@ namespace SingleWetVersion.Tests
         public static Form Open(Form1 f, string launcher)
         {
             Control c = f.Controls.Find(launcher, true).Single();
-            System.Console.WriteLine("DBG " + c + " parent=" + c.Parent);
             Click(c);
-            System.Console.WriteLine("DBG after parent=" + c.Parent + " disposed=" + c.IsDisposed);
-            System.Console.WriteLine("DBG after events parent=" + c.Parent + " disposed=" + c.IsDisposed);
             Application.DoEvents();
             return c.Parent.Controls.OfType<Form>().LastOrDefault(x => !x.IsDisposed);
         }

@@ -52,7 +52,14 @@ namespace SingleWetVersion.Tests
                 watch.Tick += (s, e) => ownedLogin |= Application.OpenForms.OfType<frm_relogin>().Any(x => x.Owner == f);
                 watch.Start();
                 f = new Form1();
-                f.Show();
+                try
+                {
+                    f.Show();
+                }
+                catch (ObjectDisposedException)
+                {
+                    // Mono: showing Form1 after Application.Exit disposed it in its Load
+                }
                 watch.Dispose();
                 closer.Dispose();
             });

@@ -1657,7 +1657,7 @@ namespace SingleWetVersion.决策管理
                 int num2 = 0;
                 num2 = Convert.ToInt32(text) + 1;
                 string s = num2.ToString();
-                e.Graphics.DrawString(s, e.InheritedRowStyle.Font, brush, (float)(e.RowBounds.Location.X + 15), (float)(e.RowBounds.Location.Y + 5));
+                e.Graphics.DrawString(s, this.dv_list.DefaultCellStyle.Font, brush, (float)(e.RowBounds.Location.X + 15), (float)(e.RowBounds.Location.Y + 5));
             }
         }
 

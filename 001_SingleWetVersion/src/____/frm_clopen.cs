@@ -84,7 +84,7 @@ namespace SingleWetVersion.日志管理
                 num = 0;
                 num = Convert.ToInt32(s) + 1;
                 string str2 = num.ToString();
-                e.Graphics.DrawString(str2, e.InheritedRowStyle.Font, brush, (float)(e.RowBounds.Location.X + 15), (float)(e.RowBounds.Location.Y + 5));
+                e.Graphics.DrawString(str2, this.dv_list.DefaultCellStyle.Font, brush, (float)(e.RowBounds.Location.X + 15), (float)(e.RowBounds.Location.Y + 5));
             }
         }
 

@@ -1061,7 +1061,7 @@ namespace SingleWetVersion.计划管理
 
                 // Draws the 1-based row number in the row header: RowIndex 0 is shown as "1". The
                 // +15/+5 offsets place the text inside the header cell.
-                e.Graphics.DrawString(f, e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(f, this.dv_list.DefaultCellStyle.Font, b, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
 
             }
         }
@@ -1094,7 +1094,7 @@ namespace SingleWetVersion.计划管理
 
 
 
-                e.Graphics.DrawString(f, e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(f, this.dataGridView1.DefaultCellStyle.Font, b, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
 
             }
         }

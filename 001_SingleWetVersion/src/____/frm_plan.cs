@@ -377,7 +377,7 @@ namespace SingleWetVersion.计划管理
                 // RowIndex is zero-based, so the first row is shown as 1.
                 rose = Convert.ToInt32(rowindex) + 1;
                 string strRowNumber = rose.ToString();
-                e.Graphics.DrawString(strRowNumber, e.InheritedRowStyle.Font, brush, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(strRowNumber, this.dv_list.DefaultCellStyle.Font, brush, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
 
                 //显示已经停用的记录的单据号为红色
                 if (dv_list.Rows.Count > 0)

@@ -368,10 +368,10 @@ namespace SingleWetVersion.datareport
                     // This assignment raises this handler again, and the one below raises
                     // dtp_zz_ValueChanged. The chain stops because the repeat passes assign the
                     // dates already shown.
-                    this.dtp_ks.Text = str;
+                    this.dtp_ks.Text = Convert.ToDateTime(str).ToString("yyyy-MM-dd");
                     string str2 = DateTime.DaysInMonth(this.dtp_ks.Value.Year, this.dtp_ks.Value.Month).ToString();
                     string str3 = this.dtp_ks.Value.Year.ToString() + " " + this.dtp_ks.Value.Month.ToString() + " " + str2;
-                    this.dtp_zz.Text = str3;
+                    this.dtp_zz.Text = Convert.ToDateTime(str3).ToString("yyyy-MM-dd");
                 }
             }
         }
@@ -391,10 +391,10 @@ namespace SingleWetVersion.datareport
                 if (!b_oneopen)
                 {
                     string str = this.dtp_zz.Value.Year.ToString() + " " + this.dtp_zz.Value.Month.ToString() + " 1";
-                    this.dtp_ks.Text = str;
+                    this.dtp_ks.Text = Convert.ToDateTime(str).ToString("yyyy-MM-dd");
                     string str2 = DateTime.DaysInMonth(this.dtp_zz.Value.Year, this.dtp_zz.Value.Month).ToString();
                     string str3 = this.dtp_zz.Value.Year.ToString() + " " + this.dtp_zz.Value.Month.ToString() + " " + str2;
-                    this.dtp_zz.Text = str3;
+                    this.dtp_zz.Text = Convert.ToDateTime(str3).ToString("yyyy-MM-dd");
                 }
             }
         }
@@ -423,7 +423,7 @@ namespace SingleWetVersion.datareport
                 int i = 0;
                 i = Convert.ToInt32(e.RowIndex.ToString()) + 1;
                 string s = i.ToString();
-                e.Graphics.DrawString(s, e.InheritedRowStyle.Font, brush, (float)(e.RowBounds.Location.X + 15), (float)(e.RowBounds.Location.Y + 5));
+                e.Graphics.DrawString(s, this.dv_list.DefaultCellStyle.Font, brush, (float)(e.RowBounds.Location.X + 15), (float)(e.RowBounds.Location.Y + 5));
             }
         }
 
@@ -464,7 +464,7 @@ namespace SingleWetVersion.datareport
                 if (parameter.btnstate == "月汇总")
                 {
                     string str = DateTime.Now.Year.ToString() + " " + DateTime.Now.Month.ToString() + "  1";
-                    this.dtp_ks.Text = str;
+                    this.dtp_ks.Text = Convert.ToDateTime(str).ToString("yyyy-MM-dd");
                     int num = DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month);
                     this.dtp_zz.Text = Convert.ToDateTime(DateTime.Now.Year + " " + DateTime.Now.Month + " " + num).ToString("yyyy-MM-dd");
                 }
