@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
-using System.IO.Ports;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -74,14 +73,13 @@ namespace SingleWetVersion
                 //仪表的单位和检测起点
                 paramaterset.gs_kg_t = jhcom.kg_t;
                 paramaterset.gs_jianceqidian = jhcom.JianCheQD.ToString();
-                init_gridview();
                 checkBox1.Checked = paramaterset.gs_zeroTare == "0";
                 if (paramaterset.gs_autodel != 0)
                 {
                     timer4.Interval = paramaterset.gs_timedel;
                     timer4.Start();
                 }
-                //取新单号,清空录入框
+                //取新单号,清空录入框,列出一次过磅记录
                 button3_Click(null, null);
                 this.BringToFront();
                 open_port(sp_com, "BJYcommport");//报警仪
@@ -100,7 +98,7 @@ namespace SingleWetVersion
         /// <summary>
         /// 打开 Options.ini 中 key 所指的串口,0 为未接
         /// </summary>
-        private void open_port(SerialPort sp, string key)
+        private void open_port(stubs.SerialPort sp, string key)
         {
             try
             {

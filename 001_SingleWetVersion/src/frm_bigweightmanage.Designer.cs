@@ -138,9 +138,9 @@ namespace SingleWetVersion
             this.timer3 = new System.Windows.Forms.Timer(this.components);
             this.timer4 = new System.Windows.Forms.Timer(this.components);
             this.timer5 = new System.Windows.Forms.Timer(this.components);
-            this.sp_jhctrl = new System.IO.Ports.SerialPort(this.components);
-            this.sp_com = new System.IO.Ports.SerialPort(this.components);
-            this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
+            this.sp_jhctrl = new stubs.SerialPort(this.components);
+            this.sp_com = new stubs.SerialPort(this.components);
+            this.serialPort1 = new stubs.SerialPort(this.components);
             this.panel9.SuspendLayout();
             this.gb_show.SuspendLayout();
             this.panel7.SuspendLayout();
@@ -1493,7 +1493,7 @@ namespace SingleWetVersion
             this.Controls.Add(this.panel9);
             this.KeyPreview = true;
             this.Name = "frm_bigweightmanage";
-            this.Text = "称重显示";
+            this.Text = "大屏称重";
             this.Load += new System.EventHandler(this.frm_bigweightmanage_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frm_weightmanage_FormClosed);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frm_weightmanage_MouseMove);
@@ -1561,8 +1561,8 @@ namespace SingleWetVersion
         private System.Windows.Forms.TextBox tb_MoistureRate;
         private System.Windows.Forms.Timer timer1;
         private AxJHCom2012.AxJHComm2012 jhcom;
-        private System.IO.Ports.SerialPort sp_jhctrl;
-        private System.IO.Ports.SerialPort sp_com;
+        private stubs.SerialPort sp_jhctrl;
+        private stubs.SerialPort sp_com;
         public System.Windows.Forms.TextBox tb_5;
         public System.Windows.Forms.TextBox tb_3;
         public System.Windows.Forms.TextBox tb_4;
@@ -1647,6 +1647,6 @@ namespace SingleWetVersion
         private System.Windows.Forms.CheckBox checkBox1;
         private System.Windows.Forms.Timer timer5;
         private System.Windows.Forms.Button button9;
-        private System.IO.Ports.SerialPort serialPort1;
+        private stubs.SerialPort serialPort1;
     }
 }

@@ -548,6 +548,7 @@ namespace SingleWetVersion
                 {
                     init_sid();
                 }
+                init_jiankong();
             }
         }
         #endregion

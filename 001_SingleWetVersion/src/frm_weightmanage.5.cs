@@ -3,6 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using baseclass;
 
@@ -131,6 +135,7 @@ namespace SingleWetVersion
             lb_saved = true;
             lb_YunXuXiaBang = true;
             HongDeng(0, 1);
+            DaoZaShengJiang(1, 1);
             if (paramaterset.gi_Dp == 1)
             {
                 showdp(loaddptxt());
@@ -581,7 +586,17 @@ namespace SingleWetVersion
         {
             tb_42.Text = "";
             tb_1.Text = "";
-            init_clientorback();
+            if (paramaterset.gs_client == "1")
+            {
+                if (paramaterset.gs_xuhao == "1")
+                {
+                    init_id();
+                }
+                else
+                {
+                    init_sid();
+                }
+            }
             if (clearst("Type") != "1") tb_6.Text = "";
             if (clearst("Cargoname") != "1") tb_3.Text = "";
             if (clearst("Specification") != "1") tb_7.Text = "";
@@ -680,8 +695,134 @@ namespace SingleWetVersion
             }
         }
 
+        #endregion
+
+        #region 监控
+        /// <summary>
+        /// 监控:本机在 setPort 端口等监控软件连入(连入的放在 sk),字段改变时发给它们;
+        /// 连接监控软件(jkIP:jkPort),接收它发来的字段
+        /// </summary>
+        private void init_jiankong()
+        {
+            baseclass.VideoOperate.GetPrivateProfileString("systemsettings", "setPort", "0", ls_para, 255, ls_filepath);
+            setPort = Convert.ToInt32(ls_para.ToString());
+            if (setPort > 0)
+            {
+                try
+                {
+                    localEP = new IPEndPoint(IPAddress.Any, setPort);
+                    newsock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                    newsock.Bind(localEP);
+                    newsock.Listen(10);
+                    Thread th = new Thread(AcceptMsg);
+                    th.IsBackground = true;
+                    th.Start();
+                    timer2.Start();
+                }
+                catch (Exception ex)
+                {
+                    paramaterset.NoteSaver(ex.Message.ToString());
+                }
+            }
+            baseclass.VideoOperate.GetPrivateProfileString("systemsettings", "jkPort", "0", ls_para, 255, ls_filepath);
+            int li_port = Convert.ToInt32(ls_para.ToString());
+            baseclass.VideoOperate.GetPrivateProfileString("systemsettings", "jkIP", "", ls_para, 255, ls_filepath);
+            if (li_port > 0)
+            {
+                try
+                {
+                    newclientcli = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                    newclientcli.Connect(ls_para.ToString(), li_port);
+                    Connectedcli = true;
+                    jiankong = true;
+                    myThreadcli = new Thread(ReceiveMsg);
+                    myThreadcli.IsBackground = true;
+                    myThreadcli.Start();
+                }
+                catch (Exception ex)
+                {
+                    paramaterset.NoteSaver(ex.Message.ToString());
+                }
+            }
+        }
+
+        private void AcceptMsg()
+        {
+            try
+            {
+                while (true)
+                {
+                    Socket s = newsock.Accept();
+                    lock (sk)
+                    {
+                        sk.Add(s);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                paramaterset.NoteSaver(ex.Message.ToString());
+            }
+        }
+
+        /// <summary>
+        /// 把改变的字段发给各监控,断开的去掉
+        /// </summary>
+        private void timer2_Tick(object sender, EventArgs e)
+        {
+            if (str_change.Length <= 0)
+            {
+                return;
+            }
+            byte[] data = Encoding.UTF8.GetBytes(str_change);
+            str_change = "";
+            lock (sk)
+            {
+                foreach (Socket s in sk.ToArray())
+                {
+                    try
+                    {
+                        s.Send(data);
+                    }
+                    catch
+                    {
+                        sk.Remove(s);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 监控发来的 "代码:值," 写入发出该代码的输入框(21-45 为备用1-25,56 为重量)
+        /// </summary>
         private void analy(string msg)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MyInvokecli(analy), new object[] { msg });
+                return;
+            }
+            string[] ls_code = { "0", "01", "05", "06", "07", "08", "09", "11", "13", "14", "15", "16", "53", "56" };
+            Control[] ls_ctrl = { tb_1, tb_2, tb_39, tb_4, tb_5, tb_3, tb_7, tb_13, tb_40, tb_6, tb_41, tb_42, tb_MoistureRate, jhcom };
+            foreach (string ls_item in msg.Split(','))
+            {
+                int li_pos = ls_item.IndexOf(':');
+                if (li_pos <= 0)
+                {
+                    continue;
+                }
+                string ls_c = ls_item.Substring(0, li_pos);
+                string ls_v = ls_item.Substring(li_pos + 1);
+                int li_i = Array.IndexOf(ls_code, ls_c);
+                if (li_i >= 0)
+                {
+                    ls_ctrl[li_i].Text = ls_v;
+                }
+                else if (ls_c.Length == 2 && string.CompareOrdinal(ls_c, "21") >= 0 && string.CompareOrdinal(ls_c, "45") <= 0)
+                {
+                    Dic_Ctrl["S" + (Convert.ToInt32(ls_c) - 20).ToString()].Text = ls_v;
+                }
+            }
         }
         #endregion
     }

@@ -135,9 +135,9 @@ namespace SingleWetVersion
             this.timer3 = new System.Windows.Forms.Timer(this.components);
             this.timer4 = new System.Windows.Forms.Timer(this.components);
             this.timer5 = new System.Windows.Forms.Timer(this.components);
-            this.sp_jhctrl = new System.IO.Ports.SerialPort(this.components);
-            this.sp_com = new System.IO.Ports.SerialPort(this.components);
-            this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
+            this.sp_jhctrl = new stubs.SerialPort(this.components);
+            this.sp_com = new stubs.SerialPort(this.components);
+            this.serialPort1 = new stubs.SerialPort(this.components);
             this.panel9.SuspendLayout();
             this.gb_show.SuspendLayout();
             this.panel7.SuspendLayout();
@@ -1393,6 +1393,11 @@ namespace SingleWetVersion
             // timer1
             // 
             this.timer1.Interval = 1000;
+            // 
+            // timer2
+            // 
+            this.timer2.Interval = 500;
+            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
             // 
             // timer3
             // 

@@ -9,6 +9,7 @@ using System.Net;
 using System.IO.Ports;
 using System.ServiceModel;
 using Timer = System.Windows.Forms.Timer;
+using SerialPort = stubs.SerialPort;
 
 namespace SingleWetVersion
 {
@@ -421,6 +422,8 @@ namespace SingleWetVersion
                 sp_com.Close();
             }
             catch { }
+            if (newsock != null) newsock.Close();
+            if (newclientcli != null) newclientcli.Close();
 
             // Because the catch swallows every exception from the close steps, base.Dispose is
             // always reached and the form's own handle and controls are still released.

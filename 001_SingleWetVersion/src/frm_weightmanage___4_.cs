@@ -156,6 +156,9 @@ namespace SingleWetVersion
                 // values and WRZSProcess is not reached.
                 db_mz = Convert.ToDouble(dt.Rows[0]["Gross"].ToString());
                 db_pz = Convert.ToDouble(dt.Rows[0]["Tare"].ToString());
+                //已有的重量不再取
+                button6.Enabled = db_mz <= 0;
+                button7.Enabled = db_pz <= 0;
 
                 str_mz_time = dt.Rows[0]["GrossTime"].ToString().Trim();
                 str_pz_time = dt.Rows[0]["TareTime"].ToString().Trim();
@@ -828,6 +831,7 @@ namespace SingleWetVersion
                 else if (Convert.ToDouble(e.zLstr) <= Convert.ToDouble(baseclass.paramaterset.gs_jianceqidian))
                 {
                     HongDeng(0, 1);
+                    DaoZaShengJiang(1, 0);
                     lb_YunXuXiaBang = false;
                     baseclass.paramaterset.gb_YouChe = false;
                     baseclass.paramaterset.gs_saveflag = false;

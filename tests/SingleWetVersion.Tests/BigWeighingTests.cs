@@ -131,18 +131,22 @@ namespace SingleWetVersion.Tests
             paramaterset.gs_wurenzhishou = "2";
             paramaterset.gs_luoganyanshi = groundLoop ? "1000" : "1";
             Pending("2001", "鲁A11111", "0012345678", 30000, 0);
-            Feed("12000,1,0012345678");
-            Assert.Equal(0L, Saver().Rows[0]["cs"]);
-            if (groundLoop)
+            using (WeighingTests.Pty pty = new WeighingTests.Pty("COM7"))
             {
-                Harness.Set(frm, "lb_DiGan1", true);
-            }
-
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (Convert.ToInt64(Saver().Rows[0]["cs"]) == 0 && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(50);
+                TestDb.SetIni("systemsettings", "JMCommport", "7");
+                frm = (frm_bigweightmanage)Harness.Open(f1, "pictureBox2");
+                TestDb.SetIni("systemsettings", "JMCommport", "0");
+                Feed("12000,1,0012345678");
+                Assert.Equal(0L, Saver().Rows[0]["cs"]);
+                if (groundLoop)
+                {
+                    // the truck covers ground loop 1, then leaves it
+                    pty.Write(Encoding.ASCII.GetBytes("21,"));
+                    Wait(() => Harness.Get<bool>(frm, "lb_DiGan1"));
+                    Assert.Equal(0L, Saver().Rows[0]["cs"]);
+                    pty.Write(Encoding.ASCII.GetBytes("20,"));
+                }
+                Wait(() => Convert.ToInt64(Saver().Rows[0]["cs"]) != 0);
             }
 
             DataTable dt = Saver();
@@ -211,6 +215,16 @@ namespace SingleWetVersion.Tests
             finally
             {
                 TestDb.SetIni("systemsettings", "localPort", "0");
+            }
+        }
+
+        private static void Wait(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
             }
         }
 

@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -67,6 +71,94 @@ namespace SingleWetVersion.Tests
             Tb("tb_2").Text = plate;
             Key(Keys.F5);
             Key(Keys.F1);
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        private string Spoken()
+        {
+            return frm_weightmanage.Voice.SpokenText;
+        }
+
+        /// <summary>Opens the screen with some Options.ini keys set, putting them back to "0" afterwards.</summary>
+        private void OpenWith(params string[] keys)
+        {
+            try
+            {
+                for (int i = 0; i < keys.Length; i += 2)
+                    TestDb.SetIni("systemsettings", keys[i], keys[i + 1]);
+                frm = Open();
+            }
+            finally
+            {
+                for (int i = 0; i < keys.Length; i += 2)
+                    TestDb.SetIni("systemsettings", keys[i], "0");
+            }
+        }
+
+        /// <summary>A pseudo-terminal whose other end is the serial port COMn of the program's folder.</summary>
+        internal sealed class Pty : IDisposable
+        {
+            [DllImport("libc")] private static extern int posix_openpt(int flags);
+            [DllImport("libc")] private static extern int grantpt(int fd);
+            [DllImport("libc")] private static extern int unlockpt(int fd);
+            [DllImport("libc")] private static extern IntPtr ptsname(int fd);
+            [DllImport("libc")] private static extern int symlink(string target, string link);
+            [DllImport("libc")] private static extern int tcgetattr(int fd, byte[] termios);
+            [DllImport("libc")] private static extern void cfmakeraw(byte[] termios);
+            [DllImport("libc")] private static extern int tcsetattr(int fd, int when, byte[] termios);
+            [DllImport("libc")] private static extern int read(int fd, byte[] buf, IntPtr count);
+            [DllImport("libc")] private static extern int write(int fd, byte[] buf, IntPtr count);
+            [DllImport("libc")] private static extern int close(int fd);
+
+            private readonly int fd;
+            private readonly string link;
+
+            public Pty(string com)
+            {
+                fd = posix_openpt(0x902); // O_RDWR | O_NOCTTY | O_NONBLOCK
+                grantpt(fd);
+                unlockpt(fd);
+                byte[] termios = new byte[256];
+                tcgetattr(fd, termios);
+                cfmakeraw(termios);
+                tcsetattr(fd, 0, termios);
+                link = Path.Combine(Environment.CurrentDirectory, com);
+                File.Delete(link);
+                symlink(Marshal.PtrToStringAnsi(ptsname(fd)), link);
+            }
+
+            public void Write(byte[] data)
+            {
+                write(fd, data, (IntPtr)data.Length);
+            }
+
+            /// <summary>What the program wrote, waiting up to a second for count bytes.</summary>
+            public byte[] Read(int count)
+            {
+                List<byte> got = new List<byte>();
+                byte[] buf = new byte[256];
+                for (int i = 0; i < 50 && got.Count < count; i++)
+                {
+                    Thread.Sleep(20);
+                    int n = read(fd, buf, (IntPtr)buf.Length);
+                    got.AddRange(buf.Take(Math.Max(n, 0)));
+                }
+                return got.ToArray();
+            }
+
+            public void Dispose()
+            {
+                File.Delete(link);
+                close(fd);
+            }
         }
 
         private static DataTable Saver()
@@ -330,12 +422,153 @@ namespace SingleWetVersion.Tests
             paramaterset.gs_autodel = 24;
             paramaterset.gs_timedel = 50;
             frm = Open();
-            for (int i = 0; i < 40 && Saver().Rows[0]["cs"].ToString() == "0"; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
+            WaitFor(() => Saver().Rows[0]["cs"].ToString() == "3");
             Assert.Equal(3L, Saver().Rows[0]["cs"]);
+        }
+
+        [Fact]
+        public void UnattendedWeighingByCard()
+        {
+            paramaterset.gs_wurenzhishou = "1";
+            Sql("insert into kahaoku (卡号,车号,类型,货名,规格,发货,收货) values ('1234567890','鲁A12345','出厂','煤','一级','甲公司','乙公司')");
+            Feed(frm, "30000,1,1234567890");
+            DataRow dr = Saver().Rows[0];
+            Assert.Equal(0L, dr["cs"]);
+            Assert.Equal(30000d, dr["Gross"]);
+            Assert.Equal("1234567890", dr["Cardid"]);
+            Assert.Equal("煤", dr["Cargoname"]);
+            Assert.Equal("称重保存成功!", Spoken());
+
+            Feed(frm, "0");
+            Feed(frm, "12000,1,1234567890");
+            dr = Saver().Rows[0];
+            Assert.Equal(1, Saver().Rows.Count);
+            Assert.Equal(1L, dr["cs"]);
+            Assert.Equal(30000d, dr["Gross"]);
+            Assert.Equal(12000d, dr["Tare"]);
+            Assert.Equal(18000d, dr["Net"]);
+        }
+
+        [Fact]
+        public void UnattendedRefusalsAreSpoken()
+        {
+            paramaterset.gs_wurenzhishou = "1";
+            Sql("insert into kahaoku (卡号,车号,类型) values ('1234567890','鲁A12345','出厂')");
+            Feed(frm, "30000,1,9999999999");
+            Assert.Equal("没有此卡号信息", Spoken());
+            Feed(frm, "50,1,1234567890");
+            Assert.Equal("重量太轻，不能小于检测起点", Spoken());
+            Feed(frm, "30000,1");
+            Feed(frm, "30000,1,1234567890");
+            Assert.Equal(1, Saver().Rows.Count);
+            Feed(frm, "30000,1");
+            Feed(frm, "30000,1,1234567890");
+            Assert.Equal("请下磅!", Spoken());
+            Assert.Equal(0L, Saver().Rows[0]["cs"]);
+            Assert.True(Tb("tb_3").Enabled);
+        }
+
+        [Fact]
+        public void TrafficLightsAndGates()
+        {
+            using (Pty pty = new Pty("COM7"))
+            {
+                OpenWith("JMCommport", "7");
+                pty.Read(8);
+                Feed(frm, "30000,1");
+                Assert.Equal(new byte[] { 0x20, 0x11, 0x40, 0x31 }, pty.Read(4));
+                WeighGross("鲁A12345", "30000");
+                Assert.Equal(new byte[] { 0x10, 0x21, 0x30, 0x41, 0x80, 0x71 }, pty.Read(6));
+                Feed(frm, "0");
+                Assert.Equal(new byte[] { 0x10, 0x21, 0x30, 0x41, 0x70, 0x81 }, pty.Read(6));
+
+                int[] lamps = ((JHCom2012.JHComm2012Class)Harness.Get<AxJHCom2012.AxJHComm2012>(frm, "jhcom").GetOcx()).ZTcolor;
+                pty.Write(Encoding.ASCII.GetBytes("01,11,21,30,"));
+                WaitFor(() => lamps[1] == 65280);
+                Assert.Equal(new[] { 65280, 65280, 65280, 0x808080 }, lamps.Skip(1));
+
+                paramaterset.gs_wurenzhishou = "1";
+                Sql("insert into kahaoku (卡号,车号,类型) values ('1234567890','鲁A12345','出厂')");
+                Feed(frm, "30000,1,1234567890");
+                Assert.Equal("请勿遮挡红外", Spoken());
+            }
+        }
+
+        [Fact]
+        public void RemoteControlSignalLocksThePanel()
+        {
+            using (Pty pty = new Pty("COM8"))
+            {
+                OpenWith("BJYcommport", "8");
+                Panel panel1 = Harness.Get<Panel>(frm, "panel1");
+                Feed(frm, "30000,1");
+                pty.Write(new byte[] { 9, 0x30, 1, 2, 3, 4, 5, 6 });
+                WaitFor(() => closer.Messages.Count > 0);
+                Assert.False(panel1.Enabled);
+                Assert.Equal(new[] { "检测到遥控信号,请下磅!" }, closer.Messages);
+                Assert.Equal(1, opDataBase.GetTable("select * from yaokong where 重量=30000").Rows.Count);
+
+                Feed(frm, "0");
+                Assert.True(panel1.Enabled);
+            }
+        }
+
+        [Fact]
+        public void OffScaleWithoutSaveIsLogged()
+        {
+            Feed(frm, "30000,1");
+            Feed(frm, "0");
+            WeighGross("鲁A12345", "25000");
+            Feed(frm, "0");
+            DataTable dt = opDataBase.GetTable("select * from tempjilu");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal(30000d, dt.Rows[0]["重量"]);
+        }
+
+        [Fact]
+        public void LedScreenShowsTheSavedTruck()
+        {
+            OpenWith("DP", "1", "DPcommPort", "3");
+            WeighGross("鲁A12345", "30000");
+            Assert.StartsWith("车号:鲁A12345", LEDDLL.Sent.Last());
+            Assert.EndsWith("重量:30000千克", LEDDLL.Sent.Last());
+        }
+
+        [Fact]
+        public void VoiceTest()
+        {
+            Harness.Call(frm, "pictureBox1_DoubleClick");
+            Assert.True(Harness.Get<Label>(frm, "label4").Visible);
+            Assert.Equal("这里是" + paramaterset.gs_shejidanwei, Spoken());
+        }
+
+        [Fact]
+        public void MonitoringLink()
+        {
+            int[] ports = new int[2];
+            for (int i = 0; i < 2; i++)
+            {
+                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+                l.Start();
+                ports[i] = ((IPEndPoint)l.LocalEndpoint).Port;
+                l.Stop();
+            }
+            using (stubs.JianKong peer = new stubs.JianKong(ports[1]))
+            {
+                TestDb.SetIni("systemsettings", "jkIP", "localhost");
+                OpenWith("setPort", ports[0].ToString(), "jkPort", ports[1].ToString());
+                WaitFor(() => peer.StationConnected);
+                peer.Connect("localhost", ports[0]);
+                WaitFor(() => Harness.Get<List<Socket>>(frm, "sk").Count > 0);
+
+                Tb("tb_35").Text = "12";
+                WaitFor(() => peer.Received.Count > 0);
+                Assert.Equal(new[] { "42:12," }, peer.Received);
+
+                peer.Send("01:鲁A12345,08:煤,21:东门,");
+                WaitFor(() => Tb("tb_2").Text != "");
+                Assert.Equal(new[] { "鲁A12345", "煤", "东门" }, new[] { "tb_2", "tb_3", "tb_14" }.Select(n => Tb(n).Text));
+            }
         }
     }
 }

@@ -148,7 +148,15 @@ namespace SingleWetVersion.ServiceReference1 {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         SingleWetVersion.ServiceReference1.SaveArriveVOsResponse SingleWetVersion.ServiceReference1.ISaveArrivePortType.SaveArriveVOs(SingleWetVersion.ServiceReference1.SaveArriveVOsRequest request) {
-            return base.Channel.SaveArriveVOs(request);
+            // Mono: 界面线程上的同步调用若保留该线程的 SynchronizationContext, 有时会挂起直到超时
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try {
+                return base.Channel.SaveArriveVOs(request);
+            }
+            finally {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
         
         public string SaveArriveVOs(string args0, string args1, string args2, string args3, double args4, string args5, string args6, string args7, string args8, string args9) {
@@ -169,7 +177,15 @@ namespace SingleWetVersion.ServiceReference1 {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         SingleWetVersion.ServiceReference1.testWsIsOpenResponse SingleWetVersion.ServiceReference1.ISaveArrivePortType.testWsIsOpen(SingleWetVersion.ServiceReference1.testWsIsOpenRequest request) {
-            return base.Channel.testWsIsOpen(request);
+            // Mono: 界面线程上的同步调用若保留该线程的 SynchronizationContext, 有时会挂起直到超时
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try {
+                return base.Channel.testWsIsOpen(request);
+            }
+            finally {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
         
         public string testWsIsOpen() {

@@ -120,7 +120,15 @@ namespace SingleWetVersion.ServiceReference2 {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         SingleWetVersion.ServiceReference2.SaveSaleRdercordResponse SingleWetVersion.ServiceReference2.ISaveSaleRdrecordPortType.SaveSaleRdercord(SingleWetVersion.ServiceReference2.SaveSaleRdercordRequest request) {
-            return base.Channel.SaveSaleRdercord(request);
+            // Mono: 界面线程上的同步调用若保留该线程的 SynchronizationContext, 有时会挂起直到超时
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try {
+                return base.Channel.SaveSaleRdercord(request);
+            }
+            finally {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
         
         public string SaveSaleRdercord(string args0, string args1, string args2, string args3, double args4, string args5, string args6, string args7, string args8, string args9) {
