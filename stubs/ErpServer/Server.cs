@@ -67,11 +67,7 @@ namespace ErpServer
         {
             XElement op = request.Root.Element(soap + "Body").Elements().First();
             string answer;
-            if (op.Name.LocalName == "testWsIsOpen")
-            {
-                answer = "true";
-            }
-            else if (op.Name.LocalName == "SaveArriveVOs" || op.Name.LocalName == "SaveSaleRdercord")
+            if (op.Name.LocalName == "SaveArriveVOs" || op.Name.LocalName == "SaveSaleRdercord")
             {
                 XElement ticket = op.Elements().FirstOrDefault(x => x.Name.LocalName == "args0");
                 if (ticket == null || ticket.Value.Trim().Length == 0)

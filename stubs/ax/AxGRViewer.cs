@@ -47,6 +47,5 @@ namespace AxgrproLib
 
     public class AxGRDisplayViewer : AxGRPrintViewer
     {
-        public event _IGRDisplayViewerEvents_ControlClickEventHandler ControlClick;
     }
 }

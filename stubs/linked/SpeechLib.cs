@@ -32,18 +32,12 @@ namespace SpeechLib
 
         public ISpeechObjectTokens GetVoices(string RequiredAttributes = "", string OptionalAttributes = "")
         {
-            return new SpObjectTokens(new SpObjectToken("zh-CN"), new SpObjectToken("en-US"));
+            return new SpObjectTokens(new SpObjectToken(), new SpObjectToken());
         }
     }
 
     public class SpObjectToken
     {
-        public SpObjectToken(string id)
-        {
-            this.Id = id;
-        }
-
-        public string Id { get; private set; }
     }
 
     public class SpAudioFormat

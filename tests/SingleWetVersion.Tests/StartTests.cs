@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using baseclass;
 using SingleWetVersion.切换用户;
 using SingleWetVersion.日志管理;
+using SingleWetVersion.数据维护;
 using Xunit;
 
 namespace SingleWetVersion.Tests
@@ -78,6 +79,8 @@ namespace SingleWetVersion.Tests
             LogIn(f, "zs", "123");
 
             Assert.Equal("zs", paramaterset.gs_user);
+            // the stored password is the program's DES, undone by frm_backupdb's key
+            Assert.Equal("123", frm_backupdb.DesDecrypt(opDataBase.GetTable("select [id] from useid").Rows[0][0].ToString()));
             Assert.Equal("张三", paramaterset.gs_operater);
             Assert.Equal("0" + new string('1', 50), paramaterset.gs_right);
             Assert.True(f.tabControl1.Enabled);

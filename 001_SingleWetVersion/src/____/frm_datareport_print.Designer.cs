@@ -29,7 +29,6 @@ namespace SingleWetVersion.计划管理
             this.axGRDisplayViewer1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axGRDisplayViewer1.OcxState")));
             this.axGRDisplayViewer1.Size = new System.Drawing.Size(637, 342);
             this.axGRDisplayViewer1.TabIndex = 0;
-            this.axGRDisplayViewer1.ControlClick += new AxgrproLib._IGRDisplayViewerEvents_ControlClickEventHandler(this.axGRDisplayViewer1_ControlClick);
             // 
             // frm_datareport_print
             // 
