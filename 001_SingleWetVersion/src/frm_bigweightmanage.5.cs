@@ -134,11 +134,11 @@ namespace SingleWetVersion
 
         #region 监控软件
         /// <summary>
-        /// 客户端监听 Options.ini 中 localPort 端口(0 为不用),监控软件连上后由 timer2 发送改变的字段
+        /// 客户端监听 Options.ini 中 setPort 端口(0 为不用),监控软件连上后由 timer2 发送改变的字段
         /// </summary>
         private void init_jiankong()
         {
-            VideoOperate.GetPrivateProfileString("systemsettings", "localPort", "0", ls_para, 255, ls_filepath);
+            VideoOperate.GetPrivateProfileString("systemsettings", "setPort", "0", ls_para, 255, ls_filepath);
             if (paramaterset.gs_client != "1" || ls_para.ToString() == "0")
             {
                 return;

@@ -165,6 +165,7 @@ namespace SingleWetVersion
             this.panel9.Controls.Add(this.label6);
             this.panel9.Controls.Add(this.label8);
             this.panel9.Controls.Add(this.label9);
+            this.panel9.AutoScroll = true;
             this.panel9.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel9.Location = new System.Drawing.Point(0, 0);
             this.panel9.Name = "panel9";
@@ -510,6 +511,7 @@ namespace SingleWetVersion
             this.panel1.Controls.Add(this.button6);
             this.panel1.Controls.Add(this.button7);
             this.panel1.Controls.Add(this.button9);
+            this.panel1.AutoScroll = true;
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
@@ -1169,6 +1171,7 @@ namespace SingleWetVersion
             this.panel2.Controls.Add(this.tb_27);
             this.panel2.Controls.Add(this.lbl_by15);
             this.panel2.Controls.Add(this.tb_28);
+            this.panel2.AutoScroll = true;
             this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel2.Location = new System.Drawing.Point(0, 0);
             this.panel2.Name = "panel2";

@@ -40,6 +40,8 @@ namespace SingleWetVersion
                 fd[1] = ls_new;
                 VideoOperate.WritePrivateProfileString("Fields", (i + 1).ToString(), string.Join(",", fd), ls_filepath);
             }
+            //列表所用字段(ls_use 等)随新的显示名重新读取(称重界面在 Form1 的模块页中)
+            ((Form1)this.Owner.Parent.Parent.Parent.Parent).init_inidoc();
             this.Close();
         }
 

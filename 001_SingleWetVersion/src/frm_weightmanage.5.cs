@@ -16,13 +16,13 @@ namespace SingleWetVersion
     {
         #region 按钮
         /// <summary>
-        /// 保存:本车有一次过磅记录(cs=0或3,读卡时已载入其序号,否则按车号找)时补全该记录,否则新增;
+        /// 保存:本车有一次过磅记录(cs=0,gs_temright 时也含作废的3;读卡时已载入其序号,否则按车号找)时补全该记录,否则新增;
         /// 有净重时为完成记录(cs=1),否则为一次过磅(cs=0)
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
             parameter.id = "";
-            string sql = "select top 1 * from saver where (cs=0 or cs=3) and (id=@id or Platenumber=@Platenumber) order by id desc";
+            string sql = "select top 1 * from saver where (cs=0" + (paramaterset.gs_temright ? " or cs=3" : "") + ") and (id=@id or Platenumber=@Platenumber) order by id desc";
             OleDbParameter[] pmt = { new OleDbParameter("@id", tb_1.Text.Trim()), new OleDbParameter("@Platenumber", tb_2.Text.Trim()) };
             DataTable dt = opDataBase.GetTable(sql, pmt);
             bool lb_two = dt.Rows.Count > 0;

@@ -199,7 +199,7 @@ namespace SingleWetVersion.Tests
             free.Start();
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
-            TestDb.SetIni("systemsettings", "localPort", port.ToString());
+            TestDb.SetIni("systemsettings", "setPort", port.ToString());
             try
             {
                 frm = (frm_bigweightmanage)Harness.Open(f1, "pictureBox2");
@@ -214,7 +214,7 @@ namespace SingleWetVersion.Tests
             }
             finally
             {
-                TestDb.SetIni("systemsettings", "localPort", "0");
+                TestDb.SetIni("systemsettings", "setPort", "0");
             }
         }
 

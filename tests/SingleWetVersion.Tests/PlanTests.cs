@@ -164,6 +164,7 @@ namespace SingleWetVersion.Tests
         public void Suspend_StopsThePlanAndShowsItRed()
         {
             Plan(day + "0001", "乙厂", 100, 30, "首批");
+            Plan(day + "0002", "丙厂", 100, 30, "");
             frm_plan plan = Open("0");
             Select(plan, day + "0001");
 
@@ -176,6 +177,7 @@ namespace SingleWetVersion.Tests
             Assert.Equal(1L, Jhdan(day + "0001")["state"]);
             Assert.Equal("停用", Row(plan, day + "0001").Cells["状态"].Value);
             Assert.Equal(Color.Red, Row(plan, day + "0001").DefaultCellStyle.ForeColor);
+            Assert.NotEqual(Color.Red, Row(plan, day + "0002").InheritedStyle.ForeColor);
             Assert.Equal(new[] { "超级用户:停用:计划单号" + day + "0001收货单位为乙厂金额为100备注为首批" }, Log());
         }
 

@@ -408,6 +408,7 @@ namespace SingleWetVersion.Tests
                 Assert.False(Harness.Get<Label>(frm, "lbl_by1").Visible);
                 Assert.False(Tb("tb_14").Visible);
                 Assert.True(Tb("tb_2").Visible);
+                Assert.False(Harness.Get<DataGridView>(frm, "dv_list").Columns.Contains("备用1"));
             }
             finally
             {
@@ -424,6 +425,11 @@ namespace SingleWetVersion.Tests
             frm = Open();
             WaitFor(() => Saver().Rows[0]["cs"].ToString() == "3");
             Assert.Equal(3L, Saver().Rows[0]["cs"]);
+
+            // gs_temright off: saving the plate again starts a new record, the expired one stays
+            WeighGross("鲁A12345", "30000");
+            Assert.Equal(2, Saver().Rows.Count);
+            Assert.Equal(3L, Saver().Select("id='1'")[0]["cs"]);
         }
 
         [Fact]

@@ -73,7 +73,7 @@ namespace SingleWetVersion.计划管理
                     statu = dv_list.Rows[i].Cells["状态"].Value.ToString();
                     if (statu == "停用")
                     {
-                        dv_list.Rows[i].DefaultCellStyle.ForeColor = Color.Red;
+                        dv_list.Rows[i].DefaultCellStyle = new DataGridViewCellStyle(dv_list.Rows[i].DefaultCellStyle) { ForeColor = Color.Red };
                     }
                 }
             }
@@ -390,7 +390,7 @@ namespace SingleWetVersion.计划管理
                         statu = dv_list.Rows[i].Cells["状态"].Value.ToString();
                         if (statu == "停用")
                         {
-                            dv_list.Rows[i].DefaultCellStyle.ForeColor = Color.Red;
+                            dv_list.Rows[i].DefaultCellStyle = new DataGridViewCellStyle(dv_list.Rows[i].DefaultCellStyle) { ForeColor = Color.Red };
                         }
                     }
                 }
