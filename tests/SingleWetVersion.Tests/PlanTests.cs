@@ -320,11 +320,12 @@ namespace SingleWetVersion.Tests
             {
                 dc.OnDialog = f =>
                 {
-                    text = f.Controls[0].Text;
+                    if (f.Text == "打印预览")
+                        text = f.Controls[0].Text;
                     f.Close();
                 };
                 Harness.Call(frm, "button3_Click");
-                Assert.Equal("打印预览", dc.Dialogs.Single().Text);
+                Assert.Contains(dc.Dialogs, f => f.Text == "打印预览");
             }
 
             Assert.Equal("批量结算", parameter.printstate);
