@@ -77,6 +77,7 @@ namespace baseclass
             else
             {
                 double div_number = Math.Truncate(d);
+                int y = (int)Math.Pow(10, Math.Abs(decimals));
                 return Math.Truncate(div_number / y) * y;
             }
         }
@@ -108,6 +109,7 @@ namespace baseclass
             else
             {
                 double div_number = Math.Truncate(d);
+                int y = (int)Math.Pow(10, Math.Abs(decimals));
                 return ToRound(div_number / y,0) * y;
             }
         }
@@ -132,6 +134,7 @@ namespace baseclass
             else
             {
                 decimal div_number = Math.Truncate(d);
+                int y = (int)Math.Pow(10, Math.Abs(decimals));
                 return ToRound(div_number / y, 0) * y;
             }
         }
