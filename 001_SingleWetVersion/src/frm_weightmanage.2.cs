@@ -347,7 +347,7 @@ namespace SingleWetVersion
         public string ls_testspeak = "";//需要播报输入的文字
         private void threadspeak()
         {
-            if (ls_testspeak.Length >= 0)
+            if (ls_testspeak.Length > 0)
             {
                 speak(ls_testspeak);
                 // Cleared after speaking so the same text is not spoken again on the next thread
@@ -880,7 +880,7 @@ namespace SingleWetVersion
                     }
                     else
                     {
-                        for (int i = 0; i < (8 - dp_soure.Length); i++) dp_soure = dp_soure + " ";
+                        for (int i = dp_soure.Length; i < 8; i++) dp_soure = dp_soure + " ";
                     }
                     // Built before the conversions below, so if a weight box is not numeric the
                     // catch returns this weight line.
@@ -937,7 +937,7 @@ namespace SingleWetVersion
                     }
                     else
                     {
-                        for (int i = 0; i < (8 - dp_soure.Length); i++) dp_soure = dp_soure + " ";
+                        for (int i = dp_soure.Length; i < 8; i++) dp_soure = dp_soure + " ";
                     }
                     dp_dw = "车号:" + dp_carno + "货名:" + dp_huoming + "单位:" + dp_soure + "重量:" + dp_weight + "吨";
                     #region 判断是否磅码归零
