@@ -1037,7 +1037,7 @@ namespace SingleWetVersion
                 {
                     frm_base frm = new frm_base();
                     baseclass.parameter.basekind = "h";
-                    baseclass.parameter.basefield = lbl_kind.Text.Trim().ToString().Substring(0, lbl_kind.Text.Trim().ToString().Length - 1);
+                    baseclass.parameter.basefield = lbl_hname.Text.Trim().ToString().Substring(0, lbl_hname.Text.Trim().ToString().Length - 1);
                     baseclass.parameter.isret = true;
                     frm.ls_main = tb_3.Text.Trim();
                     frm.textBox1.Text = tb_3.Text.Trim();
@@ -1053,7 +1053,7 @@ namespace SingleWetVersion
                 {
                     frm_base frm = new frm_base();
                     baseclass.parameter.basekind = "h";
-                    baseclass.parameter.basefield = lbl_kind.Text.Trim().ToString().Substring(0, lbl_kind.Text.Trim().ToString().Length - 1);
+                    baseclass.parameter.basefield = lbl_hname.Text.Trim().ToString().Substring(0, lbl_hname.Text.Trim().ToString().Length - 1);
                     baseclass.parameter.isret = true;
                     frm.ShowDialog();
                     if (baseclass.parameter.retstr.Length > 0)
