@@ -776,7 +776,7 @@ namespace SingleWetVersion
             {
                 if (HL == 1)
                 {
-                    short li_index = 1; int li_color = cvalue(Color.Green);
+                    short li_index = 2; int li_color = cvalue(Color.Green);
                     jhcom.set_ZTcolor(ref li_index, ref li_color);
                     //双磅
                     if (ShuangXiang == 0)
@@ -802,7 +802,7 @@ namespace SingleWetVersion
                 }
                 else
                 {
-                    short li_index = 1; int li_color = cvalue(Color.Gray);
+                    short li_index = 2; int li_color = cvalue(Color.Gray);
                     jhcom.set_ZTcolor(ref li_index, ref li_color);
                 }
 
