@@ -460,6 +460,13 @@ namespace SingleWetVersion
         {
             try
             {
+                // Serial events arrive on a worker thread; the indicator control and the infrared
+                // state are handled on the UI thread.
+                if (this.InvokeRequired)
+                {
+                    this.BeginInvoke(new SerialDataReceivedEventHandler(sp_jhctrl_DataReceived), sender, e);
+                    return;
+                }
                 string str = "";
                 str = sp_jhctrl.ReadExisting();
 
