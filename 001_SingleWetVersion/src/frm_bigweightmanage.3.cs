@@ -375,7 +375,7 @@ namespace SingleWetVersion
                 if (paramaterset.gs_client == "0")//打字助记功能失效，开放手录功能
                     return;
                 //判断是否有卡号
-                String s = "select cczz as 卡号 from cizu where bbzz='l' and pinyin like '" + sql_str(this.tb_6.Text.Trim()) + "%'";
+                String s = "select cczz as 卡号 from cizu where bbzz='k' and pinyin like '" + sql_str(this.tb_42.Text.Trim()) + "%'";
 
                 DataTable dt = opDataBase.GetTable(s);
 

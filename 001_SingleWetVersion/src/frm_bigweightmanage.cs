@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Data;
+using System.Data.OleDb;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using baseclass;
@@ -128,8 +129,8 @@ namespace SingleWetVersion
                         tb_3.Text = dt1.Rows[0]["货名"].ToString();
                         tb_4.Text = dt1.Rows[0]["发货"].ToString();
                         tb_5.Text = dt1.Rows[0]["收货"].ToString();
-                        // Here tb_7 takes 类型, while readmsg fills tb_7 from 规格 and tb_6 from 类型.
-                        tb_7.Text = dt1.Rows[0]["类型"].ToString();
+                        tb_6.Text = dt1.Rows[0]["类型"].ToString();
+                        tb_7.Text = dt1.Rows[0]["规格"].ToString();
                     }
                     catch
                     {
@@ -310,7 +311,10 @@ namespace SingleWetVersion
             if (paramaterset.gs_temright == true) { strsql = "select * from saver where (cs=0 or cs=3) and Platenumber='" + sql_str(tb_2.Text.Trim().ToString()) + "'"; }
             else
                 strsql = "select * from saver where cs=0 and Platenumber='" + sql_str(tb_2.Text.Trim().ToString()) + "'";
-            dt1 = opDataBase.GetTable(strsql);
+            // A pending record already in tb_1 with this plate (filled by a card read) is loaded
+            // itself, not another pending record of the same plate.
+            dt1 = opDataBase.GetTable("select * from saver where (cs=0 or cs=3) and id=@id and Platenumber=@Platenumber", new OleDbParameter[] { new OleDbParameter("@id", tb_1.Text.Trim()), new OleDbParameter("@Platenumber", tb_2.Text.Trim()) });
+            if (dt1.Rows.Count == 0) dt1 = opDataBase.GetTable(strsql);
             if (dt1.Rows.Count > 0)
             {
                 tb_1.Text = dt1.Rows[0]["id"].ToString().Trim();
@@ -887,8 +891,8 @@ namespace SingleWetVersion
                 tb_7.Text = dt1.Rows[0]["Specification"].ToString().Trim();
                 tb_4.Text = dt1.Rows[0]["Consignor"].ToString().Trim();
                 tb_5.Text = dt1.Rows[0]["Consignee"].ToString().Trim();
-                // Setting tb_2 runs tb_2_TextChanged, which can look up the pending record again
-                // by plate and refill the same boxes.
+                // Setting tb_2 runs tb_2_TextChanged, which loads this same record again (its id
+                // is in tb_1) and refills the same boxes.
                 tb_2.Text = dt1.Rows[0]["Platenumber"].ToString().Trim();
                 tb_8.Text = dt1.Rows[0]["Gross"].ToString().Trim();
                 tb_9.Text = dt1.Rows[0]["Tare"].ToString().Trim();

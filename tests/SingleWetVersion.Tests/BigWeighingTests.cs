@@ -108,6 +108,41 @@ namespace SingleWetVersion.Tests
         }
 
         [Fact]
+        public void CardRecall_LoadsTheCardsRecordNotAnotherOfItsPlate()
+        {
+            Pending("2000", "鲁A11111", "", 25000, 0);
+            Pending("2001", "鲁A11111", "0012345678", 30000, 3);
+            using (DialogCloser closer = new DialogCloser())
+            {
+                Feed("12000,1,0012345678");
+            }
+            Assert.Equal("2001", Tb("tb_1").Text);
+            Assert.Equal("30000", Tb("tb_8").Text);
+            Assert.Equal("0012345678", Tb("tb_42").Text);
+        }
+
+        [Fact]
+        public void CardBox_EnterLooksUpCardKindAndCardTable()
+        {
+            paramaterset.gs_client = "1";
+            opDataBase.ExecuteSql("insert into cizu(cczz,bbzz,pinyin) values(@cczz,'k','ick')", TestDb.Ps("@cczz", "IC卡"));
+            opDataBase.ExecuteSql("insert into kahaoku(卡号,车号,类型,货名,规格) values('0012345678',@cz,@lx,@hm,@gg)",
+                TestDb.Ps("@cz", "鲁A11111", "@lx", "采购", "@hm", "煤", "@gg", "粉煤"));
+            using (DialogCloser closer = new DialogCloser())
+            {
+                Tb("tb_42").Text = "ick";
+                Harness.Call(frm, "tb_42_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.Equal("IC卡", Tb("tb_42").Text);
+
+                frm.tb_ic_select = true;
+                Tb("tb_42").Text = "0012345678";
+                Harness.Call(frm, "tb_ic_KeyPress", null, new KeyPressEventArgs('\r'));
+            }
+            Assert.Equal("采购", Tb("tb_6").Text);
+            Assert.Equal("粉煤", Tb("tb_7").Text);
+        }
+
+        [Fact]
         public void CashRecallByPlate_LoadsExpiredRecord()
         {
             Pending("2001", "鲁A11111", "", 30000, 3);
