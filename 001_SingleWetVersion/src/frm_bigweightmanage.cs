@@ -151,17 +151,18 @@ namespace SingleWetVersion
         /// </summary>
         private void tb_MoistureContent_TextChanged(object sender, EventArgs e)
         {
+            if (tb_40.Focused == true)
+            {
+                // This assignment fires tb_MoistureRate_TextChanged, which sets str_change to
+                // "53:0,"; the content change is set after it, so that is the one sent. Its
+                // set_value is skipped there because tb_MoistureRate is not focused, so the
+                // recompute happens on the next line instead.
+                tb_MoistureRate.Text = "0";
+                set_value();
+            }
             if (baseclass.paramaterset.gs_client == "1" && sk.Count > 0)
             {
                 str_change = "13:" + tb_40.Text.Trim().ToString() + ",";
-            }
-            if (tb_40.Focused == true)
-            {
-                // This assignment fires tb_MoistureRate_TextChanged, which overwrites str_change
-                // with "53:0,". Its set_value is skipped there because tb_MoistureRate is not
-                // focused, so the recompute happens on the next line instead.
-                tb_MoistureRate.Text = "0";
-                set_value();
             }
         }
 
@@ -427,14 +428,14 @@ namespace SingleWetVersion
             }
         }
         /// <summary>
-        /// Freight rate lookup for the shipper in tb_4. Only exactly one match updates retyunjia,
-        /// and a blank rate becomes "0". No match, duplicates or a query error leave the previous
-        /// shipper's value in place.
+        /// Freight rate lookup for the shipper in tb_4. Only exactly one match gives retyunjia a
+        /// rate, and a blank rate becomes "0". No match, duplicates or a query error give "0".
         /// </summary>
         private void get_yunjia()
         {
             if (baseclass.paramaterset.gs_yunfei == "1")
             {
+                baseclass.parameter.retyunjia = "0";
                 try
                 {
                     string strsql = "select cczz as 发货单位,by1 as 运价 from cizu where bbzz='f' and cczz='" + sql_str(tb_4.Text.Trim()) + "'";

@@ -228,6 +228,18 @@ namespace SingleWetVersion.Tests
         }
 
         [Fact]
+        public void Consignor_FreightRateFollowsTheConsignor()
+        {
+            paramaterset.gs_client = "1";
+            paramaterset.gs_yunfei = "1";
+            opDataBase.ExecuteSql("insert into cizu(cczz,bbzz,pinyin,by1) values(@cczz,'f','jc',55)", TestDb.Ps("@cczz", "甲厂"));
+            Tb("tb_4").Text = "甲厂";
+            Assert.Equal("55", Tb("tb_33").Text);
+            Tb("tb_4").Text = "乙厂";
+            Assert.Equal("0", Tb("tb_33").Text);
+        }
+
+        [Fact]
         public void FieldChanges_SentToMonitorWithTheirCodes()
         {
             TcpListener free = new TcpListener(IPAddress.Any, 0);
