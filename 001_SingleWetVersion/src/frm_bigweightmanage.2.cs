@@ -284,6 +284,13 @@ namespace SingleWetVersion
         {
             try
             {
+                // SerialPort raises DataReceived on a worker thread; the reading is handled on the
+                // UI thread, where the lamps and the shared state flags are used.
+                if (this.InvokeRequired)
+                {
+                    this.BeginInvoke(new SerialDataReceivedEventHandler(sp_jhctrl_DataReceived), sender, e);
+                    return;
+                }
                 string b = "";
                 b = sp_jhctrl.ReadExisting();
                 // The controller sends comma-separated two-character tokens: a channel character
@@ -611,7 +618,7 @@ namespace SingleWetVersion
             {
                 if (HL == 1)
                 {
-                    short zt = 1;
+                    short zt = 2;
                     int color = cvalue(Color.Green);
                     jhcom.set_ZTcolor(ref zt, ref color);
 
@@ -639,7 +646,7 @@ namespace SingleWetVersion
                 }
                 else
                 {
-                    short zt = 1;
+                    short zt = 2;
                     int color = cvalue(Color.Gray);
                     jhcom.set_ZTcolor(ref zt, ref color);
                 }
@@ -738,7 +745,7 @@ namespace SingleWetVersion
                 ls_sql = "select max(序号) from tempjilu ";
                 dt = baseclass.opDataBase.GetTable(ls_sql);
                 // An empty table gives a null maximum, which converts to an empty string and
-                // leaves li_xh at 0; a failed query also leaves 0.
+                // leaves li_xh at 0; a failed query also leaves 0. The new record takes li_xh + 1.
                 if (dt.Rows[0][0].ToString() != "")
                 {
                     li_xh = Convert.ToInt64(dt.Rows[0][0]);
@@ -752,7 +759,7 @@ namespace SingleWetVersion
             // Exceptions from this insert reach the caller, and jhcom_XiaHeng logs them.
             ls_sql = "insert into tempjilu (序号,重量,日期,上衡时间,操作员,台号) values(@xh,@zl,@date,@time,@operate,@th)";
             OleDbParameter[] oleDbParameter = new OleDbParameter[]{
-                  	        new OleDbParameter("@xh",li_xh),
+                  	        new OleDbParameter("@xh",li_xh + 1),
                   	        new OleDbParameter("@zl",lf_zl),
                   	        new OleDbParameter("@date",DateTime.Now.ToString("yyyy-MM-dd")),
                   	        new OleDbParameter("@time",tm),

@@ -143,6 +143,17 @@ namespace SingleWetVersion.Tests
         }
 
         [Fact]
+        public void PassesWithoutSave_KeptUnderTheirOwnNumbers()
+        {
+            Feed("30000,1");
+            Feed("0");
+            Feed("28000,1");
+            Feed("0");
+            DataTable dt = opDataBase.GetTable("select 序号 from tempjilu order by 序号");
+            Assert.Equal(new long[] { 1, 2 }, dt.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])));
+        }
+
+        [Fact]
         public void CashRecallByPlate_LoadsExpiredRecord()
         {
             Pending("2001", "鲁A11111", "", 30000, 3);
@@ -177,6 +188,9 @@ namespace SingleWetVersion.Tests
                 {
                     // the truck covers ground loop 1, then leaves it
                     pty.Write(Encoding.ASCII.GetBytes("21,"));
+                    // the controller's reading is taken on the form's own thread
+                    System.Threading.Thread.Sleep(500);
+                    Assert.False(Harness.Get<bool>(frm, "lb_DiGan1"));
                     Wait(() => Harness.Get<bool>(frm, "lb_DiGan1"));
                     Assert.Equal(0L, Saver().Rows[0]["cs"]);
                     pty.Write(Encoding.ASCII.GetBytes("20,"));
