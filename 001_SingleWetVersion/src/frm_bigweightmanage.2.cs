@@ -923,7 +923,7 @@ namespace SingleWetVersion
                 {
                     frm_base SF = new frm_base();
                     baseclass.parameter.basekind = "h";
-                    baseclass.parameter.basefield = lbl_kind.Text.Trim().ToString().Substring(0, lbl_kind.Text.Trim().ToString().Length - 1);
+                    baseclass.parameter.basefield = lbl_hname.Text.Trim().ToString().Substring(0, lbl_hname.Text.Trim().ToString().Length - 1);
                     baseclass.parameter.isret = true;
                     SF.ls_main = tb_3.Text.Trim();
                     SF.textBox1.Text = tb_3.Text.Trim();
@@ -940,7 +940,7 @@ namespace SingleWetVersion
                 {
                     frm_base SF = new frm_base();
                     baseclass.parameter.basekind = "h";
-                    baseclass.parameter.basefield = lbl_kind.Text.Trim().ToString().Substring(0, lbl_kind.Text.Trim().ToString().Length - 1);
+                    baseclass.parameter.basefield = lbl_hname.Text.Trim().ToString().Substring(0, lbl_hname.Text.Trim().ToString().Length - 1);
                     baseclass.parameter.isret = true;
                     SF.ShowDialog();
 

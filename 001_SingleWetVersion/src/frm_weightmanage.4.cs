@@ -64,8 +64,8 @@ namespace SingleWetVersion
                     frm_base frm = new frm_base();
                     baseclass.parameter.basekind = "g";
                     // Drops the last character of the trimmed label text, e.g. a label reading
-                    // "规格:" gives "规格". An empty label makes Substring throw.
-                    baseclass.parameter.basefield = lbl_gg.Text.Trim().ToString().Substring(0, lbl_gg.Text.Trim().ToString().Length - 1);
+                    // "Kind:" gives "Kind". An empty label makes Substring throw.
+                    baseclass.parameter.basefield = lbl_kind.Text.Trim().ToString().Substring(0, lbl_kind.Text.Trim().ToString().Length - 1);
                     // The picker reads its settings from the static baseclass.parameter fields, so
                     // they must be set before ShowDialog. The choice comes back through retstr.
                     baseclass.parameter.isret = true;
@@ -82,7 +82,7 @@ namespace SingleWetVersion
                 {
                     frm_base frm = new frm_base();
                     baseclass.parameter.basekind = "g";
-                    baseclass.parameter.basefield = lbl_gg.Text.Trim().ToString().Substring(0, lbl_gg.Text.Trim().ToString().Length - 1);
+                    baseclass.parameter.basefield = lbl_kind.Text.Trim().ToString().Substring(0, lbl_kind.Text.Trim().ToString().Length - 1);
                     baseclass.parameter.isret = true;
                     frm.ShowDialog();
                     if (baseclass.parameter.retstr.Length > 0)
@@ -127,7 +127,7 @@ namespace SingleWetVersion
                 {
                     frm_base frm = new frm_base();
                     baseclass.parameter.basekind = "f";
-                    baseclass.parameter.basefield = lbl_send.Text.Trim().ToString().Substring(0, lbl_send.Text.Trim().ToString().Length - 1);
+                    baseclass.parameter.basefield = lbl_kind.Text.Trim().ToString().Substring(0, lbl_kind.Text.Trim().ToString().Length - 1);
                     baseclass.parameter.isret = true;
                     frm.ls_main = tb_4.Text.Trim();
                     frm.textBox1.Text = tb_4.Text.Trim();
@@ -142,7 +142,7 @@ namespace SingleWetVersion
                 {
                     frm_base frm = new frm_base();
                     baseclass.parameter.basekind = "f";
-                    baseclass.parameter.basefield = lbl_send.Text.Trim().ToString().Substring(0, lbl_send.Text.Trim().ToString().Length - 1);
+                    baseclass.parameter.basefield = lbl_kind.Text.Trim().ToString().Substring(0, lbl_kind.Text.Trim().ToString().Length - 1);
                     baseclass.parameter.isret = true;
                     frm.ShowDialog();
                     if (baseclass.parameter.retstr.Length > 0)
@@ -176,7 +176,7 @@ namespace SingleWetVersion
                 {
                     frm_base frm = new frm_base();
                     baseclass.parameter.basekind = "s";
-                    baseclass.parameter.basefield = lbl_receive.Text.Trim().ToString().Substring(0, lbl_receive.Text.Trim().ToString().Length - 1);
+                    baseclass.parameter.basefield = lbl_kind.Text.Trim().ToString().Substring(0, lbl_kind.Text.Trim().ToString().Length - 1);
                     baseclass.parameter.isret = true;
                     frm.ls_main = tb_5.Text.Trim();
                     frm.textBox1.Text = tb_5.Text.Trim();
@@ -191,7 +191,7 @@ namespace SingleWetVersion
                 {
                     frm_base frm = new frm_base();
                     baseclass.parameter.basekind = "s";
-                    baseclass.parameter.basefield = lbl_receive.Text.Trim().ToString().Substring(0, lbl_receive.Text.Trim().ToString().Length - 1);
+                    baseclass.parameter.basefield = lbl_kind.Text.Trim().ToString().Substring(0, lbl_kind.Text.Trim().ToString().Length - 1);
                     baseclass.parameter.isret = true;
                     frm.ShowDialog();
                     if (baseclass.parameter.retstr.Length > 0)
