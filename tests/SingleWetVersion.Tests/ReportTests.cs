@@ -66,6 +66,7 @@ namespace SingleWetVersion.Tests
         [Fact]
         public void DaySummary_GroupsByTheConfiguredFieldsWithTotalsRow()
         {
+            opDataBase.ExecuteSql("update saver set S2=@S2 where id=@id", TestDb.Ps("@S2", "已结算", "@id", "1"));
             frm_hzreportNew hz = Summary("pictureBox3", new DateTime(2024, 3, 5));
 
             Assert.Equal(new[] { "收货单位", "货名" }, Harness.Get<ListBox>(hz, "lb_t").Items.Cast<string>());
@@ -124,6 +125,28 @@ namespace SingleWetVersion.Tests
         }
 
         [Fact]
+        public void PrintAfterAQueryWithoutRows_IsRefusedAndTheNextQueryPrintsItsFields()
+        {
+            frm_hzreportNew hz = Summary("pictureBox3", new DateTime(2024, 3, 5));
+            Harness.Get<DateTimePicker>(hz, "dtp_ks").Value = new DateTime(2024, 3, 6);
+            Harness.Call(hz, "btn_ok_Click");
+            Harness.Call(hz, "btn_print_Click");
+            Assert.Equal(new[] { "没有查询到信息!", "没有要打印的行" }, dc.Messages);
+            Assert.Empty(dc.Dialogs);
+
+            string text = null;
+            dc.OnDialog = f =>
+            {
+                text = f.Controls[0].Text;
+                f.Close();
+            };
+            Harness.Get<DateTimePicker>(hz, "dtp_ks").Value = new DateTime(2024, 3, 5);
+            Harness.Call(hz, "btn_ok_Click");
+            Harness.Call(hz, "btn_print_Click");
+            Assert.Equal("收货单位\t货名\t毛重\t皮重\t净重\t结算重量\t金额\t车数\t", text.Split(new[] { "\r\n" }, StringSplitOptions.None)[3]);
+        }
+
+        [Fact]
         public void ExportSummary_WritesAnXlsWithTheGridRows()
         {
             frm_hzreportNew hz = Summary("pictureBox3", new DateTime(2024, 3, 5));
@@ -175,5 +198,6 @@ namespace SingleWetVersion.Tests
             Assert.Equal(new[] { "2024-03-01 至 2024-05-31", "jz", "je", "", "连线图" }, new[] { bar.ls_rq, bar.ls_jz, bar.ls_je, bar.ls_cs, bar.ls_pt });
             Assert.Contains(Enumerable.Range(0, bmp.Width).SelectMany(x => Enumerable.Range(0, bmp.Height).Select(y => bmp.GetPixel(x, y).ToArgb())), c => c == Color.OrangeRed.ToArgb());
         }
+
     }
 }

@@ -88,7 +88,7 @@ namespace SingleWetVersion.datareport
                 try
                 {
                     DataTable source = (DataTable)this.dv_list.DataSource;
-                    this.sfd_file.Filter = "Excle 文件|(*.xls)";
+                    this.sfd_file.Filter = "Excle 文件|*.xls";
                     this.sfd_file.FileName = this.dtp_zz.Text.ToString() + "汇总报表.xls";
                     if (this.sfd_file.ShowDialog() == DialogResult.OK)
                     {
@@ -119,6 +119,7 @@ namespace SingleWetVersion.datareport
             string str6 = "";
             this.ls_item = "";
             this.ls_group = "";
+            this.ls_hzprintsql = "";
             str = Convert.ToDateTime(this.dtp_ks.Text).ToString("yyyy-MM-dd");
             str6 = this.dtp_timestart.Text.ToString();
             // rq1 and rq2 are static and hold date plus time as "yyyy-MM-dd HH:mm:ss".
@@ -168,6 +169,7 @@ namespace SingleWetVersion.datareport
                 else
                 {
                     MessageBox.Show("所选的字段与原字段不一致，请重新选择", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
             }
             // Removes the trailing comma. btn_sub_Click never lets lb_t drop below one item; with
@@ -176,9 +178,9 @@ namespace SingleWetVersion.datareport
             if (str5.Length > 0)
             {
                 // Only rows with cs=1 are totalled, so sum(cs) as 车数 equals the number of rows in
-                // each group: three such rows give 3. The grid query also groups by S2, while the
-                // print query further down groups only by the chosen fields.
-                str4 = "select " + this.ls_item + " sum(Gross) as 毛重,sum(Tare) as 皮重,sum(Net) as 净重,sum(Balance) as 结算重量,sum(Amount) as 金额,sum(cs) as 车数 from saver where  " + str5 + " and cs=1  group by S2," + this.ls_group;
+                // each group: three such rows give 3. The grid query and the print query further
+                // down both group by the chosen fields only.
+                str4 = "select " + this.ls_item + " sum(Gross) as 毛重,sum(Tare) as 皮重,sum(Net) as 净重,sum(Balance) as 结算重量,sum(Amount) as 金额,sum(cs) as 车数 from saver where  " + str5 + " and cs=1  group by " + this.ls_group;
                 this.dv_list.DataSource = null;
                 this.str_draw = str4;
                 DataTable table = opDataBase.GetTable(str4);
@@ -193,8 +195,8 @@ namespace SingleWetVersion.datareport
                     str4 = "select " + this.ls_hzprintsql + " sum(Gross) as 毛重,sum(Tare) as 皮重,sum(Net) as 净重,sum(Balance) as 结算重量,sum(Amount) as 金额,sum(cs) as 车数 from saver where  " + str5 + " and cs=1  group by " + this.ls_group;
                     this.ls_hzsql = str4;
                     this.ls_prnfield = this.ls_item;
-                    // The working strings are cleared only after a query that returns rows. The
-                    // print SQL and item list are kept in ls_hzsql and ls_prnfield for
+                    // The working strings are cleared here and again at the start of each query.
+                    // The print SQL and item list are kept in ls_hzsql and ls_prnfield for
                     // btn_print_Click.
                     this.ls_group = "";
                     this.ls_item = "";
@@ -207,7 +209,8 @@ namespace SingleWetVersion.datareport
         {
             try
             {
-                // Refuses a grid holding only the blank placeholder row from init_gridview.
+                // Refuses a grid holding only the blank placeholder row from init_gridview, or no
+                // rows at all after a query that found none (Rows[0] throws).
                 if ((this.dv_list.Rows[0].Cells[0].Value.ToString().Length <= 0) && (this.dv_list.Rows.Count < 2))
                 {
                     MessageBox.Show("没有要打印的行", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -216,6 +219,8 @@ namespace SingleWetVersion.datareport
             }
             catch
             {
+                MessageBox.Show("没有要打印的行", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             // Print settings travel through static parameter fields read by frm_datareport_print.
             parameter.str_query = this.ls_hzsql;
@@ -593,13 +598,13 @@ namespace SingleWetVersion.datareport
                     {
                         str3 = str3 + str4 + ",";
                         str2 = str2 + paramaterset.ls_new_oldfield[j, 1].ToString() + ",";
-                        if (str4 != str2)
+                        if (str4 != paramaterset.ls_new_oldfield[j, 1].ToString())
                         {
                             str = str + paramaterset.ls_new_oldfield[j, 1].ToString() + " as " + str4 + ",";
                         }
                         else
                         {
-                            str = str + str4.Substring(0, str4.Length - 1) + ",";
+                            str = str + str4 + ",";
                         }
                         break;
                     }
@@ -776,7 +781,7 @@ namespace SingleWetVersion.datareport
                 // Each row sits in its own try. A row whose combo has no selection throws on
                 // SelectedItem, shows the message and is left out, while the remaining rows still
                 // apply.
-                if ((this.cbx_field1.SelectedIndex != -1) && (this.cbx_field1.SelectedItem.ToString() != null) && (this.cbx_cond1.SelectedItem.ToString() != null) && (this.tb_values1.Text.Trim().ToString() != null))
+                if ((this.cbx_field1.SelectedIndex != -1) && (this.cbx_field1.SelectedItem.ToString() != null) && (this.cbx_cond1.SelectedItem.ToString() != null) && (this.tb_values1.Text.Trim().ToString() != ""))
                 {
                     str = str + this.lf_condition(this.ls_dbfield(this.cbx_field1.SelectedItem.ToString()), this.cbx_cond1.SelectedItem.ToString(), this.tb_values1.Text.Trim().ToString());
                 }
@@ -790,8 +795,9 @@ namespace SingleWetVersion.datareport
                 if (this.cbx_field2.Enabled && (this.cbx_field2.Text != "") && (this.cbx_field2.SelectedItem.ToString() != "") && (this.cbx_cond2.SelectedItem.ToString() != "") && (this.tb_values2.Text.Trim().ToString() != ""))
                 {
                     // The connector comes from the previous row and is written before this row's
-                    // condition, so row 1's connector joins rows 1 and 2.
-                    if (this.cbx_where1.SelectedItem.ToString() != "")
+                    // condition, so row 1's connector joins rows 1 and 2. With no condition before
+                    // it, none is written.
+                    if ((str != "") && (this.cbx_where1.SelectedItem.ToString() != ""))
                     {
                         if (this.cbx_where1.SelectedItem.ToString() == "并且")
                         {
@@ -811,9 +817,9 @@ namespace SingleWetVersion.datareport
             }
             try
             {
-                if (this.cbx_field3.Enabled && (this.cbx_field3.SelectedItem.ToString() != "") && (this.cbx_field3.SelectedItem.ToString() != "") && (this.cbx_cond3.SelectedItem.ToString() != "") && (this.tb_values3.Text.Trim().ToString() != ""))
+                if (this.cbx_field3.Enabled && (this.cbx_field3.Text != "") && (this.cbx_field3.SelectedItem.ToString() != "") && (this.cbx_cond3.SelectedItem.ToString() != "") && (this.tb_values3.Text.Trim().ToString() != ""))
                 {
-                    if (this.cbx_where2.SelectedItem.ToString() != "")
+                    if ((str != "") && (this.cbx_where2.SelectedItem.ToString() != ""))
                     {
                         if (this.cbx_where2.SelectedItem.ToString() == "并且")
                         {
@@ -890,7 +896,7 @@ namespace SingleWetVersion.datareport
                             str = str + "or ";
                         }
                     }
-                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field6.SelectedItem.ToString()), this.cbx_field6.SelectedItem.ToString(), this.tb_values6.Text.Trim().ToString());
+                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field6.SelectedItem.ToString()), this.cbx_cond6.SelectedItem.ToString(), this.tb_values6.Text.Trim().ToString());
                 }
             }
             catch
