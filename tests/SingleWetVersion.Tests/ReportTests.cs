@@ -199,5 +199,26 @@ namespace SingleWetVersion.Tests
             Assert.Contains(Enumerable.Range(0, bmp.Width).SelectMany(x => Enumerable.Range(0, bmp.Height).Select(y => bmp.GetPixel(x, y).ToArgb())), c => c == Color.OrangeRed.ToArgb());
         }
 
+        [Fact]
+        public void DecisionAnalysis_FieldRenamedSinceChosen_AsksToChooseAgain()
+        {
+            frm_allp allp = (frm_allp)Harness.Open(form1, "pictureBox7");
+            Harness.Get<ListBox>(allp, "lb_s").SelectedItem = "货名";
+            Harness.Call(allp, "btn_add_Click");
+            // the field chooser renames 货名 while the form stays open
+            TestDb.SetIni("Fields", "3", "Cargoname,品名,0,0,16777215");
+            try
+            {
+                form1.init_inidoc();
+                Harness.Call(allp, "btn_find_Click");
+            }
+            finally
+            {
+                TestDb.SetIni("Fields", "3", "Cargoname,货名,0,0,16777215");
+            }
+
+            Assert.Equal(new[] { "所选的字段与原字段不一致，请重新选择" }, dc.Messages);
+            Assert.Empty(dc.Dialogs);
+        }
     }
 }

@@ -1389,6 +1389,7 @@ namespace SingleWetVersion.决策管理
                         else
                         {
                             MessageBox.Show("所选的字段与原字段不一致，请重新选择", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            return;
                         }
                     }
                     // Drops the trailing comma. ls_item keeps its own trailing comma because the
@@ -1432,6 +1433,7 @@ namespace SingleWetVersion.决策管理
                         }
                         frm.ls_pt = cbx_pt.Text.Trim();
                         frm.ShowDialog();
+                        frm.Dispose();
                     }
                 }
             }
@@ -1459,7 +1461,7 @@ namespace SingleWetVersion.决策管理
                 // Each condition row has its own try/catch. A row with nothing selected in its
                 // operator box throws on SelectedItem, shows a warning and is left out, while the
                 // other rows still apply.
-                if ((this.cbx_field1.SelectedIndex != -1) && (this.cbx_field1.SelectedItem.ToString() != null) && ((this.cbx_cond1.SelectedItem.ToString() != null) && (this.tb_values1.Text.Trim().ToString() != null)))
+                if ((this.cbx_field1.SelectedIndex != -1) && (this.cbx_field1.SelectedItem.ToString() != null) && ((this.cbx_cond1.SelectedItem.ToString() != null) && (this.tb_values1.Text.Trim().ToString() != "")))
                 {
                     str = str + this.lf_condition(this.ls_dbfield(this.cbx_field1.SelectedItem.ToString()), this.cbx_cond1.SelectedItem.ToString(), this.tb_values1.Text.Trim().ToString());
                 }
@@ -1473,9 +1475,9 @@ namespace SingleWetVersion.决策管理
                 if (((((this.cbx_field2.Enabled && (this.cbx_field2.Text != "")) && ((this.cbx_field2.SelectedItem.ToString() != "") && (this.cbx_cond2.SelectedItem.ToString() != ""))) && (this.tb_values2.Text.Trim().ToString() != ""))))
                 {
                     // The connector comes from the row above. "与" becomes "and" and any other
-                    // choice becomes "or". Row 1 never gets a connector because it always starts
-                    // the expression.
-                    if (this.cbx_where1.SelectedItem.ToString() != "")
+                    // choice becomes "or". No connector is written before the first condition
+                    // given, since it starts the expression.
+                    if ((str != "") && (this.cbx_where1.SelectedItem.ToString() != ""))
                     {
                         if (this.cbx_where1.SelectedItem.ToString() == "与")
                         {
@@ -1496,9 +1498,9 @@ namespace SingleWetVersion.决策管理
             try
             {
  
-                if (((((this.cbx_field3.Enabled && (this.cbx_field3.SelectedItem.ToString() != "")) && ((this.cbx_field3.SelectedItem.ToString() != "") && (this.cbx_cond3.SelectedItem.ToString() != ""))) && (this.tb_values3.Text.Trim().ToString() != ""))))
+                if (((((this.cbx_field3.Enabled && (this.cbx_field3.Text != "")) && ((this.cbx_field3.SelectedItem.ToString() != "") && (this.cbx_cond3.SelectedItem.ToString() != ""))) && (this.tb_values3.Text.Trim().ToString() != ""))))
                 {
-                    if (this.cbx_where2.SelectedItem.ToString() != "")
+                    if ((str != "") && (this.cbx_where2.SelectedItem.ToString() != ""))
                     {
                         if (this.cbx_where2.SelectedItem.ToString() == "与")
                         {
@@ -1575,7 +1577,7 @@ namespace SingleWetVersion.决策管理
                             str = str + "or ";
                         }
                     }
-                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field6.SelectedItem.ToString()), this.cbx_field6.SelectedItem.ToString(), this.tb_values6.Text.Trim().ToString());
+                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field6.SelectedItem.ToString()), this.cbx_cond6.SelectedItem.ToString(), this.tb_values6.Text.Trim().ToString());
                 }
             }
             catch
