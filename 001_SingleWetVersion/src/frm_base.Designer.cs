@@ -144,7 +144,7 @@ namespace SingleWetVersion
             this.dv_list.Location = new System.Drawing.Point(1, 62);
             this.dv_list.MultiSelect = false;
             this.dv_list.Name = "dv_list";
-            this.dv_list.ReadOnly = false;
+            this.dv_list.ReadOnly = true;
             this.dv_list.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(230)))), ((int)(((byte)(246)))));
             this.dv_list.RowTemplate.Height = 23;
             this.dv_list.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;

@@ -678,8 +678,8 @@ namespace SingleWetVersion
         }
 
         /// <summary>
-        /// Deletes rows whose cczz equals the selected name and whose bbzz equals basekind exactly.
-        /// Confirmation is asked first.
+        /// Deletes rows whose cczz equals the selected name and whose bbzz equals basekind (for
+        /// goods, starts with it). Confirmation is asked first.
         /// </summary>
         private void bt_del_Click(object sender, EventArgs e)
         {
@@ -719,10 +719,10 @@ namespace SingleWetVersion
                         }
                         else
                         {
-                            strse = "delete from cizu where cczz=@cczz and bbzz=@bbzz  ";
+                            strse = "delete from cizu where cczz=@cczz and bbzz like @bbzz  ";
                             OleDbParameter[] oleDb = new OleDbParameter[]{
                                 new OleDbParameter("@cczz",str),
-                                new OleDbParameter("@bbzz", parameter.basekind)
+                                new OleDbParameter("@bbzz", parameter.basekind + "%")
                             };
                             opDataBase.ExecuteSql(strse, oleDb);
                         }

@@ -403,9 +403,9 @@ namespace SingleWetVersion
         /// <summary>
         /// Saves the entry into table cizu. A row is identified by the pair (cczz, bbzz), where
         /// bbzz is the list's basekind. Validation failures show a message and return with the form
-        /// still open. A completed branch falls through to Close. Any exception lands in the empty
-        /// catch at the end, so the form stays open, no message is shown, and a partly finished
-        /// step is not undone.
+        /// still open. A completed branch falls through to Close. Any exception (a rate or density
+        /// that is not a number, a database or XML error) is shown by the catch at the end; the
+        /// form stays open, and a partly finished step is not undone.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
@@ -649,8 +649,9 @@ namespace SingleWetVersion
                                 MessageBox.Show("比重一栏不能为空，请输入");
                                 return;
                             }
-                            // Same five-parameter positional order as the "f" update.
-                            sql = "update cizu set cczz=@cczz ,pinyin=@pinyin,by1=@by1 where cczz=@cczzold and bbzz=@bbzz";
+                            // Same five-parameter positional order as the "f" update. Goods are
+                            // listed by a prefix match on bbzz, so the row is found the same way.
+                            sql = "update cizu set cczz=@cczz ,pinyin=@pinyin,by1=@by1 where cczz=@cczzold and bbzz like @bbzz";
 
                             par = new System.Data.OleDb.OleDbParameter[5];
                             par[0] = new System.Data.OleDb.OleDbParameter("@cczz", tb_txt.Text.Trim().ToString());
@@ -659,7 +660,7 @@ namespace SingleWetVersion
                             // name and the code unchanged.
                             par[2] = new System.Data.OleDb.OleDbParameter("@by1", Convert.ToDouble(textBox1.Text.ToString()));
                             par[3] = new System.Data.OleDb.OleDbParameter("@cczzold", baseclass.parameter.seltxt);
-                            par[4] = new System.Data.OleDb.OleDbParameter("@bbzz", baseclass.parameter.basekind);
+                            par[4] = new System.Data.OleDb.OleDbParameter("@bbzz", baseclass.parameter.basekind + "%");
 
                             baseclass.opDataBase.ExecuteSql(sql, par);
 
@@ -1399,8 +1400,9 @@ namespace SingleWetVersion
                 // matches no case and also reaches this line, so the form closes without saving.
                 this.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("保存失败:" + ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 

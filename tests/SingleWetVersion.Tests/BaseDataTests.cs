@@ -129,12 +129,13 @@ namespace SingleWetVersion.Tests
         }
 
         [Fact]
-        public void ConsignorList_KeepsRate_RefusesDuplicateAndEmptyName()
+        public void ConsignorList_KeepsRate_RefusesDuplicateEmptyNameAndBadRate()
         {
             TestDb.Fresh();
             DialogCloser dc = Run("pictureBox18", Harness.AllRights, frm =>
             {
                 paramaterset.gs_yunfei = "1";
+                Harness.Call(frm, "bt_add_Click");
                 Harness.Call(frm, "bt_add_Click");
                 Harness.Call(frm, "bt_add_Click");
                 Harness.Call(frm, "bt_add_Click");
@@ -154,8 +155,40 @@ namespace SingleWetVersion.Tests
             }, empty =>
             {
                 Harness.Call(empty, "button1_Click");
+            }, badRate =>
+            {
+                C<TextBox>(badRate, "tb_txt").Text = "大唐电厂";
+                C<TextBox>(badRate, "textBox1").Text = "十二";
+                Harness.Call(badRate, "button1_Click");
             });
-            Assert.Equal(new[] { "添加成功", "发货单位信息已存在，不能重复添加", "发货单位信息不能为空" }, dc.Messages);
+            Assert.Equal(new[] { "添加成功", "发货单位信息已存在，不能重复添加", "发货单位信息不能为空" }, dc.Messages.Take(3));
+            Assert.StartsWith("保存失败:", dc.Messages.Last());
+        }
+
+        [Fact]
+        public void GoodsList_ReadOnly_RowOfKindStartingWithHModifiedAndDeleted()
+        {
+            TestDb.Fresh();
+            opDataBase.ExecuteSql("insert into cizu(cczz,bbzz,pinyin,by1) values('原煤','h1','YM',1.2)", null);
+            DialogCloser dc = Run("pictureBox20", Harness.AllRights, frm =>
+            {
+                Assert.Equal(new[] { "原煤|1.2|YM" }, Rows(frm));
+                Select(frm, 0);
+                // what F2 or a typed key does
+                C<DataGridView>(frm, "dv_list").BeginEdit(true);
+                Assert.False(C<DataGridView>(frm, "dv_list").IsCurrentCellInEditMode);
+                Harness.Call(frm, "bt_mod_Click");
+                Assert.Equal("精煤|JM|1.3", Cizu("h1"));
+                Select(frm, 0);
+                Harness.Call(frm, "bt_del_Click");
+                Assert.Equal("", Cizu("h1"));
+            }, mod =>
+            {
+                C<TextBox>(mod, "tb_txt").Text = "精煤";
+                C<TextBox>(mod, "textBox1").Text = "1.3";
+                Harness.Call(mod, "button1_Click");
+            });
+            Assert.Equal(new[] { "修改成功", "确定要删除:精煤 的行吗？", "删除成功" }, dc.Messages);
         }
 
         [Fact]
