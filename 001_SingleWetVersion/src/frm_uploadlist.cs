@@ -101,7 +101,7 @@ namespace SingleWetVersion
                 for (int i = 0; i < dv_uplist.ColumnCount; i++)
                 {
                     string columnName = dv_uplist.Columns[i].Name;
-                    if (columnName != "id")
+                    if (columnName != "序号")
                     {
                         dv_uplist.Columns[i].Visible = false;
                     }
@@ -454,7 +454,7 @@ namespace SingleWetVersion
                             i_Weight = dv_uplist.Rows[i].Cells["净重"].Value.ToString();
                             i_CommodityName = dv_uplist.Rows[i].Cells["货物编码"].Value.ToString();
                             i_TicketId = dv_uplist.Rows[i].Cells["流水号"].Value.ToString();
-                            i_DateTime = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                            i_DateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                             try
                             {
                                 resut = caigou.SaveArriveVOs(i_TicketId, i_foredate, i_Myid, null, Convert.ToDouble(i_Weight), "N", null, "Y", i_DateTime, null);
@@ -486,9 +486,9 @@ namespace SingleWetVersion
                                 flag = er.Message;
                             }
                         }
-                        // flag holds "id:" for each failed row, or an exception message; only a
-                        // length above 2 is shown as a failure.
-                        if (flag.Length > 2)
+                        // flag holds "id:" for each failed row, or an exception message; any
+                        // content is shown as a failure.
+                        if (flag.Length > 0)
                         {
                             lbl_msg.Text = "上传失败:" + flag;
                         }
@@ -527,7 +527,7 @@ namespace SingleWetVersion
                             i_Weight = dv_uplist.Rows[i].Cells["净重"].Value.ToString();
                             i_CommodityName = dv_uplist.Rows[i].Cells["货物编码"].Value.ToString();
                             i_TicketId = dv_uplist.Rows[i].Cells["流水号"].Value.ToString();
-                            i_DateTime = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                            i_DateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                             try
                             {
                                 resut = xiaoshou.SaveSaleRdercord(i_TicketId, i_foredate, i_Myid, null, Convert.ToDouble(i_Weight), "N", null, "Y", i_DateTime, null);
@@ -552,7 +552,7 @@ namespace SingleWetVersion
                                 flag = er.Message;
                             }
                         }
-                        if (flag.Length > 2)
+                        if (flag.Length > 0)
                         {
                             lbl_msg.Text = "上传失败:" + flag;
                         }
@@ -565,9 +565,10 @@ namespace SingleWetVersion
                     {
                         System.Windows.Forms.MessageBox.Show(er.Message, "提示信息:");
                     }
-                    // Only the pending list is reloaded here; the upload list keeps the rows just
-                    // sent.
+                    // Uploaded rows now have Upload=1, so reloading drops them from the pending
+                    // list; the upload list is reloaded so they are not sent again.
                     Binddata();
+                    Binddata_d();
                 }
             }
         }

@@ -17,9 +17,14 @@ namespace SingleWetVersion.Tests
         private readonly string docs = Path.Combine(Path.GetTempPath(), "swv_erpdocs");
         private ErpServer.Server server;
         private int port;
+        private readonly string tz = Environment.GetEnvironmentVariable("TZ");
 
         public UploadTests()
         {
+            // the local clock in a zone where it is now 15 o'clock
+            int h = (15 - DateTime.UtcNow.Hour + 36) % 24 - 12;
+            Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (h > 0 ? "-" : "+") + Math.Abs(h));
+            TimeZoneInfo.ClearCachedData();
             TestDb.Fresh();
             Ticket("0100001", "进厂", 1, 0, "CG001", 12.5);
             Ticket("0100002", "进厂", 1, 0, "CG002", 20);
@@ -34,6 +39,8 @@ namespace SingleWetVersion.Tests
             Harness.CloseAll();
             if (server != null)
                 server.Stop();
+            Environment.SetEnvironmentVariable("TZ", tz);
+            TimeZoneInfo.ClearCachedData();
         }
 
         private static void Ticket(string id, string type, int cs, int upload, string s2, double net)
@@ -102,6 +109,7 @@ namespace SingleWetVersion.Tests
                 DataGridView dv_list = Harness.Get<DataGridView>(frm, "dv_list");
                 DataGridView dv_uplist = Harness.Get<DataGridView>(frm, "dv_uplist");
                 Assert.Equal(new[] { "0100002", "0100001" }, Ids(dv_list));
+                Assert.Equal(new[] { "序号" }, dv_uplist.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
                 dv_list.Rows[1].Selected = true;
                 Harness.Call(frm, "btn_add_Click");
                 Assert.Equal(new[] { "0100001" }, Ids(dv_uplist));
@@ -133,6 +141,12 @@ namespace SingleWetVersion.Tests
             }).ToArray();
         }
 
+        /// <summary>The time (args8) each stored document was sent at.</summary>
+        private DateTime[] SentAt()
+        {
+            return Directory.GetFiles(docs).Select(f => DateTime.ParseExact(XElement.Load(f).Elements().First(x => x.Name.LocalName == "args8").Value, "yyyy-MM-dd HH:mm:ss", null)).ToArray();
+        }
+
         private static string[] Uploaded()
         {
             DataTable dt = opDataBase.GetTable("select id,S4 from saver where Upload=1 order by id");
@@ -156,6 +170,7 @@ namespace SingleWetVersion.Tests
 
             Assert.Equal(new[] { "上传成功" }, dc.Messages.ToArray());
             Assert.Equal(new[] { "DH" + day + "0001:CG002,0100002", "DH" + day + "0002:CG001,0100001" }, Stored());
+            Assert.All(SentAt(), t => Assert.InRange(t, DateTime.Now.AddMinutes(-1), DateTime.Now));
             Assert.Equal(new[] { "0100001:DH" + day + "0002", "0100002:DH" + day + "0001", "0100005:" }, Uploaded());
         }
 
@@ -174,11 +189,13 @@ namespace SingleWetVersion.Tests
                 Harness.Call(frm, "btn_upload_Click");
                 msg = Harness.Get<Label>(frm, "lbl_msg").Text;
                 Assert.Equal(new[] { "0100004" }, Ids(Harness.Get<DataGridView>(frm, "dv_list")));
+                Assert.Empty(Ids(Harness.Get<DataGridView>(frm, "dv_uplist")));
             });
 
             Assert.Empty(dc.Messages);
             Assert.Equal("上传失败:0100004:", msg);
             Assert.Equal(new[] { "XS" + day + "0001:XS001,0100003" }, Stored());
+            Assert.All(SentAt(), t => Assert.InRange(t, DateTime.Now.AddMinutes(-1), DateTime.Now));
             Assert.Equal(new[] { "0100003:XS" + day + "0001", "0100005:" }, Uploaded());
         }
     }
