@@ -40,6 +40,7 @@ namespace SingleWetVersion.日志管理
             }
             catch
             {
+                MessageBox.Show("开机记录删除失败", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -137,6 +138,7 @@ namespace SingleWetVersion.日志管理
             }
             catch
             {
+                MessageBox.Show("开机记录读取失败", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -199,7 +201,7 @@ namespace SingleWetVersion.日志管理
             this.dv_list.Location = new Point(0, 0);
             this.dv_list.MultiSelect = false;
             this.dv_list.Name = "dv_list";
-            this.dv_list.ReadOnly = false;
+            this.dv_list.ReadOnly = true;
             this.dv_list.RowTemplate.DefaultCellStyle.SelectionBackColor = Color.FromArgb(0xd5, 230, 0xf6);
             this.dv_list.RowTemplate.Height = 0x17;
             this.dv_list.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
