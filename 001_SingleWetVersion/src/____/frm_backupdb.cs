@@ -36,15 +36,20 @@ namespace SingleWetVersion.数据维护
 
         private void button1_Click(object sender, EventArgs e)
         {
-            this.fbd_path.ShowDialog();
+            if (this.fbd_path.ShowDialog() == DialogResult.OK)
+            {
+                this.tb_bkpath.Text = this.fbd_path.SelectedPath + "\\" + this.ls_para.ToString();
+            }
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
             if (this.Text == "数据库备份")
             {
-                this.fbd_path.ShowDialog();
-                this.tb_sqldbpath.Text = this.fbd_path.SelectedPath + "\\备份" + this.ls_para.ToString();
+                if (this.fbd_path.ShowDialog() == DialogResult.OK)
+                {
+                    this.tb_sqldbpath.Text = this.fbd_path.SelectedPath + "\\备份" + this.ls_para.ToString();
+                }
             }
             else
             {
