@@ -608,9 +608,9 @@ namespace SingleWetVersion
         {
             try
             {
-                // With no row selected the index throws and the catch ends the click without a
-                // message. The delete matches the plate exactly, so every row with that plate is
-                // removed.
+                // With no row selected, or when the delete throws, the catch shows the
+                // delete-failed message. The delete matches the plate exactly, so every row with
+                // that plate is removed.
                 String ls_carid = dv_list.SelectedRows[0].Cells[0].Value.ToString();
                 if (ls_carid.Length > 0)
                 {
@@ -635,6 +635,7 @@ namespace SingleWetVersion
             }
             catch
             {
+                MessageBox.Show("删除失败", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
