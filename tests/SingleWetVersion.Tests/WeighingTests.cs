@@ -252,6 +252,15 @@ namespace SingleWetVersion.Tests
         }
 
         [Fact]
+        public void PrecisionTakesTheDecimalsItIsGiven()
+        {
+            // ddWeight (0 places, rounding) as init_inidoc builds it from the settings
+            Assert.Equal(1300d, paramaterset.ddWeight.ToRound(1260d, -2));
+            Assert.Equal(1300m, paramaterset.ddWeight.ToRound(1260m, -2));
+            Assert.Equal(1200d, paramaterset.ddWeight.ToFixed(1234.5, -2));
+        }
+
+        [Fact]
         public void PlateLookupFillsStoredTare()
         {
             Sql("insert into pz (cchh,ppzz) values ('鲁B88888',15000)");
