@@ -161,6 +161,36 @@ namespace SingleWetVersion.Tests
         }
 
         [Fact]
+        public void Save_PlanNotWrittenIsReportedAsFailed()
+        {
+            Plan(day + "0001", "乙厂", 100, 0, "");
+            frm_plan plan = Open("0");
+
+            // another station saves the same plan number while the dialog is open
+            DialogCloser dc = WithPlanAdd(plan, "bt_add_Click", add =>
+            {
+                Plan(add.tb_id.Text, "丙厂", 80, 0, "");
+                add.tb_rev.Text = "丁厂";
+                add.tb_sl.Text = "100";
+                Harness.Call(add, "bt_ok_Click");
+            });
+            Assert.Equal(new[] { "计划单添加失败!" }, dc.Messages.ToArray());
+
+            // the plan is gone from the database while the dialog is open
+            Func<string, Action<frm_plan_add>> gone = id => add =>
+            {
+                opDataBase.ExecuteSql("delete from jhdan where 计划单号=@id", TestDb.Ps("@id", id));
+                add.tb_sl.Text = "20";
+                Harness.Call(add, "bt_ok_Click");
+            };
+            Select(plan, day + "0001");
+            Assert.Equal(new[] { "计划单修改失败!" }, WithPlanAdd(plan, "bt_mod_Click", gone(day + "0001")).Messages.ToArray());
+            Select(plan, day + "0002");
+            Assert.Equal(new[] { "计划单追加失败!" }, WithPlanAdd(plan, "btn_append_Click", gone(day + "0002")).Messages.ToArray());
+            Assert.Empty(Log());
+        }
+
+        [Fact]
         public void Suspend_StopsThePlanAndShowsItRed()
         {
             Plan(day + "0001", "乙厂", 100, 30, "首批");

@@ -152,8 +152,8 @@ namespace SingleWetVersion.计划管理
                 // Each action writes one row to jhrizhi with the date, time, operator, the text
                 // built above, the local IP and a module label.
                 cmdText = "insert into jhrizhi(日期,时间,操作员,动作,IP,模块) values(@日期,@时间,@操作员,@动作,@IP,@模块)";
-                OleDbParameter[] oleDbParameterArray2 = new OleDbParameter[] { new OleDbParameter("@日期", DateTime.Now.ToString("yyyy-MM-dd")), new OleDbParameter("@时间", DateTime.Now.ToString("HH:mm:ss")), new OleDbParameter("@操作员", paramaterset.gs_operater), new OleDbParameter("@动作", text), new OleDbParameter("@IP", parameter.str_localIP), new OleDbParameter("@模块", "计划管理->追加计划") };
-                flag = opDataBase.ExecuteSql(cmdText, oleDbParameterArray2);
+                OleDbParameter[] oleDbParameterArray2 = new OleDbParameter[] { new OleDbParameter("@日期", DateTime.Now.ToString("yyyy-MM-dd")), new OleDbParameter("@时间", DateTime.Now.ToString("HH:mm:ss")), new OleDbParameter("@操作员", paramaterset.gs_operater), new OleDbParameter("@动作", text), new OleDbParameter("@IP", parameter.str_localIP), new OleDbParameter("@模块", "计划管理->添加计划") };
+                flag = flag && opDataBase.ExecuteSql(cmdText, oleDbParameterArray2);
                 if (flag)
                 {
                     MessageBox.Show("计划单添加成功！", "提示信息");
@@ -178,7 +178,7 @@ namespace SingleWetVersion.计划管理
                 text += this.load_str();
                 cmdText = "insert into jhrizhi(日期,时间,操作员,动作,IP,模块) values(@日期,@时间,@操作员,@动作,@IP,@模块)";
                 OleDbParameter[] oleDbParameterArray4 = new OleDbParameter[] { new OleDbParameter("@日期", DateTime.Now.ToString("yyyy-MM-dd")), new OleDbParameter("@时间", DateTime.Now.ToString("HH:mm:ss")), new OleDbParameter("@操作员", paramaterset.gs_operater), new OleDbParameter("@动作", text), new OleDbParameter("@IP", parameter.str_localIP), new OleDbParameter("@模块", "计划管理->修改计划") };
-                flag = opDataBase.ExecuteSql(cmdText, oleDbParameterArray4);
+                flag = flag && opDataBase.ExecuteSql(cmdText, oleDbParameterArray4);
                 if (flag)
                 {
                     MessageBox.Show("计划单修改成功！", "提示信息");
@@ -228,7 +228,7 @@ namespace SingleWetVersion.计划管理
                 }
                 cmdText = "insert into jhrizhi(日期,时间,操作员,动作,IP,模块) values(@日期,@时间,@操作员,@动作,@IP,@模块)";
                 OleDbParameter[] oleDbParameterArray5 = new OleDbParameter[] { new OleDbParameter("@日期", DateTime.Now.ToString("yyyy-MM-dd")), new OleDbParameter("@时间", DateTime.Now.ToString("HH:mm:ss")), new OleDbParameter("@操作员", paramaterset.gs_operater), new OleDbParameter("@动作", text), new OleDbParameter("@IP", parameter.str_localIP), new OleDbParameter("@模块", "计划管理->追加计划") };
-                flag = opDataBase.ExecuteSql(cmdText, oleDbParameterArray5);
+                flag = flag && opDataBase.ExecuteSql(cmdText, oleDbParameterArray5);
                 if (flag)
                 {
                     MessageBox.Show("计划单追加成功！", "提示信息");
