@@ -127,14 +127,14 @@ namespace SingleWetVersion.Tests
             DialogCloser dc2 = WithPlanAdd(plan, "bt_mod_Click", add =>
             {
                 Assert.Equal("100", add.tb_sl.Text);
+                Assert.Equal("首批", add.tb_bz.Text);
                 add.tb_rev.Text = "丁厂";
                 add.tb_sl.Text = "120";
-                add.tb_bz.Text = "首批";
                 Harness.Call(add, "bt_ok_Click");
             });
 
             Assert.Equal(new[] { "计划单修改成功！" }, dc2.Messages.ToArray());
-            Assert.Equal(new object[] { "丁厂", 120.0 }, new[] { Jhdan(day + "0001")["收货"], Jhdan(day + "0001")["计划金额"] });
+            Assert.Equal(new object[] { "丁厂", 120.0, "首批" }, new[] { Jhdan(day + "0001")["收货"], Jhdan(day + "0001")["计划金额"], Jhdan(day + "0001")["备注"] });
             Assert.Equal(new[] { "超级用户:修改:收货单位由乙厂修改为丁厂金额由100修改为120" }, Log());
         }
 

@@ -284,6 +284,7 @@ namespace SingleWetVersion.计划管理
                             {
                                 this.tb_sl.Text = table.Rows[0]["计划量"].ToString();
                             }
+                            this.tb_bz.Text = table.Rows[0]["备注"].ToString();
                             // Keeps the loaded figure so load_str can report whether it changed.
                             // This capture happens only in edit mode.
                             this.ls_sl = this.tb_sl.Text;
