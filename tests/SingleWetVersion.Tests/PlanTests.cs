@@ -143,6 +143,13 @@ namespace SingleWetVersion.Tests
         {
             Plan(day + "0001", "乙厂", 100, 30, "首批");
             frm_plan plan = Open("0");
+            plan.dv_list.ClearSelection();
+            using (DialogCloser dc0 = new DialogCloser())
+            {
+                Harness.Call(plan, "btn_append_Click");
+                Assert.Equal(new[] { "请选择要追加的行" }, dc0.Messages.ToArray());
+                Assert.Empty(dc0.Dialogs);
+            }
             Select(plan, day + "0001");
 
             DialogCloser dc = WithPlanAdd(plan, "btn_append_Click", add =>

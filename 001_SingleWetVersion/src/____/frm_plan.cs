@@ -312,10 +312,15 @@ namespace SingleWetVersion.计划管理
 
         private void btn_append_Click(object sender, EventArgs e)
         {
+            if (dv_list.SelectedRows.Count <= 0)
+            {
+                MessageBox.Show("请选择要追加的行", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             frm_plan_add p = new frm_plan_add();
             p.Text = "追加计划信息";
             // Appending passes the selected plan number without the accumulated-amount check that
-            // modification applies. With no row selected this throws, and there is no catch here.
+            // modification applies. With no row selected it asks for one above and opens nothing.
             p.ls_jhid = dv_list.SelectedRows[0].Cells["计划单号"].Value.ToString();
             p.ShowDialog();
             this.BindData();
