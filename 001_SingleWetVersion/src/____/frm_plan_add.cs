@@ -103,7 +103,7 @@ namespace SingleWetVersion.计划管理
             {
                 if ((paramaterset.gs_jhtype == "0"))
                 {
-                    text = "insert into jhdan(计划单号,卡号,类型,发货,收货,计划金额,累计金额,日期,时间,del,state,备注,结算标志,结算金额) values(@jhid,@cardid,@tname,@send,@rev,@jhl,@ljl,@rq,@sj,@delt,@st,@bz,@js,@jiesuan) ";
+                    text = "insert into jhdan(计划单号,卡号,类型,货名,发货,收货,计划金额,累计金额,日期,时间,del,state,备注,结算标志,结算金额) values(@jhid,@cardid,@tname,@prod,@send,@rev,@jhl,@ljl,@rq,@sj,@delt,@st,@bz,@js,@jiesuan) ";
                 }
                 else
                 {
@@ -166,13 +166,13 @@ namespace SingleWetVersion.计划管理
             {
                 if ((paramaterset.gs_jhtype == "0"))
                 {
-                    text = "update jhdan set 卡号=@cardid,类型=@tname,发货=@send,收货=@rev,计划金额=@jhl,备注=@bz where 计划单号=@jhid";
+                    text = "update jhdan set 卡号=@cardid,类型=@tname,货名=@prod,发货=@send,收货=@rev,计划金额=@jhl,备注=@bz where 计划单号=@jhid";
                 }
                 else
                 {
                     text = "update jhdan set 卡号=@cardid,类型=@tname,货名=@prod,发货=@send,收货=@rev,计划吨数=@jhl,备注=@bz where 计划单号=@jhid";
                 }
-                OleDbParameter[] oleDbParameterArray3 = new OleDbParameter[] { new OleDbParameter("cardid", this.tb_cardid.Text.Trim()), new OleDbParameter("tname", this.cbx_type.Text.Trim()), new OleDbParameter("prod", this.tb_prod.Text.Trim()), new OleDbParameter("send", this.tb_send.Text.Trim()), new OleDbParameter("rev", this.tb_rev.Text.Trim()), new OleDbParameter("jhl", this.tb_sl.Text.Trim()), new OleDbParameter("ljl", "0"), new OleDbParameter("bz", this.tb_bz.Text.Trim()), new OleDbParameter("jhid", this.tb_id.Text.Trim()) };
+                OleDbParameter[] oleDbParameterArray3 = new OleDbParameter[] { new OleDbParameter("cardid", this.tb_cardid.Text.Trim()), new OleDbParameter("tname", this.cbx_type.Text.Trim()), new OleDbParameter("prod", this.tb_prod.Text.Trim()), new OleDbParameter("send", this.tb_send.Text.Trim()), new OleDbParameter("rev", this.tb_rev.Text.Trim()), new OleDbParameter("jhl", this.tb_sl.Text.Trim()), new OleDbParameter("bz", this.tb_bz.Text.Trim()), new OleDbParameter("jhid", this.tb_id.Text.Trim()) };
                 flag = opDataBase.ExecuteSql(text, oleDbParameterArray3);
                 text = "修改:";
                 text += this.load_str();
