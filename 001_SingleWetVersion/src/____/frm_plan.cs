@@ -48,12 +48,12 @@ namespace SingleWetVersion.计划管理
         private void BindData()
         {
             string s = "";
-            // The amount mode lists newest first by joining 日期 and 时间 into one date. The tonnage
-            // mode applies no ordering.
+            // The amount mode lists newest first by 日期, then 时间 (both kept as yyyy-MM-dd and
+            // HH:mm:ss text). The tonnage mode applies no ordering.
             if (paramaterset.gs_jhtype=="0")//金额
             {
                 //对于金额式计划管理，增加结算金额列，剩余量=计划金额-累计金额-结算金额
-                s = "select 计划单号,收货,计划金额,convert(dec(10,2),累计金额) as 累计金额,convert(dec(10,2),(计划金额-累计金额-结算金额)) as 剩余量,计划人,日期,时间,备注,case state when '0' then '正常' when '1' then '停用' end as 状态  from jhdan order by cdate(日期+' '+时间) desc ";
+                s = "select 计划单号,收货,计划金额,convert(dec(10,2),累计金额) as 累计金额,convert(dec(10,2),(计划金额-累计金额-结算金额)) as 剩余量,计划人,日期,时间,备注,case state when '0' then '正常' when '1' then '停用' end as 状态  from jhdan order by 日期 desc,时间 desc ";
             }
             else
             {
