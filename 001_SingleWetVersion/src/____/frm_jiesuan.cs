@@ -852,6 +852,12 @@ namespace SingleWetVersion.计划管理
             {
 
             }
+            // Nothing picked: the total is cleared without a query (an empty IN list is invalid).
+            if (str_ids.Length <= 0)
+            {
+                textBox2.Text = "";
+                return;
+            }
 
             string str_sql = "select sum(S17) from saver where S2='未结算' and id in(" + str_ids + ")";
 
@@ -993,6 +999,8 @@ namespace SingleWetVersion.计划管理
             // The picked tickets are dropped because lb_s is rebuilt from the filter. An empty
             // filter reloads every unsettled ticket for this scale.
             lb_t.Items.Clear();
+            sum_money();
+            set_gridviewdet(get_ids());
             if (textBox1.Text.Trim().Length > 0)
             {
                 init_gridviewweikk(textBox1.Text.Trim());
@@ -1256,6 +1264,8 @@ namespace SingleWetVersion.计划管理
           
             lb_s.Items.Clear();
             lb_t.Items.Clear();
+            sum_money();
+            set_gridviewdet(get_ids());
             DataTable dt_query = new DataTable();
             try
             {
