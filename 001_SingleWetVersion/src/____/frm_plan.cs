@@ -110,7 +110,10 @@ namespace SingleWetVersion.计划管理
                 }
                 
             }
-            catch { }
+            catch
+            {
+                MessageBox.Show("修改本行失败", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         private void bt_del_Click(object sender, EventArgs e)
@@ -150,7 +153,7 @@ namespace SingleWetVersion.计划管理
                                 new OleDbParameter("@操作员",paramaterset.gs_operater),
                                 new OleDbParameter("@动作",ls_rz),
                                 new OleDbParameter("@IP",parameter.str_localIP),
-                                new OleDbParameter("@模块","计划管理->追加计划")
+                                new OleDbParameter("@模块","计划管理->停用计划")
                             };
                                 // flag now carries the log insert's result. If the insert fails,
                                 // the failure message is shown even though state=1 has already
@@ -348,7 +351,7 @@ namespace SingleWetVersion.计划管理
             DataTable dt = opDataBase.GetTable(sqltext);
             double sl = 0;
             // If the plan number matches no row, or the value is empty, this throws. bt_mod_Click
-            // then swallows the exception and no dialog opens.
+            // then shows 修改本行失败 and no dialog opens.
             sl = System.Convert.ToDouble(dt.Rows[0][0].ToString());
             if (sl > 0)
             {
@@ -411,6 +414,7 @@ namespace SingleWetVersion.计划管理
             parameter.basefield = "收货";
             parameter.isret = true;
             cf.ShowDialog();
+            cf.Dispose();
             // An empty return keeps the current text. A non-empty one replaces it, which fires
             // TextChanged and refilters the list.
             if (parameter.retstr.Length > 0)
@@ -482,7 +486,7 @@ namespace SingleWetVersion.计划管理
                                 new OleDbParameter("@操作员",paramaterset.gs_operater),
                                 new OleDbParameter("@动作",ls_rz),
                                 new OleDbParameter("@IP",parameter.str_localIP),
-                                new OleDbParameter("@模块","计划管理->追加计划")
+                                new OleDbParameter("@模块","计划管理->启用计划")
                             };
                                 // flag now carries the log insert's result. A failed insert
                                 // reports failure even though state=0 has already been written.
@@ -553,7 +557,7 @@ namespace SingleWetVersion.计划管理
                                 new OleDbParameter("@操作员",paramaterset.gs_operater),
                                 new OleDbParameter("@动作",ls_rz),
                                 new OleDbParameter("@IP",parameter.str_localIP),
-                                new OleDbParameter("@模块","计划管理->追加计划")
+                                new OleDbParameter("@模块","计划管理->结算计划")
                             };
                                 // flag now carries the log insert's result. A failed insert
                                 // reports failure even though the settlement update has already

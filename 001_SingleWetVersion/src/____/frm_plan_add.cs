@@ -649,6 +649,7 @@ namespace SingleWetVersion.计划管理
             baseclass.parameter.basefield = "收货";
             baseclass.parameter.isret = true;
             frmBase.ShowDialog();
+            frmBase.Dispose();
             if ((baseclass.parameter.retstr.Length > 0))
             {
                 this.tb_rev.Text = baseclass.parameter.retstr;
