@@ -18,14 +18,14 @@ namespace SingleWetVersion
                     // 10 is tb_11 and x = 39 is tb_40.
                     string m = "tb_" + (x + 1).ToString();
                     //垫方量或者逆工尺不为0的时候在判断垫方量和逆工尺必须项
-                    if (Convert.ToDouble(tb_10.Text.Trim()) > 0)
+                    if (tb_10.Text.Trim().Length > 0 && Convert.ToDouble(tb_10.Text.Trim()) > 0)
                     {
                         // With a positive net weight, a flagged row 10 (tb_11) must also be
                         // non-zero, not just non-empty. A value of "0" passes the general empty
-                        // check below but is rejected here.
+                        // check below but is rejected here, and so is an empty box.
                         if (x == 10 && baseclass.paramaterset.ls_checkOldfd_st[x, 1].ToString().Trim() == "1")
                         {
-                            if (Convert.ToDouble(tb_11.Text.Trim()) == 0)
+                            if (tb_11.Text.Trim().Length == 0 || Convert.ToDouble(tb_11.Text.Trim()) == 0)
                             {
                                 string chstr = get_biaoshi(baseclass.paramaterset.ls_checkOldfd_st[x, 0]);
                                 MessageBox.Show(chstr + "不能为空", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -36,7 +36,7 @@ namespace SingleWetVersion
                         // is flagged "1", a zero value is refused.
                         if (x == 39 && baseclass.paramaterset.ls_checkOldfd_st[x, 1].ToString().Trim() == "1")
                         {
-                            if (Convert.ToDouble(tb_40.Text.Trim()) == 0)
+                            if (tb_40.Text.Trim().Length == 0 || Convert.ToDouble(tb_40.Text.Trim()) == 0)
                             {
                                 string chstr = get_biaoshi(baseclass.paramaterset.ls_checkOldfd_st[x, 0]);
                                 MessageBox.Show(chstr + "不能为空", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -90,9 +90,10 @@ namespace SingleWetVersion
                      new OleDbParameter("@操作",ss),
 	                 new OleDbParameter("@操作员",baseclass.paramaterset.gs_operater)
                    };
-                    baseclass.opDataBase.ExecuteSql(stt, pmt);
+                    // The change is logged only when the update succeeds.
                     if (update_two())
                     {
+                        baseclass.opDataBase.ExecuteSql(stt, pmt);
                         MessageBox.Show("数据修改成功", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         init_refresh();
                     }
@@ -163,7 +164,11 @@ namespace SingleWetVersion
 
 
                 }
-                init_refresh();
+                // A save refreshes the form only when it succeeds (above), so a failed one keeps the entry.
+                else
+                {
+                    init_refresh();
+                }
 
 
             }
@@ -220,7 +225,7 @@ namespace SingleWetVersion
                         new OleDbParameter("@sTime",dtp_stime.Text),new OleDbParameter("@Gross",System.Convert.ToDouble(tb_8.Text.Trim())),new OleDbParameter("@Tare",System.Convert.ToDouble(tb_9.Text.Trim())),new OleDbParameter("@Net",baseclass.paramaterset.ddWeight.GetDestinePrecision(System.Convert.ToDouble(tb_10.Text.Trim()))),new OleDbParameter("@Balance",baseclass.paramaterset.ddWeight.GetDestinePrecision(System.Convert.ToDouble(tb_39.Text.Trim()))),new OleDbParameter("@Consignor",tb_4.Text.Trim()),new OleDbParameter("@Consignee",tb_5.Text.Trim()),new OleDbParameter("@Cargoname",tb_3.Text.Trim()),new OleDbParameter("@Specification",tb_7.Text.Trim()),new OleDbParameter("@Price",System.Convert.ToDouble(tb_12.Text.Trim())),new OleDbParameter("@Amount",baseclass.paramaterset.ddAmount.GetDestinePrecision(System.Convert.ToDouble(tb_13.Text.Trim()))),new OleDbParameter("@Deduction",baseclass.paramaterset.ddWeight.GetDestinePrecision(System.Convert.ToDouble(tb_11.Text.Trim()))),new OleDbParameter("@DeductionRate",System.Convert.ToDouble(tb_kl.Text.Trim())),new OleDbParameter("@MoistureContent",baseclass.paramaterset.ddWeight.GetDestinePrecision(System.Convert.ToDouble(tb_40.Text.Trim()))),
                         new OleDbParameter("@MoistureRate",  System.Convert.ToDouble(tb_MoistureRate.Text.Trim())),
                         new OleDbParameter("@Type",tb_6.Text.Trim()),
-                        new OleDbParameter("@ContractId",""),
+                        new OleDbParameter("@ContractId",tb_41.Text.Trim()),
                         new OleDbParameter("@Cardid",tb_42.Text.Trim()),
                         new OleDbParameter("@Operator",baseclass.paramaterset.gs_operater),new OleDbParameter("@S1",tb_14.Text.Trim()),new OleDbParameter("@S2",tb_15.Text.Trim()),new OleDbParameter("@S3",tb_16.Text.Trim()),new OleDbParameter("@S4",tb_17.Text.Trim()),new OleDbParameter("@S5",tb_18.Text.Trim()),new OleDbParameter("@S6",tb_19.Text.Trim()),new OleDbParameter("@S7",tb_20.Text.Trim()),new OleDbParameter("@S8",tb_21.Text.Trim()),new OleDbParameter("@S9",tb_22.Text.Trim()),new OleDbParameter("@S10",tb_23.Text.Trim()),new OleDbParameter("@S11",tb_24.Text.Trim()),new OleDbParameter("@S12",tb_25.Text.Trim()),new OleDbParameter("@S13",tb_26.Text.Trim()),new OleDbParameter("@S14",tb_27.Text.Trim()),new OleDbParameter("@S15",tb_28.Text.Trim()),new OleDbParameter("@S16",System.Convert.ToDouble(tb_29.Text.Trim())),new OleDbParameter("@S17",System.Convert.ToDouble(tb_30.Text.Trim())),new OleDbParameter("@S18",System.Convert.ToDouble(tb_31.Text.Trim())),new OleDbParameter("@S19",System.Convert.ToDouble(tb_32.Text.Trim())),new OleDbParameter("@S20",System.Convert.ToDouble(tb_33.Text.Trim())),new OleDbParameter("@S21",System.Convert.ToDouble(tb_34.Text.Trim())),new OleDbParameter("@S22",System.Convert.ToDouble(tb_35.Text.Trim())),new OleDbParameter("@S23",System.Convert.ToDouble(tb_36.Text.Trim())),new OleDbParameter("@S24",System.Convert.ToDouble(tb_37.Text.Trim())),new OleDbParameter("@S25",System.Convert.ToDouble(tb_38.Text.Trim())),new OleDbParameter("@GrossTime",dtp_mzrq.Text),new OleDbParameter("@TareTime",dtp_pzrq.Text),new OleDbParameter("@GrossOperator",str_msibang),new OleDbParameter("@TareOperator",str_psibang),new OleDbParameter("@Freight",System.Convert.ToDouble(tb_43.Text.Trim())),new OleDbParameter("@Upload",System.Convert.ToInt16("2")),new OleDbParameter("@cs",System.Convert.ToInt16("1")),new OleDbParameter("@Security",baseclass.opDataBase.DesEncrypt(tb_1.Text.Trim() + tb_39.Text + baseclass.paramaterset.gs_fangwei)),new OleDbParameter("@id",tb_1.Text.Trim())
 
@@ -255,8 +260,8 @@ namespace SingleWetVersion
                 // for one, because OleDb binds by position.
                 string sqlselect = "insert into saver(id ,Platenumber ,sDate ,sTime ,Gross ,Tare ,Net  ,Balance ,Consignor ,Consignee ,Cargoname ,Specification ,Price ,Amount ,Deduction ,DeductionRate ,MoistureContent ,MoistureRate  ,Type ,ContractId ,Cardid ,Operator ,ScaleNumber ,S1,S2,S3,S4,S5,S6,S7,S8,S9,S10,S11,S12,S13,S14,S15,S16,S17,S18,S19,S20,S21,S22,S23,S24,S25,GrossTime ,TareTime ,GrossOperator ,TareOperator  ,Freight ,PayAmount ,PayFreight ,Upload ,cs,Security ) values(@id ,@Platenumber ,@sDate ,@sTime ,@Gross ,@Tare ,@Net  ,@Balance ,@Consignor ,@Consignee ,@Cargoname ,@Specification ,@Price ,@Amount ,@Deduction ,@DeductionRate ,@MoistureContent ,@MoistureRate  ,@Type ,@ContractId ,@Cardid ,@Operator ,@ScaleNumber ,@S1,@S2,@S3,@S4,@S5,@S6,@S7,@S8,@S9,@S10,@S11,@S12,@S13,@S14,@S15,@S16,@S17,@S18,@S19,@S20,@S21,@S22,@S23,@S24,@S25,@GrossTime ,@TareTime ,@GrossOperator ,@TareOperator  ,@Freight ,@PayAmount ,@PayFreight ,@Upload ,@cs ,@Security)";
 
-                // New rows start with PayAmount, PayFreight and Upload at 0, cs at 1, and an empty
-                // ContractId. ScaleNumber is filled only on insert.
+                // New rows start with PayAmount, PayFreight and Upload at 0 and cs at 1.
+                // ScaleNumber is filled only on insert.
                 OleDbParameter[] pmt =
                             {
   	                    new OleDbParameter("@id",tb_1.Text.Trim().ToString()),
@@ -265,7 +270,7 @@ namespace SingleWetVersion
                         new OleDbParameter("@sTime",dtp_stime.Text),new OleDbParameter("@Gross",System.Convert.ToDouble(tb_8.Text.Trim())),new OleDbParameter("@Tare",System.Convert.ToDouble(tb_9.Text.Trim())),new OleDbParameter("@Net",baseclass.paramaterset.ddWeight.GetDestinePrecision(System.Convert.ToDouble(tb_10.Text.Trim()))),new OleDbParameter("@Balance",baseclass.paramaterset.ddWeight.GetDestinePrecision(System.Convert.ToDouble(tb_39.Text.Trim()))),new OleDbParameter("@Consignor",tb_4.Text.Trim().ToString()),new OleDbParameter("@Consignee",tb_5.Text.Trim().ToString()),new OleDbParameter("@Cargoname",tb_3.Text.Trim().ToString()),new OleDbParameter("@Specification",tb_7.Text.Trim().ToString()),new OleDbParameter("@Price",System.Convert.ToDouble(tb_12.Text.Trim())),new OleDbParameter("@Amount",baseclass.paramaterset.ddAmount.GetDestinePrecision(System.Convert.ToDouble(tb_13.Text.Trim()))),new OleDbParameter("@Deduction",baseclass.paramaterset.ddWeight.GetDestinePrecision(System.Convert.ToDouble(tb_11.Text.Trim()))),new OleDbParameter("@DeductionRate",System.Convert.ToDouble(tb_kl.Text.Trim())),new OleDbParameter("@MoistureContent",baseclass.paramaterset.ddWeight.GetDestinePrecision(System.Convert.ToDouble(tb_40.Text.Trim()))),
                         new OleDbParameter("@MoistureRate",  System.Convert.ToDouble(tb_MoistureRate.Text.Trim())),
                         new OleDbParameter("@Type",tb_6.Text.Trim().ToString()),
-                        new OleDbParameter("@ContractId",""),
+                        new OleDbParameter("@ContractId",tb_41.Text.Trim()),
                         new OleDbParameter("@Cardid",tb_42.Text.Trim()),
                         new OleDbParameter("@Operator",baseclass.paramaterset.gs_operater),
                         new OleDbParameter("@ScaleNumber",baseclass.paramaterset.gs_taihao),
@@ -309,7 +314,10 @@ namespace SingleWetVersion
         /// </summary>
         private void init_refresh()
         {
-            tb_42.Text = "";
+            if (clearst("Cardid") != "1")
+            {
+                tb_42.Text = "";
+            }
             // In 补录 mode a fresh record number is generated for the next entry. Otherwise tb_1 is
             // blanked.
             if (baseclass.parameter.btnstate == "补录")
@@ -506,7 +514,10 @@ namespace SingleWetVersion
             str_psibang = "";
             str_mz_time = "";
             str_pz_time = "";
-            tb_34.Text = "0";
+            if (clearst("S21") != "1")
+            {
+                tb_34.Text = "0";
+            }
             baseclass.parameter.retbizhong = "0";
             baseclass.parameter.retyunjia = "0";
             baseclass.parameter.str_id = "";
