@@ -615,12 +615,12 @@ namespace SingleWetVersion
                 ls_pz = System.Convert.ToDouble(tb_9.Text.Trim());
                 // With gs_mpjiaohuan "0", a tare larger than the gross is treated as a swapped
                 // entry, and the two boxes are exchanged. For example, gross 12 and tare 30 become
-                // gross 30 and tare 12.
+                // gross 30 and tare 12. A weight still being typed in either box is not swapped.
                 if (baseclass.paramaterset.gs_mpjiaohuan == "0")
                 {
                     try
                     {
-                        if (ls_mz > 0 && ls_pz > 0 && ls_pz > ls_mz)
+                        if (ls_mz > 0 && ls_pz > 0 && ls_pz > ls_mz && !tb_8.Focused && !tb_9.Focused)
                         {
                             string ls_mz_pz_namo = tb_8.Text.Trim();
                             tb_8.Text = tb_9.Text.Trim();
@@ -831,7 +831,7 @@ namespace SingleWetVersion
                 {
                     if (baseclass.paramaterset.gs_kg_t == "kg")
                     {
-                        tb_43.Text = baseclass.paramaterset.ddAmount.GetDestinePrecision(ls_jz * ls_ys / 1000).ToString();
+                        tb_43.Text = baseclass.paramaterset.ddAmount.GetDestinePrecision(ls_jz * ls_ys).ToString();
                     }
                     else
                     {
