@@ -43,9 +43,9 @@ namespace SingleWetVersion
                     db_pz = Convert.ToDouble(dv_list.SelectedRows[0].Cells["皮重"].Value.ToString());
                     str_mz_time = dv_list.SelectedRows[0].Cells["毛重时间"].Value.ToString().Trim();
                     str_pz_time = dv_list.SelectedRows[0].Cells["皮重时间"].Value.ToString().Trim();
-                    // Only one operator name is taken: the gross operator if present, otherwise
-                    // the tare operator. The other variable keeps its value from an earlier
-                    // selection.
+                    // cxtmpku has loaded both operators of this record. Of the grid's operator
+                    // columns only one is taken again: the gross operator if present, otherwise
+                    // the tare operator.
                     if (dv_list.SelectedRows[0].Cells["毛司磅员"].Value.ToString().Trim().Length > 0)
                     {
                         str_msibang = dv_list.SelectedRows[0].Cells["毛司磅员"].Value.ToString().Trim();
@@ -141,6 +141,9 @@ namespace SingleWetVersion
                 tb_36.Text = dt_tmp.Rows[0]["S23"].ToString().Trim();//备用23
                 tb_37.Text = dt_tmp.Rows[0]["S24"].ToString().Trim();//备用24
                 tb_38.Text = dt_tmp.Rows[0]["S25"].ToString().Trim();//备用25
+
+                str_msibang = dt_tmp.Rows[0]["GrossOperator"].ToString().Trim();//毛重司磅员
+                str_psibang = dt_tmp.Rows[0]["TareOperator"].ToString().Trim();//皮重司磅员
             }
             // Snapshots tb_1 through tb_42 into ls_oldnewitem, with index i holding tb_(i+1), e.g.
             // i = 0 is tb_1. It runs even when no row was found, so it then records whatever the
