@@ -430,9 +430,9 @@ namespace SingleWetVersion
 
                 dv_list.DataSource = dt;
             }
-            catch
+            catch (Exception er)
             {
-
+                MessageBox.Show(er.Message + "列表数据加载失败", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             
         }
