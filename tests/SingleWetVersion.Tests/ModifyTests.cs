@@ -68,13 +68,19 @@ namespace SingleWetVersion.Tests
         public void ModifyTicketByStrId()
         {
             Seed("T1", 1, "01");
+            opDataBase.getcom("update saver set GrossOperator='张三',TareOperator='李四'");
             parameter.str_id = "T1";
             Form frm = Harness.Open(f1, "pictureBox11");
             Assert.Equal("京A12345", C<TextBox>(frm, "tb_2").Text);
 
+            // freight at 5 per tonne, weights in kg
+            paramaterset.gs_yunfei = "1";
+            paramaterset.gs_kg_t = "kg";
+            C<TextBox>(frm, "tb_33").Text = "5";
             Type(frm, "tb_9", "12000");
             Assert.Equal("18000", C<TextBox>(frm, "tb_10").Text);
             Assert.Equal("36000", C<TextBox>(frm, "tb_13").Text);
+            Assert.Equal("90", C<TextBox>(frm, "tb_43").Text);
             using (DialogCloser dc = new DialogCloser())
             {
                 Harness.Click(C<Button>(frm, "button1"));
@@ -86,6 +92,9 @@ namespace SingleWetVersion.Tests
             Assert.Equal(36000d, r["Amount"]);
             Assert.Equal(2L, r["Upload"]);
             Assert.Equal(1L, r["cs"]);
+            Assert.Equal(90d, r["Freight"]);
+            Assert.Equal("张三", r["GrossOperator"]);
+            Assert.Equal("李四", r["TareOperator"]);
             DataRow log = opDataBase.GetTable("select * from czrz").Rows[0];
             Assert.Equal("T1", log["序号"]);
             Assert.Contains("皮重(10000)改为:12000,", log["操作"].ToString());
@@ -118,6 +127,29 @@ namespace SingleWetVersion.Tests
         }
 
         [Fact]
+        public void GridPickTakesTheRecordsOperators()
+        {
+            Seed("T2", 0, "01");
+            Seed("T3", 0, "01");
+            opDataBase.getcom("update saver set GrossOperator='张三',TareOperator='李四' where id='T2'");
+            opDataBase.getcom("update saver set TareOperator='王五' where id='T3'");
+            Form frm = Harness.Open(f1, "pictureBox11");
+            DataGridView dv = C<DataGridView>(frm, "dv_list");
+            SelectRow(dv, "T3");
+            Raise(dv, "OnDoubleClick", EventArgs.Empty);
+            SelectRow(dv, "T2");
+            Raise(dv, "OnDoubleClick", EventArgs.Empty);
+            using (DialogCloser dc = new DialogCloser())
+            {
+                Harness.Click(C<Button>(frm, "button1"));
+                Assert.Equal(new[] { "数据修改成功" }, dc.Messages);
+            }
+            DataRow r = Saver("T2").Rows[0];
+            Assert.Equal("张三", r["GrossOperator"]);
+            Assert.Equal("李四", r["TareOperator"]);
+        }
+
+        [Fact]
         public void ModifyRefusesMissingRequiredField()
         {
             Seed("T1", 1, "01");
@@ -131,6 +163,52 @@ namespace SingleWetVersion.Tests
             }
             Assert.Equal("京A12345", Saver("T1").Rows[0]["Platenumber"]);
             Assert.Equal(0, opDataBase.GetTable("select * from czrz").Rows.Count);
+        }
+
+        [Fact]
+        public void ModifyRefusesBlankNumbersAndKeepsFailedEntry()
+        {
+            Seed("T1", 1, "01");
+            parameter.str_id = "T1";
+            Form frm = Harness.Open(f1, "pictureBox11");
+            // 净重 and 扣重 required
+            paramaterset.ls_checkOldfd_st[9, 1] = "1";
+            paramaterset.ls_checkOldfd_st[10, 1] = "1";
+            using (DialogCloser dc = new DialogCloser())
+            {
+                C<TextBox>(frm, "tb_10").Text = "";
+                Harness.Click(C<Button>(frm, "button1"));
+                C<TextBox>(frm, "tb_10").Text = "20000";
+                C<TextBox>(frm, "tb_11").Text = "";
+                Harness.Click(C<Button>(frm, "button1"));
+                Assert.Equal(new[] { "净重不能为空", "扣重不能为空" }, dc.Messages);
+            }
+
+            // a save that fails logs nothing and leaves the entry on the screen
+            C<TextBox>(frm, "tb_11").Text = "500";
+            C<TextBox>(frm, "tb_12").Text = "";
+            using (DialogCloser dc = new DialogCloser())
+            {
+                Harness.Click(C<Button>(frm, "button1"));
+                Assert.Equal(new[] { "数据修改失败,请检查数据格式或者数据内容长度!" }, dc.Messages);
+            }
+            Assert.Equal(0, opDataBase.GetTable("select * from czrz").Rows.Count);
+            Assert.Equal("T1", C<TextBox>(frm, "tb_1").Text);
+            Assert.Equal("京A12345", C<TextBox>(frm, "tb_2").Text);
+        }
+
+        [Fact]
+        public void TypingGrossKeepsTare()
+        {
+            Seed("T1", 1, "01");
+            parameter.str_id = "T1";
+            Form frm = Harness.Open(f1, "pictureBox11");
+            foreach (string s in new[] { "3", "32", "320", "3200", "32000" })
+            {
+                Type(frm, "tb_8", s);
+            }
+            Assert.Equal("10000", C<TextBox>(frm, "tb_9").Text);
+            Assert.Equal("22000", C<TextBox>(frm, "tb_10").Text);
         }
 
         [Fact]
