@@ -718,8 +718,7 @@ namespace SingleWetVersion
                     if (paramaterset.gs_yunfei == "1")
                     {
                         // The freight rate is copied only with gs_yunfei "1". If get_yunjia finds
-                        // no single match, retyunjia still holds an earlier rate, and that rate is
-                        // what gets copied.
+                        // no single match, retyunjia is "0".
                         tb_33.Text = baseclass.parameter.retyunjia;
                     }
                     set_value();
@@ -730,10 +729,11 @@ namespace SingleWetVersion
         {
             if (paramaterset.gs_yunfei == "1")
             {
+                baseclass.parameter.retyunjia = "0";
                 try
                 {
                     // Needs exactly one exact consignor match with bbzz='f'. Otherwise, or on
-                    // error, retyunjia is left unchanged.
+                    // error, retyunjia stays "0".
                     string sql_jine = "select cczz as 发货单位,by1 as 运价 from cizu where bbzz='f' and cczz='" + sql_quote(tb_4.Text.Trim()) + "'";
                     System.Data.DataTable dt_tmp = opDataBase.GetTable(sql_jine);
                     if (dt_tmp.Rows.Count == 1)

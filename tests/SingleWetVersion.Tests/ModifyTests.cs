@@ -127,6 +127,21 @@ namespace SingleWetVersion.Tests
         }
 
         [Fact]
+        public void Consignor_FreightRateFollowsTheConsignor()
+        {
+            Seed("T1", 1, "01");
+            paramaterset.gs_client = "1";
+            paramaterset.gs_yunfei = "1";
+            opDataBase.ExecuteSql("insert into cizu(cczz,bbzz,pinyin,by1) values(@cczz,'f','jc',55)", TestDb.Ps("@cczz", "甲厂"));
+            parameter.str_id = "T1";
+            Form frm = Harness.Open(f1, "pictureBox11");
+            C<TextBox>(frm, "tb_4").Text = "甲厂";
+            Assert.Equal("55", C<TextBox>(frm, "tb_33").Text);
+            C<TextBox>(frm, "tb_4").Text = "乙厂";
+            Assert.Equal("0", C<TextBox>(frm, "tb_33").Text);
+        }
+
+        [Fact]
         public void GridPickTakesTheRecordsOperators()
         {
             Seed("T2", 0, "01");
