@@ -32,18 +32,18 @@ namespace baseclass
             }
             if (decimals >= 0)
             {
-                double pow_nmuber = Math.Pow(10, decimals);
+                double pow_number = Math.Pow(10, decimals);
                 if (d < 0)
                 {
                     // For negatives, Ceiling on the negative fraction cuts toward zero: -1.239 at
                     // 2 places gives -1 + Ceiling(-23.9)/100 = -1.23.
-                    return Math.Truncate(d) + Math.Ceiling((double)((decimal)d - (decimal)Math.Truncate(d)) * pow_nmuber) / pow_nmuber;
+                    return Math.Truncate(d) + Math.Ceiling((double)((decimal)d - (decimal)Math.Truncate(d)) * pow_number) / pow_number;
                 }
                 else
                 {
                     // The fraction is split off in decimal arithmetic before scaling, so 1.239 at
                     // 2 places gives 1 + Floor(23.9)/100 = 1.23.
-                    return Math.Truncate(d) + Math.Floor((double)((decimal)d - (decimal)Math.Truncate(d)) * pow_nmuber) / pow_nmuber;
+                    return Math.Truncate(d) + Math.Floor((double)((decimal)d - (decimal)Math.Truncate(d)) * pow_number) / pow_number;
                 }
 
             }
@@ -63,14 +63,14 @@ namespace baseclass
             }
             if (decimals >= 0)
             {
-                double pow_nmuber = Math.Pow(10, decimals);
+                double pow_number = Math.Pow(10, decimals);
                 if (d < 0)
                 {
-                    return Math.Truncate(d) + Math.Ceiling((double)((decimal)d - (decimal)Math.Truncate(d)) * pow_nmuber) / pow_nmuber;
+                    return Math.Truncate(d) + Math.Ceiling((double)((decimal)d - (decimal)Math.Truncate(d)) * pow_number) / pow_number;
                 }
                 else
                 {
-                    return Math.Truncate(d) + Math.Floor((double)((decimal)d - (decimal)Math.Truncate(d)) * pow_nmuber) / pow_nmuber;
+                    return Math.Truncate(d) + Math.Floor((double)((decimal)d - (decimal)Math.Truncate(d)) * pow_number) / pow_number;
                 }
 
             }
