@@ -1399,11 +1399,11 @@ namespace SingleWetVersion
             this.Controls.Add(this.panel2);
             this.Name = "frm_modifyNew";
             this.Text = "数据维护";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frm_weightmanage_FormClosing);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frm_weightmanage_FormClosing_1);
-            this.Load += new System.EventHandler(this.frm_weightmanage_Load);
-            this.Move += new System.EventHandler(this.frm_weightmanage_Move);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frm_weightmanage_MouseMove);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frm_modifyNew_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frm_modifyNew_FormClosing_1);
+            this.Load += new System.EventHandler(this.frm_modifyNew_Load);
+            this.Move += new System.EventHandler(this.frm_modifyNew_Move);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frm_modifyNew_MouseMove);
             this.panel6.ResumeLayout(false);
             this.panel6.PerformLayout();
             this.panel5.ResumeLayout(false);

@@ -160,7 +160,7 @@ namespace SingleWetVersion
         /// Clears the shared button state so a mode such as 补录 does not carry into the next form
         /// that reads it.
         /// </summary>
-        private void frm_weightmanage_FormClosing_1(object sender, FormClosingEventArgs e)
+        private void frm_modifyNew_FormClosing_1(object sender, FormClosingEventArgs e)
         {
             baseclass.parameter.btnstate = "";
         }
@@ -401,7 +401,7 @@ namespace SingleWetVersion
 
         }
 
-        private void frm_weightmanage_MouseMove(object sender, MouseEventArgs e)
+        private void frm_modifyNew_MouseMove(object sender, MouseEventArgs e)
         {
             // Assumes this form sits three levels inside a Panel whose parent is Form1. Any other
             // hosting makes these casts throw.
@@ -412,12 +412,12 @@ namespace SingleWetVersion
 
         private void panel1_MouseMove(object sender, MouseEventArgs e)
         {
-            frm_weightmanage_MouseMove(null, null);
+            frm_modifyNew_MouseMove(null, null);
         }
 
         private void dv_list_MouseMove(object sender, MouseEventArgs e)
         {
-            frm_weightmanage_MouseMove(null, null);
+            frm_modifyNew_MouseMove(null, null);
         }
 
         private void tb_MoistureContent_TextChanged(object sender, EventArgs e)

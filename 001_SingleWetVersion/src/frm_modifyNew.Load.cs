@@ -249,7 +249,7 @@ namespace SingleWetVersion
             
         }
 
-        private void frm_weightmanage_Load(object sender, System.EventArgs e)
+        private void frm_modifyNew_Load(object sender, System.EventArgs e)
         {
             this.Dock = DockStyle.Fill;
             this.AllowDrop = false;
@@ -1018,7 +1018,7 @@ namespace SingleWetVersion
 
         }
 
-        private void frm_weightmanage_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        private void frm_modifyNew_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             if (baseclass.parameter.str_close != "close")
             {
@@ -1079,7 +1079,7 @@ namespace SingleWetVersion
             this.tb_1.Text = baseclass.InitID.init_id("saver", "id", this.dtp_sdate.Value.ToString("yyyyMMdd") + baseclass.paramaterset.gs_taihao);
         }
 
-		private void frm_weightmanage_Move(object sender, System.EventArgs e)
+		private void frm_modifyNew_Move(object sender, System.EventArgs e)
 		{
 			Location = this.point;
 		}
