@@ -415,10 +415,6 @@ namespace SingleWetVersion
         {
             try
             {
-                string ls_use = baseclass.paramaterset.ls_use;
-
-                string ls_test = ls_use.Substring(0, ls_use.Length - 1);
-
                 string ls_query = "select " + baseclass.paramaterset.ls_use.Substring(0, baseclass.paramaterset.ls_use.Length - 1) + " from saver where cs=0 and ScaleNumber='" + sql_text(baseclass.paramaterset.gs_taihao) + "'   order by id desc ";
 
                 DataTable dt = baseclass.opDataBase.GetTable(ls_query);

@@ -20,13 +20,12 @@ namespace SingleWetVersion
         {
             // If no row matches, the colour stays Wheat. The first matching row wins.
             Color klr = Color.Wheat;
-            string ls_old = oldfld;
 
             // Length counts every element of the two-column table, so Length / 2 is the row count.
             // A 5×2 table gives 5 rows. Column 1 holds the name and column 0 holds a number.
             for (int inti = 0; inti < baseclass.paramaterset.ls_color_oldfield.Length / 2; inti++)
             {
-                if (ls_old == baseclass.paramaterset.ls_color_oldfield[inti, 1].ToString())
+                if (oldfld == baseclass.paramaterset.ls_color_oldfield[inti, 1].ToString())
                 {
                     int r; 
                     // A non-numeric value in column 0 throws here.
@@ -66,10 +65,9 @@ namespace SingleWetVersion
                     if (b1 != null)
                         b1.Dispose();
                 }
-                String ss = e.RowIndex.ToString();
                 int rn=0;
                 // Row indexes start at 0, so the header shows index + 1. Row 0 is shown as "1".
-                rn=Convert.ToInt32(ss)+1;
+                rn=e.RowIndex+1;
                 String ssnn = rn.ToString();
                 e.Graphics.DrawString(ssnn, e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
             }
@@ -575,13 +573,7 @@ namespace SingleWetVersion
             {
                 ls_num = inti + 1;
 
-                string[] strarr = new string[5 ];
-                strarr[0] = Application.StartupPath;
-                strarr[1] = "\\data\\";
-                strarr[2] = ls_flag;
-                strarr[3] = ls_num.ToString();
-                strarr[4] = ".jpg";
-                ls_path = string.Concat(strarr);
+                ls_path = Application.StartupPath + "\\data\\" + ls_flag + ls_num.ToString() + ".jpg";
                 ls_savefile[inti] = ls_path;
 
             }
@@ -981,7 +973,7 @@ namespace SingleWetVersion
                 // matches and a weight of 0 does not.
                 for (int i = 0; i < dt1.Rows.Count; i++)
                 {
-                    ls_cc = dt1.Rows[i]["重量范围"].ToString().ToString();
+                    ls_cc = dt1.Rows[i]["重量范围"].ToString();
 
                     // The text must hold a '-' separator. Without one, IndexOf gives -1 and
                     // Substring throws. In set_value that exception is caught and the fee becomes
