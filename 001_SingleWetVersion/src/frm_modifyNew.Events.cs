@@ -264,8 +264,8 @@ namespace SingleWetVersion
             {
                 // Enter with permission 20 and a confirmed prompt deletes every saver row for this
                 // station number, not only the record being edited.
-                string sql_right = opDataBase.has_right_normal(paramaterset.gs_right, 20);
-                if (sql_right == "1")
+                string ls_right = opDataBase.has_right_normal(paramaterset.gs_right, 20);
+                if (ls_right == "1")
                 {
                     if (DialogResult.Yes == MessageBox.Show("确定要初始化序号吗？请注意备份数据库否则将自动删除数据库中的记录", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk))
                     {
@@ -376,8 +376,8 @@ namespace SingleWetVersion
             {
                 // Delete requires permission 33 and a confirmation. Without them the key does
                 // nothing.
-                string sql_has_right = opDataBase.has_right_normal(paramaterset.gs_right, 33);
-                if (sql_has_right == "1")
+                string ls_right = opDataBase.has_right_normal(paramaterset.gs_right, 33);
+                if (ls_right == "1")
                 {
                     if (DialogResult.Yes == MessageBox.Show("确定要删除序号为" + see_id + "的行吗？", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                     {
@@ -627,8 +627,8 @@ namespace SingleWetVersion
             {
                 try
                 {
-                    string sql_jine = "select cczz as 货物名称,by1 as 比重 from cizu where bbzz='h' and cczz='" + sql_quote(tb_3.Text.Trim())  + "'";
-                    System.Data.DataTable dt_tmp = opDataBase.GetTable(sql_jine);
+                    string sql_bizhong = "select cczz as 货物名称,by1 as 比重 from cizu where bbzz='h' and cczz='" + sql_quote(tb_3.Text.Trim())  + "'";
+                    System.Data.DataTable dt_tmp = opDataBase.GetTable(sql_bizhong);
                     if (dt_tmp.Rows.Count == 1)
                     {
                         if (dt_tmp.Rows[0][1].ToString().Length > 0)
@@ -658,8 +658,8 @@ namespace SingleWetVersion
                 // Matches the typed text as a pinyin prefix. One match fills the name directly,
                 // several open the picker positioned on the typed text, and none opens the picker
                 // unfiltered.
-                string sql_jine = "select cczz as 货物名称,by1 as 比重 from cizu where bbzz like 'h%' and pinyin like '" + sql_quote(tb_3.Text.Trim()) + "%'";
-                System.Data.DataTable dt_tmp = opDataBase.GetTable(sql_jine);
+                string sql_pinyin = "select cczz as 货物名称,by1 as 比重 from cizu where bbzz like 'h%' and pinyin like '" + sql_quote(tb_3.Text.Trim()) + "%'";
+                System.Data.DataTable dt_tmp = opDataBase.GetTable(sql_pinyin);
                 if (dt_tmp.Rows.Count == 1)
                 {
                     tb_3.Text = dt_tmp.Rows[0][0].ToString();
@@ -734,8 +734,8 @@ namespace SingleWetVersion
                 {
                     // Needs exactly one exact consignor match with bbzz='f'. Otherwise, or on
                     // error, retyunjia stays "0".
-                    string sql_jine = "select cczz as 发货单位,by1 as 运价 from cizu where bbzz='f' and cczz='" + sql_quote(tb_4.Text.Trim()) + "'";
-                    System.Data.DataTable dt_tmp = opDataBase.GetTable(sql_jine);
+                    string sql_yunjia = "select cczz as 发货单位,by1 as 运价 from cizu where bbzz='f' and cczz='" + sql_quote(tb_4.Text.Trim()) + "'";
+                    System.Data.DataTable dt_tmp = opDataBase.GetTable(sql_yunjia);
                     if (dt_tmp.Rows.Count == 1)
                     {
                         if (dt_tmp.Rows[0][1].ToString().Length > 0)

@@ -377,9 +377,9 @@ namespace SingleWetVersion
             Int32 g = li_argb >> 8 & 255;
             Int32 r = li_argb >> 16 & 255;
 
-            Int32 li_newvlaue = b << 16 | g << 8 | r;
+            Int32 li_newvalue = b << 16 | g << 8 | r;
 
-            return li_newvlaue;
+            return li_newvalue;
             
 
         }
@@ -1037,15 +1037,15 @@ namespace SingleWetVersion
         {
             try
             {
-                string ls_fisrt = baseclass.paramaterset.gs_taihao;
-                string fromWhere = "select max(id) from saver where id like '" + sql_text(ls_fisrt) + "00%'";
-                DataTable dt = baseclass.opDataBase.GetTable(fromWhere);
+                string ls_taihao = baseclass.paramaterset.gs_taihao;
+                string ls_query = "select max(id) from saver where id like '" + sql_text(ls_taihao) + "00%'";
+                DataTable dt = baseclass.opDataBase.GetTable(ls_query);
 
                 if (dt.Rows.Count > 0)
                 {
                     long ls_id = Convert.ToInt64(dt.Rows[0][0].ToString());
                     ls_id = ls_id + 1;
-                    if (Convert.ToInt32(ls_fisrt) < 10)
+                    if (Convert.ToInt32(ls_taihao) < 10)
                     {
                         tb_1.Text = "0" + ls_id.ToString();
 
@@ -1058,7 +1058,7 @@ namespace SingleWetVersion
                 }
                 else
                 {
-                    tb_1.Text = ls_fisrt + "0000000001";
+                    tb_1.Text = ls_taihao + "0000000001";
 
                 }
             }

@@ -11,12 +11,12 @@ namespace SingleWetVersion
         {
             try
             {
-                int b = 42;
-                for (int x = 0; x < 42; x++)
+                int li_fieldcount = 42;
+                for (int x = 0; x < li_fieldcount; x++)
                 {
                     // Index x maps to tb_(x+1) and to row x of ls_checkOldfd_st. For example, x =
                     // 10 is tb_11 and x = 39 is tb_40.
-                    string m = "tb_" + (x + 1).ToString();
+                    string controlname = "tb_" + (x + 1).ToString();
                     //垫方量或者逆工尺不为0的时候在判断垫方量和逆工尺必须项
                     if (tb_10.Text.Trim().Length > 0 && Convert.ToDouble(tb_10.Text.Trim()) > 0)
                     {
@@ -45,7 +45,7 @@ namespace SingleWetVersion
                         }
 
                     }
-                    TextBox tb = (TextBox)FindControl(m, this);
+                    TextBox tb = (TextBox)FindControl(controlname, this);
                     // The length is taken before trimming, so a box holding only spaces counts as
                     // filled. A field is required only when column 1 of its row is "1".
                     if (tb.Text.Length <= 0 && baseclass.paramaterset.ls_checkOldfd_st[x, 1].ToString().Trim() == "1")
@@ -57,16 +57,16 @@ namespace SingleWetVersion
                 }
                 if (baseclass.parameter.btnstate == "修改")//修改
                 {
-                    for (int j = 0; j < b; j++)
+                    for (int j = 0; j < li_fieldcount; j++)
                     {
-                        string m = "tb_" + (j + 1).ToString();
-                        TextBox tb = (TextBox)FindControl(m, this);
+                        string controlname = "tb_" + (j + 1).ToString();
+                        TextBox tb = (TextBox)FindControl(controlname, this);
                         // Column 1 gets the trimmed current text and is compared with column 0
                         // just below, so only fields whose text differs are logged.
                         ls_oldnewitem[j, 1] = tb.Text.Trim();
                     }
-                    string ss = "修改:";
-                    for (int intq = 0; intq < b; intq++)
+                    string ls_caozuo = "修改:";
+                    for (int intq = 0; intq < li_fieldcount; intq++)
                     {
                         if (ls_oldnewitem[intq, 0] != ls_oldnewitem[intq, 1])
                         {
@@ -75,10 +75,10 @@ namespace SingleWetVersion
                             String chstr = get_new(baseclass.paramaterset.ls_cleraOldfd_st[intq, 0]);
                             // For a field labelled L that changed from "5" to "6", this appends
                             // "L(5)改为:6,", and the trailing comma is kept.
-                            ss = ss + chstr + "(" + ls_oldnewitem[intq, 0] + ")改为:" + ls_oldnewitem[intq, 1] + ",";
+                            ls_caozuo = ls_caozuo + chstr + "(" + ls_oldnewitem[intq, 0] + ")改为:" + ls_oldnewitem[intq, 1] + ",";
                         }
                     }
-                    string stt = "insert into czrz(序号,车号,日期,时间,操作,操作员) values(@序号,@车号,@日期,@时间,@操作,@操作员)";
+                    string sql_czrz = "insert into czrz(序号,车号,日期,时间,操作,操作员) values(@序号,@车号,@日期,@时间,@操作,@操作员)";
                     // Date and time are stored as separate strings: yyyy-MM-dd, and HH:mm:ss on a
                     // 24-hour clock.
                     OleDbParameter[] pmt = new OleDbParameter[]
@@ -87,13 +87,13 @@ namespace SingleWetVersion
 		             new OleDbParameter("@车号",tb_2.Text),
 		             new OleDbParameter("@日期",System.DateTime.Now.ToString("yyyy-MM-dd")),
                      new OleDbParameter("@时间",System.DateTime.Now.ToString("HH:mm:ss")),
-                     new OleDbParameter("@操作",ss),
+                     new OleDbParameter("@操作",ls_caozuo),
 	                 new OleDbParameter("@操作员",baseclass.paramaterset.gs_operater)
                    };
                     // The change is logged only when the update succeeds.
                     if (update_two())
                     {
-                        baseclass.opDataBase.ExecuteSql(stt, pmt);
+                        baseclass.opDataBase.ExecuteSql(sql_czrz, pmt);
                         MessageBox.Show("数据修改成功", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         init_refresh();
                     }
@@ -114,16 +114,16 @@ namespace SingleWetVersion
                         init_sid();
                     }
 
-                    for (int j = 0; j < b; j++)
+                    for (int j = 0; j < li_fieldcount; j++)
                     {
-                        string m = "tb_" + (j + 1).ToString();
-                        TextBox tb = (TextBox)FindControl(m, this);
+                        string controlname = "tb_" + (j + 1).ToString();
+                        TextBox tb = (TextBox)FindControl(controlname, this);
                         // The field values are read after the numbering call above, so tb_1 is
                         // taken as it stands after that call.
                         ls_oldnewitem[j, 1] = tb.Text.Trim();
                     }
-                    string ss = "补录:";
-                    for (int intq = 0; intq < b; intq++)
+                    string ls_caozuo = "补录:";
+                    for (int intq = 0; intq < li_fieldcount; intq++)
                     {
                         // In 补录 there is no earlier value. Every non-empty field is logged as
                         // "label:value,".
@@ -131,29 +131,29 @@ namespace SingleWetVersion
 
                         if (ls_oldnewitem[intq, 1].Length > 0)
                         {
-                            ss = ss + chstr + ":" + ls_oldnewitem[intq, 1] + ",";
+                            ls_caozuo = ls_caozuo + chstr + ":" + ls_oldnewitem[intq, 1] + ",";
                         }
                     }
                     // The log text is capped at 200 characters. A 250-character string keeps its
                     // first 200, which can cut an entry part-way.
-                    if (ss.Length > 200)
+                    if (ls_caozuo.Length > 200)
                     {
-                        ss = ss.Substring(0, 200);
+                        ls_caozuo = ls_caozuo.Substring(0, 200);
                     }
                     // The 补录 log row is written only when insert_saver reports success.
                     if (insert_saver())
                     {
-                        string stt = "insert into czrz(序号,车号,日期,时间,操作,操作员) values(@序号,@车号,@日期,@时间,@操作,@操作员)";
+                        string sql_czrz = "insert into czrz(序号,车号,日期,时间,操作,操作员) values(@序号,@车号,@日期,@时间,@操作,@操作员)";
                         OleDbParameter[] pmt = new OleDbParameter[]
                             { 
 		                     new OleDbParameter("@序号",tb_1.Text),
 		                     new OleDbParameter("@车号",tb_2.Text),
 		                     new OleDbParameter("@日期",System.DateTime.Now.ToString("yyyy-MM-dd")),
                              new OleDbParameter("@时间",System.DateTime.Now.ToString("HH:mm:ss")),
-                             new OleDbParameter("@操作",ss),
+                             new OleDbParameter("@操作",ls_caozuo),
 	                         new OleDbParameter("@操作员",baseclass.paramaterset.gs_operater)
                             };
-                        baseclass.opDataBase.ExecuteSql(stt, pmt);
+                        baseclass.opDataBase.ExecuteSql(sql_czrz, pmt);
                         init_refresh();
                         MessageBox.Show("数据补录成功", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -215,7 +215,7 @@ namespace SingleWetVersion
             bool retbstu = false;
             try
             {
-                string sqlselect = "update saver set  Platenumber=@Platenumber ,sDate=@sDate,sTime=@sTime,Gross=@Gross ,Tare=@Tare ,Net=@Net  ,Balance=@Balance ,Consignor=@Consignor ,Consignee=@Consignee ,Cargoname=@Cargoname ,Specification=@Specification ,Price=@Price ,Amount=@Amount ,Deduction=@Deduction ,DeductionRate=@DeductionRate ,MoistureContent=@MoistureContent ,MoistureRate =@MoistureRate ,Type=@Type ,ContractId=@ContractId ,Cardid=@Cardid ,Operator=@Operator ,S1=@S1,S2=@S2,S3=@S3,S4=@S4,S5=@S5,S6=@S6,S7=@S7,S8=@S8,S9=@S9,S10=@S10,S11=@S11,S12=@S12,S13=@S13,S14=@S14,S15=@S15,S16=@S16,S17=@S17,S18=@S18,S19=@S19,S20=@S20,S21=@S21,S22=@S22,S23=@S23,S24=@S24,S25=@S25,GrossTime=@GrossTime ,TareTime=@TareTime,GrossOperator=@GrossOperator,TareOperator =@TareOperator,Freight=@Freight ,Upload=@Upload,cs=@cs,Security=@Security where id=@id";
+                string sqlupdate = "update saver set  Platenumber=@Platenumber ,sDate=@sDate,sTime=@sTime,Gross=@Gross ,Tare=@Tare ,Net=@Net  ,Balance=@Balance ,Consignor=@Consignor ,Consignee=@Consignee ,Cargoname=@Cargoname ,Specification=@Specification ,Price=@Price ,Amount=@Amount ,Deduction=@Deduction ,DeductionRate=@DeductionRate ,MoistureContent=@MoistureContent ,MoistureRate =@MoistureRate ,Type=@Type ,ContractId=@ContractId ,Cardid=@Cardid ,Operator=@Operator ,S1=@S1,S2=@S2,S3=@S3,S4=@S4,S5=@S5,S6=@S6,S7=@S7,S8=@S8,S9=@S9,S10=@S10,S11=@S11,S12=@S12,S13=@S13,S14=@S14,S15=@S15,S16=@S16,S17=@S17,S18=@S18,S19=@S19,S20=@S20,S21=@S21,S22=@S22,S23=@S23,S24=@S24,S25=@S25,GrossTime=@GrossTime ,TareTime=@TareTime,GrossOperator=@GrossOperator,TareOperator =@TareOperator,Freight=@Freight ,Upload=@Upload,cs=@cs,Security=@Security where id=@id";
                 // OleDb binds parameters by position, not by name, so this array must follow the
                 // exact order of the placeholders in the UPDATE text.
                 OleDbParameter[] pmt =
@@ -230,7 +230,7 @@ namespace SingleWetVersion
                         new OleDbParameter("@Operator",baseclass.paramaterset.gs_operater),new OleDbParameter("@S1",tb_14.Text.Trim()),new OleDbParameter("@S2",tb_15.Text.Trim()),new OleDbParameter("@S3",tb_16.Text.Trim()),new OleDbParameter("@S4",tb_17.Text.Trim()),new OleDbParameter("@S5",tb_18.Text.Trim()),new OleDbParameter("@S6",tb_19.Text.Trim()),new OleDbParameter("@S7",tb_20.Text.Trim()),new OleDbParameter("@S8",tb_21.Text.Trim()),new OleDbParameter("@S9",tb_22.Text.Trim()),new OleDbParameter("@S10",tb_23.Text.Trim()),new OleDbParameter("@S11",tb_24.Text.Trim()),new OleDbParameter("@S12",tb_25.Text.Trim()),new OleDbParameter("@S13",tb_26.Text.Trim()),new OleDbParameter("@S14",tb_27.Text.Trim()),new OleDbParameter("@S15",tb_28.Text.Trim()),new OleDbParameter("@S16",System.Convert.ToDouble(tb_29.Text.Trim())),new OleDbParameter("@S17",System.Convert.ToDouble(tb_30.Text.Trim())),new OleDbParameter("@S18",System.Convert.ToDouble(tb_31.Text.Trim())),new OleDbParameter("@S19",System.Convert.ToDouble(tb_32.Text.Trim())),new OleDbParameter("@S20",System.Convert.ToDouble(tb_33.Text.Trim())),new OleDbParameter("@S21",System.Convert.ToDouble(tb_34.Text.Trim())),new OleDbParameter("@S22",System.Convert.ToDouble(tb_35.Text.Trim())),new OleDbParameter("@S23",System.Convert.ToDouble(tb_36.Text.Trim())),new OleDbParameter("@S24",System.Convert.ToDouble(tb_37.Text.Trim())),new OleDbParameter("@S25",System.Convert.ToDouble(tb_38.Text.Trim())),new OleDbParameter("@GrossTime",dtp_mzrq.Text),new OleDbParameter("@TareTime",dtp_pzrq.Text),new OleDbParameter("@GrossOperator",str_msibang),new OleDbParameter("@TareOperator",str_psibang),new OleDbParameter("@Freight",System.Convert.ToDouble(tb_43.Text.Trim())),new OleDbParameter("@Upload",System.Convert.ToInt16("2")),new OleDbParameter("@cs",System.Convert.ToInt16("1")),new OleDbParameter("@Security",baseclass.opDataBase.DesEncrypt(tb_1.Text.Trim() + tb_39.Text + baseclass.paramaterset.gs_fangwei)),new OleDbParameter("@id",tb_1.Text.Trim())
 
                      };
-                retbstu = baseclass.opDataBase.ExecuteSql(sqlselect, pmt);
+                retbstu = baseclass.opDataBase.ExecuteSql(sqlupdate, pmt);
             }
             catch
             {
@@ -258,7 +258,7 @@ namespace SingleWetVersion
             {
                 // As with the update, the parameter array order must match this column list one
                 // for one, because OleDb binds by position.
-                string sqlselect = "insert into saver(id ,Platenumber ,sDate ,sTime ,Gross ,Tare ,Net  ,Balance ,Consignor ,Consignee ,Cargoname ,Specification ,Price ,Amount ,Deduction ,DeductionRate ,MoistureContent ,MoistureRate  ,Type ,ContractId ,Cardid ,Operator ,ScaleNumber ,S1,S2,S3,S4,S5,S6,S7,S8,S9,S10,S11,S12,S13,S14,S15,S16,S17,S18,S19,S20,S21,S22,S23,S24,S25,GrossTime ,TareTime ,GrossOperator ,TareOperator  ,Freight ,PayAmount ,PayFreight ,Upload ,cs,Security ) values(@id ,@Platenumber ,@sDate ,@sTime ,@Gross ,@Tare ,@Net  ,@Balance ,@Consignor ,@Consignee ,@Cargoname ,@Specification ,@Price ,@Amount ,@Deduction ,@DeductionRate ,@MoistureContent ,@MoistureRate  ,@Type ,@ContractId ,@Cardid ,@Operator ,@ScaleNumber ,@S1,@S2,@S3,@S4,@S5,@S6,@S7,@S8,@S9,@S10,@S11,@S12,@S13,@S14,@S15,@S16,@S17,@S18,@S19,@S20,@S21,@S22,@S23,@S24,@S25,@GrossTime ,@TareTime ,@GrossOperator ,@TareOperator  ,@Freight ,@PayAmount ,@PayFreight ,@Upload ,@cs ,@Security)";
+                string sqlinsert = "insert into saver(id ,Platenumber ,sDate ,sTime ,Gross ,Tare ,Net  ,Balance ,Consignor ,Consignee ,Cargoname ,Specification ,Price ,Amount ,Deduction ,DeductionRate ,MoistureContent ,MoistureRate  ,Type ,ContractId ,Cardid ,Operator ,ScaleNumber ,S1,S2,S3,S4,S5,S6,S7,S8,S9,S10,S11,S12,S13,S14,S15,S16,S17,S18,S19,S20,S21,S22,S23,S24,S25,GrossTime ,TareTime ,GrossOperator ,TareOperator  ,Freight ,PayAmount ,PayFreight ,Upload ,cs,Security ) values(@id ,@Platenumber ,@sDate ,@sTime ,@Gross ,@Tare ,@Net  ,@Balance ,@Consignor ,@Consignee ,@Cargoname ,@Specification ,@Price ,@Amount ,@Deduction ,@DeductionRate ,@MoistureContent ,@MoistureRate  ,@Type ,@ContractId ,@Cardid ,@Operator ,@ScaleNumber ,@S1,@S2,@S3,@S4,@S5,@S6,@S7,@S8,@S9,@S10,@S11,@S12,@S13,@S14,@S15,@S16,@S17,@S18,@S19,@S20,@S21,@S22,@S23,@S24,@S25,@GrossTime ,@TareTime ,@GrossOperator ,@TareOperator  ,@Freight ,@PayAmount ,@PayFreight ,@Upload ,@cs ,@Security)";
 
                 // New rows start with PayAmount, PayFreight and Upload at 0 and cs at 1.
                 // ScaleNumber is filled only on insert.
@@ -277,7 +277,7 @@ namespace SingleWetVersion
                         new OleDbParameter("@S1",tb_14.Text.Trim().ToString()),new OleDbParameter("@S2",tb_15.Text.Trim().ToString()),new OleDbParameter("@S3",tb_16.Text.Trim().ToString()),new OleDbParameter("@S4",tb_17.Text.Trim().ToString()),new OleDbParameter("@S5",tb_18.Text.Trim().ToString()),new OleDbParameter("@S6",tb_19.Text.Trim().ToString()),new OleDbParameter("@S7",tb_20.Text.Trim().ToString()),new OleDbParameter("@S8",tb_21.Text.Trim().ToString()),new OleDbParameter("@S9",tb_22.Text.Trim().ToString()),new OleDbParameter("@S10",tb_23.Text.Trim().ToString()),new OleDbParameter("@S11",tb_24.Text.Trim().ToString()),new OleDbParameter("@S12",tb_25.Text.Trim().ToString()),new OleDbParameter("@S13",tb_26.Text.Trim().ToString()),new OleDbParameter("@S14",tb_27.Text.Trim().ToString()),new OleDbParameter("@S15",tb_28.Text.Trim().ToString()),new OleDbParameter("@S16",System.Convert.ToDouble(tb_29.Text.Trim().ToString())),new OleDbParameter("@S17",System.Convert.ToDouble(tb_30.Text.Trim().ToString())),new OleDbParameter("@S18",System.Convert.ToDouble(tb_31.Text.Trim().ToString())),new OleDbParameter("@S19",System.Convert.ToDouble(tb_32.Text.Trim().ToString())),new OleDbParameter("@S20",System.Convert.ToDouble(tb_33.Text.Trim().ToString())),new OleDbParameter("@S21",System.Convert.ToDouble(tb_34.Text.Trim().ToString())),new OleDbParameter("@S22",System.Convert.ToDouble(tb_35.Text.Trim().ToString())),new OleDbParameter("@S23",System.Convert.ToDouble(tb_36.Text.Trim().ToString())),new OleDbParameter("@S24",System.Convert.ToDouble(tb_37.Text.Trim().ToString())),new OleDbParameter("@S25",System.Convert.ToDouble(tb_38.Text.Trim().ToString())),new OleDbParameter("@GrossTime",dtp_mzrq.Text),new OleDbParameter("@TareTime",dtp_pzrq.Text),new OleDbParameter("@GrossOperator",str_msibang),new OleDbParameter("@TareOperator",str_psibang),new OleDbParameter("@Freight",System.Convert.ToDouble(tb_43.Text.Trim().ToString())),new OleDbParameter("@PayAmount",System.Convert.ToInt16("0")),new OleDbParameter("@PayFreight",System.Convert.ToInt16("0")),new OleDbParameter("@Upload",System.Convert.ToInt16("0")),new OleDbParameter("@cs",System.Convert.ToInt16("1")),new OleDbParameter("@Security",baseclass.opDataBase.DesEncrypt(tb_1.Text.Trim().ToString() + baseclass.paramaterset.ddWeight.GetDestinePrecision(ld_DQzz).ToString() + baseclass.paramaterset.gs_fangwei))
 
                      };
-                retbstu = baseclass.opDataBase.ExecuteSql(sqlselect, pmt);
+                retbstu = baseclass.opDataBase.ExecuteSql(sqlinsert, pmt);
             }
             catch
             {

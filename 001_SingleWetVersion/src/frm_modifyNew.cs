@@ -614,9 +614,9 @@ namespace SingleWetVersion
                     {
                         if (ls_mz > 0 && ls_pz > 0 && ls_pz > ls_mz && !tb_8.Focused && !tb_9.Focused)
                         {
-                            string ls_mz_pz_namo = tb_8.Text.Trim();
+                            string ls_swap = tb_8.Text.Trim();
                             tb_8.Text = tb_9.Text.Trim();
-                            tb_9.Text = ls_mz_pz_namo;
+                            tb_9.Text = ls_swap;
                         }
                     }
                     catch (Exception mpjiaohuan)
