@@ -1432,7 +1432,7 @@ namespace SingleWetVersion
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frm_weightmanage_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frm_weightmanage_FormClosed);
             this.Move += new System.EventHandler(this.frm_weightmanage_Move);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frm_bigweightmanage_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frm_weightmanage_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.jhcom)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dv_list)).EndInit();

@@ -75,9 +75,9 @@ namespace SingleWetVersion
                     tb_12.Enabled = false; tb_13.Enabled = false; tb_41.Enabled = false; tb_42.Enabled = false;
                     readmsg(tb_42.Text.ToString());
                 }
-                catch (Exception msg)
+                catch (Exception ex)
                 {
-                    baseclass.paramaterset.NoteSaver(msg.Message.ToString());
+                    baseclass.paramaterset.NoteSaver(ex.Message.ToString());
                 }
             }
         }
@@ -421,7 +421,7 @@ namespace SingleWetVersion
                 // Invoke.
                 if (this.panel1.InvokeRequired)
                 {
-                    ProcessTxt back = (ProcessTxt)(loadtxt);
+                    ProcessTxt back = loadtxt;
                     // Invoke blocks the serial thread until this call returns, and the MessageBox
                     // below is modal, so no further remote-control data is read until the message
                     // is closed. The argument passed is always "bj".
@@ -861,18 +861,18 @@ namespace SingleWetVersion
         {
             try
             {
-                string jilu, psibang;
+                string ls_shangheng, ls_xiaheng;
                 float lf_zl = 0;
 
-                jilu = e.shangHengtime; psibang = e.xiaHengtime; lf_zl = e.maxValue;
+                ls_shangheng = e.shangHengtime; ls_xiaheng = e.xiaHengtime; lf_zl = e.maxValue;
 
                 // Returning here skips the lb_saved reset and the panel unlock below, so an event
                 // with an empty time leaves both pending for the next one.
-                if (psibang.Length <= 0 || jilu.Length <= 0)
+                if (ls_xiaheng.Length <= 0 || ls_shangheng.Length <= 0)
                     return;
 
                 // Stored as on-scale time "=>" off-scale time in the 上衡时间 column.
-                string lstm = jilu + "=>" + psibang;
+                string lstm = ls_shangheng + "=>" + ls_xiaheng;
                 if (lb_saved == false)
                 {
                     insert_tmpjl(lf_zl, lstm);
@@ -911,7 +911,7 @@ namespace SingleWetVersion
             {
                 if (this.panel1.InvokeRequired)
                 {
-                    czmain back = (czmain)(pmain);
+                    czmain back = pmain;
                     this.Invoke(back, new object[] {"cz" });
                 }
                 else

@@ -14,7 +14,7 @@ namespace SingleWetVersion
 {
     public partial class frm_weightmanage : Form
     {
-        #region getinicolor_oldfield
+        #region 用户自定义标签、关闭窗口
 
         /// <summary>
         /// 根据用户自定义字段对应显示标签
@@ -659,7 +659,7 @@ namespace SingleWetVersion
         /// as taken if a longer one begins with it. A query error returns false, which treats the
         /// id as free.
         /// </summary>
-        private bool checkIdRpeat(string id)
+        private bool checkIdRepeat(string id)
         {
             try
             {
@@ -681,7 +681,7 @@ namespace SingleWetVersion
         }
         #endregion
 
-        #region frm_weightmange_Move
+        #region frm_weightmanage_Move
         private void frm_weightmanage_Move(object sender, EventArgs e)
         {
             // The form is pinned to the stored point, so any move snaps it back.
@@ -689,7 +689,7 @@ namespace SingleWetVersion
         }
         #endregion 
 
-        #region ini_txt_color
+        #region set_txt_color
 
         private void set_txt_color()
         {
@@ -746,11 +746,10 @@ namespace SingleWetVersion
         }
         //根据字段取相应颜色
 
-        private Color get_color(string oldfld)
+        private Color get_color(string tag)
         {
             // Wheat is used for any tag that has no colour entry.
             Color cl = Color.Wheat;
-            string tag = oldfld;
 
             // Same two-column layout as the label table. Column 0 holds the colour index passed to
             // parameter.cl.
@@ -793,11 +792,7 @@ namespace SingleWetVersion
                     if (b != null) ((IDisposable)b).Dispose();
                 }
 
-                string rowIndex = e.RowIndex.ToString();
-                int l_num = 0;
-                l_num = Convert.ToInt32(rowIndex) + 1;
-
-                string l_index = l_num.ToString();
+                string l_index = (e.RowIndex + 1).ToString();
                 e.Graphics.DrawString(
                    l_index,
                    this.dv_list.DefaultCellStyle.Font,

@@ -403,7 +403,7 @@ namespace SingleWetVersion
         /// F1 to F4 call button1 to button4, but F5 calls button6 and F6 calls button7. F7 and F8
         /// toggle whether btn_gl and button5 are visible.
         /// </summary>
-        private void frm_bigweightmanage_KeyDown(object sender, KeyEventArgs e)
+        private void frm_weightmanage_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F1)
                 button1_Click(null, null);
@@ -459,12 +459,12 @@ namespace SingleWetVersion
                 }
             }
         }
-        #endregion 定义键盘响应相关
+        #endregion 键盘相关操作
 
         #region 按钮鼠标移动
         /// <summary>
         /// These hints name the F-key shortcuts, so keep them in step with the mapping in
-        /// frm_bigweightmanage_KeyDown.
+        /// frm_weightmanage_KeyDown.
         /// </summary>
         private void button1_MouseEnter(object sender, EventArgs e)
         {
@@ -673,7 +673,7 @@ namespace SingleWetVersion
         }
         #endregion
 
-        #region 语音相关
+        #region 委托、语音测试
         public delegate void MyInvoke(string str);
 
         public delegate void MyInvokecli(string str);
@@ -699,7 +699,7 @@ namespace SingleWetVersion
             ls_testspeak = "这里是" + baseclass.paramaterset.gs_shejidanwei;
             speak(ls_testspeak);
         }
-        #endregion 语音相关
+        #endregion 委托、语音测试
 
         #region 拍照
         public delegate void del_paizhao();

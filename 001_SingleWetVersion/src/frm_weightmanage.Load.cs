@@ -844,7 +844,7 @@ namespace SingleWetVersion
             #region 加载车号
             if (jhcom.kg_t == "kg")
             {
-                #region 
+                #region 千克
 
                 try
                 {
@@ -958,7 +958,7 @@ namespace SingleWetVersion
 
         #endregion
 
-        #region 稳定性影响
+        #region 磅秤状态提示图像
         /// <summary>
         /// lstpic is true when the reading is at or above the detection start. gs_jianceqidian must
         /// parse as a double.
@@ -1013,8 +1013,7 @@ namespace SingleWetVersion
             int r = i_color & 0xff;
             int g = ((i_color >> 8) & 0xff);
             int b = ((i_color >> 16) & 0xff);
-            Color cl = Color.FromArgb(r, g, b);
-            return cl;
+            return Color.FromArgb(r, g, b);
         }
         /// <summary>
         /// Inverse of cl. ToArgb's low byte is blue, so packing it into bits 16-23 restores cl's
@@ -1027,8 +1026,7 @@ namespace SingleWetVersion
             int r = i_color & 0xff;
             int g = ((i_color >> 8) & 0xff);
             int b = ((i_color >> 16) & 0xff);
-            int ishow = (r << 16 | g << 8 | b);
-            return ishow;
+            return r << 16 | g << 8 | b;
         }
         private Color cldiag()
         {

@@ -314,9 +314,9 @@ namespace SingleWetVersion
                 {
                     if (ls_mz > 0 && ls_pz > 0 && ls_pz > ls_mz)
                     {
-                        string ls_mz_pz_namo = tb_8.Text.Trim();
+                        string ls_mz_text = tb_8.Text.Trim();
                         tb_8.Text = tb_9.Text.Trim();
-                        tb_9.Text = ls_mz_pz_namo;
+                        tb_9.Text = ls_mz_text;
                     }
                 }
                 ls_mz = System.Convert.ToDouble(tb_8.Text.Trim());
@@ -411,9 +411,9 @@ namespace SingleWetVersion
                     tb_40.Text = "0";
                 }
             }
-            catch (Exception mylsjz)
+            catch (Exception ex)
             {
-                paramaterset.NoteSaver(mylsjz.Message.ToString());
+                paramaterset.NoteSaver(ex.Message.ToString());
             }
 
             //卸车费

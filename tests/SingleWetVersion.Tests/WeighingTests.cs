@@ -50,7 +50,7 @@ namespace SingleWetVersion.Tests
 
         private void Key(Keys key)
         {
-            Harness.Call(frm, "frm_bigweightmanage_KeyDown", null, new KeyEventArgs(key));
+            Harness.Call(frm, "frm_weightmanage_KeyDown", null, new KeyEventArgs(key));
         }
 
         private TextBox Tb(string name)
