@@ -621,8 +621,8 @@ namespace SingleWetVersion
                 // the state, e.g. id 7, flag 1 gives 0x71 = 113. id must be 0 to 15 and flag 0 to
                 // 15. Larger values overflow Convert.ToByte, and that error, like any write error,
                 // is swallowed silently.
-                int a = id * 16 + flag;
-                sendData[0] = Convert.ToByte(a);
+                int li_command = id * 16 + flag;
+                sendData[0] = Convert.ToByte(li_command);
                 sp_jhctrl.Write(sendData, 0, sendData.Length);
             }
             catch

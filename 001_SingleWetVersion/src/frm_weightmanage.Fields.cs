@@ -789,7 +789,7 @@ namespace SingleWetVersion
                 {
                     // This brush is created for each painted row, so it is disposed right after
                     // filling.
-                    if (b != null) ((IDisposable)b).Dispose();
+                    if (b != null) b.Dispose();
                 }
 
                 string l_index = (e.RowIndex + 1).ToString();
