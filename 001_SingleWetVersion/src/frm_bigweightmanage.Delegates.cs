@@ -7,9 +7,6 @@ using System.Configuration.Install;
 
 namespace SingleWetVersion
 {
-    #region 委托
-    #endregion
-
     public partial class frm_bigweightmanage : Form
     {
         private static double ds_kz = 0;
@@ -22,7 +19,7 @@ namespace SingleWetVersion
         /// </summary>
         public static SpVoice Voice = new SpVoice();
 
-        #region 文件路径定义
+        #region 委托
 
         
         /// <summary>
@@ -35,7 +32,7 @@ namespace SingleWetVersion
         /// </summary>
         public delegate void MyInvokecli(string str);
 
-        public delegate void MyInvokecliDvlist(DataTable str);
+        public delegate void MyInvokecliDvlist(DataTable dt);
 
         /// <summary>
         /// 定义委托

@@ -80,7 +80,7 @@ namespace SingleWetVersion
         }
         #endregion
 
-        #region 方法重载
+        #region 释放资源
         /// <summary> 
         /// 清理所有正在使用的资源。 
         /// </summary> 
@@ -111,7 +111,7 @@ namespace SingleWetVersion
         }
         #endregion
 
-        #region 大屏幕界面
+        #region 输入框、退出、过期记录、快捷键
         private void tb_14_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
@@ -493,7 +493,7 @@ namespace SingleWetVersion
             }
         }
 
-        #region 大屏幕界面显示
+        #region 保存提示、语音测试、零皮重
 
         /// <summary>
         /// Two-tick cycle: the first tick shows the saved notice, the second hides it with gb_show

@@ -54,7 +54,7 @@ namespace SingleWetVersion
             InitializeComponent();
         }
 
-        #region 加载窗体
+        #region 加载窗体、串口
         private void frm_bigweightmanage_Load(object sender, EventArgs e)
         {
             try
