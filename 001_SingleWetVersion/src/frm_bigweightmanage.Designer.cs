@@ -1498,8 +1498,8 @@ namespace SingleWetVersion
             this.Name = "frm_bigweightmanage";
             this.Text = "大屏称重";
             this.Load += new System.EventHandler(this.frm_bigweightmanage_Load);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frm_weightmanage_FormClosed);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frm_weightmanage_MouseMove);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frm_bigweightmanage_FormClosed);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frm_bigweightmanage_MouseMove);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frm_bigweightmanage_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.jhcom)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

@@ -797,7 +797,7 @@ namespace SingleWetVersion
             catch (Exception ex) { baseclass.paramaterset.NoteSaver(ex.Message.ToString()); }
         }
 
-        private void frm_weightmanage_FormClosed(object sender, FormClosedEventArgs e)
+        private void frm_bigweightmanage_FormClosed(object sender, FormClosedEventArgs e)
         {
         }
 

@@ -86,7 +86,7 @@ namespace SingleWetVersion
         /// Assumes this form sits three parents deep under a Panel whose parent is Form1. Any other
         /// hosting makes the casts throw.
         /// </summary>
-        private void frm_weightmanage_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void frm_bigweightmanage_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             Panel pan = (Panel)this.Parent.Parent.Parent;
             SingleWetVersion.Form1 f = (SingleWetVersion.Form1)pan.Parent;
@@ -96,12 +96,12 @@ namespace SingleWetVersion
         private void panel1_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // Passes nulls; the handler ignores both arguments.
-            frm_weightmanage_MouseMove(null, null);
+            frm_bigweightmanage_MouseMove(null, null);
         }
 
         private void dv_list_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            frm_weightmanage_MouseMove(null, null);
+            frm_bigweightmanage_MouseMove(null, null);
         }
 
         /// <summary>
