@@ -153,10 +153,10 @@ namespace SingleWetVersion
             // SerialPort raises DataReceived on a worker thread, so anything touching controls
             // must go through loadtxt's Invoke.
             sp_com.Read(bytes, 0, bytes.Length);
-            string m_s = "";
+            string hex = "";
             for (int i = 0; i < bytes.Length; i++)
             {
-                m_s += string.Format("{0:X2}", bytes[i]);
+                hex += string.Format("{0:X2}", bytes[i]);
             }
             bytes = null;
             WError("串口有信号|");
@@ -165,11 +165,11 @@ namespace SingleWetVersion
             // (8 bytes give 16 characters, 7 give 14). load_xh rejects the listed frames and
             // accepts every other one, so any unlisted frame of that length counts as a remote
             // signal.
-            if (m_s.Length >= 15 && load_xh(m_s))
+            if (hex.Length >= 15 && load_xh(hex))
             {
                 WError("有遥控信号|");
                 lb_bj = true;
-                m_s = "";
+                hex = "";
                 loadtxt("bj");
             }
             // This also drops whatever arrived after the Read, so each event is judged only on the
@@ -291,67 +291,67 @@ namespace SingleWetVersion
                     this.BeginInvoke(new SerialDataReceivedEventHandler(sp_jhctrl_DataReceived), sender, e);
                     return;
                 }
-                string b = "";
-                b = sp_jhctrl.ReadExisting();
+                string received = "";
+                received = sp_jhctrl.ReadExisting();
                 // The controller sends comma-separated two-character tokens: a channel character
                 // (0-9 or lower-case a-f) followed by its state. For example, "21" stores "1" in
                 // ls_ctrlvale[2]. Tokens of another length, such as one with a trailing line
                 // break, and upper-case channels are ignored. ls_ctrlvale needs at least 16
                 // entries.
-                string[] s = b.Split(',');
-                for (int i = 0; i < s.Length; i++)
+                string[] tokens = received.Split(',');
+                for (int i = 0; i < tokens.Length; i++)
                 {
-                    if (s[i].Length == 2)
+                    if (tokens[i].Length == 2)
                     {
-                        switch (s[i].Substring(0, 1))
+                        switch (tokens[i].Substring(0, 1))
                         {
                             case "0":
-                                ls_ctrlvale[0] = s[i].Substring(1, 1);
+                                ls_ctrlvale[0] = tokens[i].Substring(1, 1);
                                 break;
                             case "1":
-                                ls_ctrlvale[1] = s[i].Substring(1, 1);
+                                ls_ctrlvale[1] = tokens[i].Substring(1, 1);
                                 break;
                             case "2":
-                                ls_ctrlvale[2] = s[i].Substring(1, 1);
+                                ls_ctrlvale[2] = tokens[i].Substring(1, 1);
                                 break;
                             case "3":
-                                ls_ctrlvale[3] = s[i].Substring(1, 1);
+                                ls_ctrlvale[3] = tokens[i].Substring(1, 1);
                                 break;
                             case "4":
-                                ls_ctrlvale[4] = s[i].Substring(1, 1);
+                                ls_ctrlvale[4] = tokens[i].Substring(1, 1);
                                 break;
                             case "5":
-                                ls_ctrlvale[5] = s[i].Substring(1, 1);
+                                ls_ctrlvale[5] = tokens[i].Substring(1, 1);
                                 break;
                             case "6":
-                                ls_ctrlvale[6] = s[i].Substring(1, 1);
+                                ls_ctrlvale[6] = tokens[i].Substring(1, 1);
                                 break;
                             case "7":
-                                ls_ctrlvale[7] = s[i].Substring(1, 1);
+                                ls_ctrlvale[7] = tokens[i].Substring(1, 1);
                                 break;
                             case "8":
-                                ls_ctrlvale[8] = s[i].Substring(1, 1);
+                                ls_ctrlvale[8] = tokens[i].Substring(1, 1);
                                 break;
                             case "9":
-                                ls_ctrlvale[9] = s[i].Substring(1, 1);
+                                ls_ctrlvale[9] = tokens[i].Substring(1, 1);
                                 break;
                             case "a":
-                                ls_ctrlvale[10] = s[i].Substring(1, 1);
+                                ls_ctrlvale[10] = tokens[i].Substring(1, 1);
                                 break;
                             case "b":
-                                ls_ctrlvale[11] = s[i].Substring(1, 1);
+                                ls_ctrlvale[11] = tokens[i].Substring(1, 1);
                                 break;
                             case "c":
-                                ls_ctrlvale[12] = s[i].Substring(1, 1);
+                                ls_ctrlvale[12] = tokens[i].Substring(1, 1);
                                 break;
                             case "d":
-                                ls_ctrlvale[13] = s[i].Substring(1, 1);
+                                ls_ctrlvale[13] = tokens[i].Substring(1, 1);
                                 break;
                             case "e":
-                                ls_ctrlvale[14] = s[i].Substring(1, 1);
+                                ls_ctrlvale[14] = tokens[i].Substring(1, 1);
                                 break;
                             case "f":
-                                ls_ctrlvale[15] = s[i].Substring(1, 1);
+                                ls_ctrlvale[15] = tokens[i].Substring(1, 1);
                                 break;
                             default:
                                 break;
@@ -424,8 +424,8 @@ namespace SingleWetVersion
                     jhcom.set_ZTcolor(ref zt, ref color);
                     DiGanZT[2] = 0;
                 }
-                b = "";
-                s = null;
+                received = "";
+                tokens = null;
                 // This also drops bytes received after ReadExisting.
                 sp_jhctrl.DiscardInBuffer();
             }
