@@ -15,8 +15,8 @@ namespace SingleWetVersion
         {
             // Loads only pending (cs=0) or expired (cs=3) records, so a record timer4 has marked
             // expired can still be loaded by plate.
-            string s = "select top 1 * from saver where (cs=0 or cs=3) and Platenumber='" + sql_str(id) + "'";
-            DataTable dt = opDataBase.GetTable(s);
+            string ls_sql = "select top 1 * from saver where (cs=0 or cs=3) and Platenumber='" + sql_str(id) + "'";
+            DataTable dt = opDataBase.GetTable(ls_sql);
             if (dt.Rows.Count > 0)//判断是否找到资料
             {
                 //读取车牌资料到相应控件
@@ -121,9 +121,9 @@ namespace SingleWetVersion
                     return;
                 // Prefix match on pinyin among entries whose bbzz starts with '备用1'. Exactly one
                 // hit fills the box directly; several or none open the picker.
-                String s = "select cczz as 名称 from cizu where bbzz like '备用1%' and pinyin like '" + sql_str(this.tb_14.Text.Trim()) + "%'";
+                String ls_sql = "select cczz as 名称 from cizu where bbzz like '备用1%' and pinyin like '" + sql_str(this.tb_14.Text.Trim()) + "%'";
 
-                DataTable dt = opDataBase.GetTable(s);
+                DataTable dt = opDataBase.GetTable(ls_sql);
 
                 if (dt.Rows.Count == 1)
                 {
@@ -181,16 +181,16 @@ namespace SingleWetVersion
         }
         private void timer4_Tick(object sender, EventArgs e)
         {
-            string aa,bb;
+            string ls_cutoff,ls_sql;
             DateTime now = System.DateTime.Now;
             // Cutoff is now minus gs_autodel hours to the minute, e.g. 10:00 with gs_autodel 24
             // gives 10:00 the previous day.
-            aa = now.AddHours((double)(-paramaterset.gs_autodel)).ToString("yyyy-MM-dd HH:mm");//过期时间
+            ls_cutoff = now.AddHours(-paramaterset.gs_autodel).ToString("yyyy-MM-dd HH:mm");//过期时间
 
             // Pending records whose sDate plus sTime is before the cutoff become expired (cs=3);
             // this depends on the database accepting cdate.
-            bb = "update saver set cs=3 where cdate(sDate+' '+sTime)<cdate('" + aa + "') and cs=0";
-            opDataBase.getcom(bb);
+            ls_sql = "update saver set cs=3 where cdate(sDate+' '+sTime)<cdate('" + ls_cutoff + "') and cs=0";
+            opDataBase.getcom(ls_sql);
         }
 
         /// <summary>
@@ -205,8 +205,8 @@ namespace SingleWetVersion
             {
                 // ls_use is a column list with one trailing character dropped, e.g. "id,Gross,"
                 // becomes "id,Gross". An empty ls_use throws and is caught below.
-                string s = "select " + paramaterset.ls_use.Substring(0, paramaterset.ls_use.Length - 1) + " from saver where " + " cs=3 and id='" + sql_str(ls_id) + "'";
-                dt = opDataBase.GetTable(s);
+                string ls_sql = "select " + paramaterset.ls_use.Substring(0, paramaterset.ls_use.Length - 1) + " from saver where " + " cs=3 and id='" + sql_str(ls_id) + "'";
+                dt = opDataBase.GetTable(ls_sql);
                 if ((dt.Rows.Count > 0))
                 {
                     return dt;
@@ -341,14 +341,14 @@ namespace SingleWetVersion
         /// </summary>
         private void focus_move(Int32 OldTabIndex)
         {
-            Int32 TabIndex = 0;
+            Int32 nextTabIndex = 0;
             Control.ControlCollection cl = this.panel1.Controls;
             Control fcs = new Control();
             foreach (Control ctl in cl)
             {
                 if (ctl is TextBox && ctl.TabIndex > OldTabIndex)
                 {
-                    TabIndex = ctl.TabIndex;
+                    nextTabIndex = ctl.TabIndex;
                     fcs = ctl;
                     break;
                 }
@@ -356,9 +356,9 @@ namespace SingleWetVersion
 
             foreach (Control ctl in cl)
             {
-                if (ctl is TextBox && ctl.TabIndex > OldTabIndex && ctl.TabIndex < TabIndex)
+                if (ctl is TextBox && ctl.TabIndex > OldTabIndex && ctl.TabIndex < nextTabIndex)
                 {
-                    TabIndex = ctl.TabIndex;
+                    nextTabIndex = ctl.TabIndex;
                     fcs = ctl;
                 }
             }
@@ -375,9 +375,9 @@ namespace SingleWetVersion
                 if (paramaterset.gs_client == "0")//打字助记功能失效，开放手录功能
                     return;
                 //判断是否有卡号
-                String s = "select cczz as 卡号 from cizu where bbzz='k' and pinyin like '" + sql_str(this.tb_42.Text.Trim()) + "%'";
+                String ls_sql = "select cczz as 卡号 from cizu where bbzz='k' and pinyin like '" + sql_str(this.tb_42.Text.Trim()) + "%'";
 
-                DataTable dt = opDataBase.GetTable(s);
+                DataTable dt = opDataBase.GetTable(ls_sql);
 
                 if (dt.Rows.Count == 1)
                 {

@@ -292,13 +292,13 @@ namespace SingleWetVersion
         private void button2_Click(object sender, EventArgs e)
         {
             button1_Click(null, null);
-            string shi = "";
+            string ls_filter = "";
             //不打提货单时只打完成的记录
             if (paramaterset.gs_tihuodan == "0")
             {
-                shi = " and cs=1";
+                ls_filter = " and cs=1";
             }
-            DataTable dt = opDataBase.GetTable("select * from saver where id=@id" + shi, new OleDbParameter[] { new OleDbParameter("@id", parameter.id) });
+            DataTable dt = opDataBase.GetTable("select * from saver where id=@id" + ls_filter, new OleDbParameter[] { new OleDbParameter("@id", parameter.id) });
             if (dt.Rows.Count <= 0)
             {
                 MessageBox.Show("没有要打印的行", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -451,9 +451,9 @@ namespace SingleWetVersion
                 {
                     if (ls_mz > 0 && ls_pz > 0 && ls_pz > ls_mz)
                     {
-                        string ls_mz_pz_namo = tb_8.Text.Trim();
+                        string ls_swap = tb_8.Text.Trim();
                         tb_8.Text = tb_9.Text.Trim();
-                        tb_9.Text = ls_mz_pz_namo;
+                        tb_9.Text = ls_swap;
                     }
                 }
                 ls_mz = System.Convert.ToDouble(tb_8.Text.Trim());
@@ -548,9 +548,9 @@ namespace SingleWetVersion
                     tb_40.Text = "0";
                 }
             }
-            catch (Exception mylsjz)
+            catch (Exception ex)
             {
-                paramaterset.NoteSaver(mylsjz.Message.ToString());
+                paramaterset.NoteSaver(ex.Message.ToString());
             }
 
             //卸车费
@@ -774,12 +774,12 @@ namespace SingleWetVersion
         /// <summary>
         /// 字段刷新时是否保留,"1"保留
         /// </summary>
-        private string clearst(string old)
+        private string clearst(string fieldName)
         {
             string retst = "0";
             for (int int_i = 0; int_i < paramaterset.ls_cleraOldfd_st.Length / 2; int_i++)
             {
-                if (paramaterset.ls_cleraOldfd_st[int_i, 0] == old)
+                if (paramaterset.ls_cleraOldfd_st[int_i, 0] == fieldName)
                 {
                     retst = paramaterset.ls_cleraOldfd_st[int_i, 1];
                     break;
@@ -845,8 +845,7 @@ namespace SingleWetVersion
             int r = i_color & 0xff;
             int g = ((i_color >> 8) & 0xff);
             int b = ((i_color >> 16) & 0xff);
-            int ishow = (r << 16 | g << 8 | b);
-            return ishow;
+            return (r << 16 | g << 8 | b);
         }
 
         /// <summary>

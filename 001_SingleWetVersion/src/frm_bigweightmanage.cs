@@ -47,29 +47,29 @@ namespace SingleWetVersion
         }
 
         /// <summary>
-        /// No selected row makes the index throw. The empty catch then leaves s empty, and the key
+        /// No selected row makes the index throw. The empty catch then leaves ls_id empty, and the key
         /// is ignored.
         /// </summary>
         private void dv_list_KeyDown(object sender, KeyEventArgs e)
         {
-            string s = "";
+            string ls_id = "";
             try
             {
-                s = dv_list.SelectedRows[0].Cells["序号"].Value.ToString().Trim();
+                ls_id = dv_list.SelectedRows[0].Cells["序号"].Value.ToString().Trim();
             }
             catch
             {
             }
-            if (s.Length <= 0)
+            if (ls_id.Length <= 0)
                 return;
             // Delete needs right 33 to be "1". Other keys and other rights do nothing.
             if ((e.KeyCode == Keys.Delete) && (baseclass.opDataBase.has_right_normal(baseclass.paramaterset.gs_right, 33) == "1"))
             {
-                if (MessageBox.Show("确定要删除序号为" + s + "的行吗？", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show("确定要删除序号为" + ls_id + "的行吗？", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     try
                     {
-                        string strsql = "delete from saver where id='" + sql_str(s) + "'";
+                        string strsql = "delete from saver where id='" + sql_str(ls_id) + "'";
                         baseclass.opDataBase.getcom(strsql);
                         // The list is reloaded before the success message, so the deleted row is
                         // already gone when the box shows.
