@@ -771,9 +771,9 @@ namespace SingleWetVersion
                     ls_kz2 = 0;
                 }
             }
-            catch(Exception mylsjz)
+            catch(Exception ex)
             {
-                baseclass.paramaterset.NoteSaver(mylsjz.Message.ToString());
+                baseclass.paramaterset.NoteSaver(ex.Message.ToString());
             }
 
             if (baseclass.paramaterset.gs_xiefei == "1")

@@ -314,9 +314,9 @@ namespace SingleWetVersion
                 {
                     if (ls_mz > 0 && ls_pz > 0 && ls_pz > ls_mz)
                     {
-                        string ls_mz_text = tb_8.Text.Trim();
+                        string ls_swap = tb_8.Text.Trim();
                         tb_8.Text = tb_9.Text.Trim();
-                        tb_9.Text = ls_mz_text;
+                        tb_9.Text = ls_swap;
                     }
                 }
                 ls_mz = System.Convert.ToDouble(tb_8.Text.Trim());
