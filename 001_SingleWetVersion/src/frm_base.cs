@@ -236,7 +236,7 @@ namespace SingleWetVersion
                 finally
                 {
                     if (bs != null)
-                        ((IDisposable)bs).Dispose();
+                        bs.Dispose();
                 }
 
                 //画行号

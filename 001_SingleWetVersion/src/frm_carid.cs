@@ -471,9 +471,9 @@ namespace SingleWetVersion
             if (tb_ch.Text.Length > 7)
             {
                 MessageBox.Show("车号信息超出范围", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                String js = tb_ch.Text.ToString();
+                String ls_text = tb_ch.Text.ToString();
 
-                tb_ch.Text = js.Substring(0, tb_ch.Text.Length - 1);
+                tb_ch.Text = ls_text.Substring(0, tb_ch.Text.Length - 1);
 
                 
                 tb_ch.SelectAll();
@@ -496,7 +496,7 @@ namespace SingleWetVersion
                 {
                     // This brush is created per row and released here; br is released by its using
                     // block.
-                    if (b != null) ((IDisposable)b).Dispose();
+                    if (b != null) b.Dispose();
                 }
                 String str = e.RowIndex.ToString();
 

@@ -147,17 +147,17 @@ namespace SingleWetVersion
                 // The header fill starts at x=2 and is one pixel shorter than the row, so it stays
                 // inside the header cell.
                 Rectangle rectangle = new Rectangle(2, e.RowBounds.Top, dv_list.RowHeadersWidth - 2, e.RowBounds.Height - 1);
-                System.Drawing.Brush v_LinearGradientBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(137, 176, 217));
+                System.Drawing.Brush v_FillBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(137, 176, 217));
                 try
                 {
-                    e.Graphics.FillRectangle(v_LinearGradientBrush, rectangle);
+                    e.Graphics.FillRectangle(v_FillBrush, rectangle);
                 }
 
                 finally
                 {
-                    if (v_LinearGradientBrush != null)
+                    if (v_FillBrush != null)
                     {
-                        ((System.IDisposable)v_LinearGradientBrush).Dispose();
+                        v_FillBrush.Dispose();
                     }
                 }
 
@@ -177,17 +177,17 @@ namespace SingleWetVersion
             using (SolidBrush v_SolidBrush = new SolidBrush(dv_uplist.RowHeadersDefaultCellStyle.ForeColor))
             {
                 Rectangle rectangle = new Rectangle(2, e.RowBounds.Top, dv_uplist.RowHeadersWidth - 2, e.RowBounds.Height - 1);
-                System.Drawing.Brush v_LinearGradientBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(137, 176, 217));
+                System.Drawing.Brush v_FillBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(137, 176, 217));
                 try
                 {
-                    e.Graphics.FillRectangle(v_LinearGradientBrush, rectangle);
+                    e.Graphics.FillRectangle(v_FillBrush, rectangle);
                 }
 
                 finally
                 {
-                    if (v_LinearGradientBrush != null)
+                    if (v_FillBrush != null)
                     {
-                        ((System.IDisposable)v_LinearGradientBrush).Dispose();
+                        v_FillBrush.Dispose();
                     }
                 }
 
@@ -316,10 +316,10 @@ namespace SingleWetVersion
                             // Rows are dropped by matching id value, so every row with the
                             // selected id goes. With no selection, this line throws and the catch
                             // leaves the list as it was.
-                            string cod = dv_uplist.SelectedRows[0].Cells[0].Value.ToString();
+                            string selectedId = dv_uplist.SelectedRows[0].Cells[0].Value.ToString();
                             for (int i = 0; i < dv_uplist.Rows.Count; i++)
                             {
-                                if (cod != dv_uplist.Rows[i].Cells[0].Value.ToString())
+                                if (selectedId != dv_uplist.Rows[i].Cells[0].Value.ToString())
                                 {
                                     checkstr += "'" + dv_uplist.Rows[i].Cells[0].Value.ToString().Replace("'", "''") + "',";
                                 }
@@ -351,10 +351,10 @@ namespace SingleWetVersion
                     {
                         if (dv_uplist.Rows.Count > 0)
                         {
-                            string cod = dv_uplist.SelectedRows[0].Cells[0].Value.ToString();
+                            string selectedId = dv_uplist.SelectedRows[0].Cells[0].Value.ToString();
                             for (int i = 0; i < dv_uplist.Rows.Count; i++)
                             {
-                                if (cod != dv_uplist.Rows[i].Cells[0].Value.ToString())
+                                if (selectedId != dv_uplist.Rows[i].Cells[0].Value.ToString())
                                 {
                                     checkstr += "'" + dv_uplist.Rows[i].Cells[0].Value.ToString().Replace("'", "''") + "',";
                                 }
@@ -426,16 +426,16 @@ namespace SingleWetVersion
 
         private void btn_upload_Click(object sender, EventArgs e)
         {
-            string resut = "";
+            string result = "";
             string sqlstr = "";
             string message = "";
-            string flag = "";
+            string failures = "";
 
             string i_Myid = "";
-            string i_Car = "";
+            string i_Company = "";
             string i_foredate = "";
             string i_Weight = "";
-            string i_CommodityName = "";
+            string i_CommodityCode = "";
             string i_DateTime = "";
             string i_TicketId = "";
             if (rbt_caigou.Checked)
@@ -449,48 +449,48 @@ namespace SingleWetVersion
                             // Cells are read by alias name, so this works only while dv_uplist is
                             // bound to a query that uses these aliases.
                             i_Myid = dv_uplist.Rows[i].Cells["序号"].Value.ToString();
-                            i_Car = dv_uplist.Rows[i].Cells["发货"].Value.ToString();
+                            i_Company = dv_uplist.Rows[i].Cells["发货"].Value.ToString();
                             i_foredate = dv_uplist.Rows[i].Cells["日期"].Value.ToString();
                             i_Weight = dv_uplist.Rows[i].Cells["净重"].Value.ToString();
-                            i_CommodityName = dv_uplist.Rows[i].Cells["货物编码"].Value.ToString();
+                            i_CommodityCode = dv_uplist.Rows[i].Cells["货物编码"].Value.ToString();
                             i_TicketId = dv_uplist.Rows[i].Cells["流水号"].Value.ToString();
                             i_DateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                             try
                             {
-                                resut = caigou.SaveArriveVOs(i_TicketId, i_foredate, i_Myid, null, Convert.ToDouble(i_Weight), "N", null, "Y", i_DateTime, null);
-                                if (resut.Contains("操作成功:"))
+                                result = caigou.SaveArriveVOs(i_TicketId, i_foredate, i_Myid, null, Convert.ToDouble(i_Weight), "N", null, "Y", i_DateTime, null);
+                                if (result.Contains("操作成功:"))
                                 {
                                     // Skips "功" and the colon after it, so "操作成功:ABC123" gives
                                     // "ABC123", which is stored as the document number.
-                                    int inx = resut.IndexOf("功") + 2;
-                                    message = resut.Substring(inx, resut.Length - inx);
+                                    int inx = result.IndexOf("功") + 2;
+                                    message = result.Substring(inx, result.Length - inx);
                                     // The remote system has already accepted the record at this
-                                    // point. If this update fails, the id is still added to flag,
+                                    // point. If this update fails, the id is still added to failures,
                                     // and the local row stays Upload=0.
                                     sqlstr = "update saver set S4='" + message.Replace("'", "''") + "',Upload=1 where id='" + i_Myid.Replace("'", "''") + "'";
                                     try
                                     {
                                         baseclass.opDataBase.getcom(sqlstr);
                                     }
-                                    catch { flag += i_Myid + ":"; }
+                                    catch { failures += i_Myid + ":"; }
                                 }
                                 else
                                 {
-                                    flag += i_Myid + ":";
+                                    failures += i_Myid + ":";
                                 }
                             }
                             catch (Exception er)
                             {
-                                // Replaces everything flag held so far with the exception message;
+                                // Replaces everything failures held so far with the exception message;
                                 // the loop then goes on with the next row.
-                                flag = er.Message;
+                                failures = er.Message;
                             }
                         }
-                        // flag holds "id:" for each failed row, or an exception message; any
+                        // failures holds "id:" for each failed row, or an exception message; any
                         // content is shown as a failure.
-                        if (flag.Length > 0)
+                        if (failures.Length > 0)
                         {
-                            lbl_msg.Text = "上传失败:" + flag;
+                            lbl_msg.Text = "上传失败:" + failures;
                         }
                         else
                         {
@@ -522,39 +522,39 @@ namespace SingleWetVersion
                             i_Myid = dv_uplist.Rows[i].Cells["序号"].Value.ToString();
                             // Sales records read 收货 where purchase records read 发货; the service
                             // call does not take this value.
-                            i_Car = dv_uplist.Rows[i].Cells["收货"].Value.ToString();
+                            i_Company = dv_uplist.Rows[i].Cells["收货"].Value.ToString();
                             i_foredate = dv_uplist.Rows[i].Cells["日期"].Value.ToString();
                             i_Weight = dv_uplist.Rows[i].Cells["净重"].Value.ToString();
-                            i_CommodityName = dv_uplist.Rows[i].Cells["货物编码"].Value.ToString();
+                            i_CommodityCode = dv_uplist.Rows[i].Cells["货物编码"].Value.ToString();
                             i_TicketId = dv_uplist.Rows[i].Cells["流水号"].Value.ToString();
                             i_DateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                             try
                             {
-                                resut = xiaoshou.SaveSaleRdercord(i_TicketId, i_foredate, i_Myid, null, Convert.ToDouble(i_Weight), "N", null, "Y", i_DateTime, null);
-                                if (resut.Contains("操作成功:"))
+                                result = xiaoshou.SaveSaleRdercord(i_TicketId, i_foredate, i_Myid, null, Convert.ToDouble(i_Weight), "N", null, "Y", i_DateTime, null);
+                                if (result.Contains("操作成功:"))
                                 {
-                                    int inx = resut.IndexOf("功") + 2;
-                                    message = resut.Substring(inx, resut.Length - inx);
+                                    int inx = result.IndexOf("功") + 2;
+                                    message = result.Substring(inx, result.Length - inx);
                                     sqlstr = "update saver set S4='" + message.Replace("'", "''") + "',Upload=1 where id='" + i_Myid.Replace("'", "''") + "'";
                                     try
                                     {
                                         baseclass.opDataBase.getcom(sqlstr);
                                     }
-                                    catch { flag += i_Myid + ":"; }
+                                    catch { failures += i_Myid + ":"; }
                                 }
                                 else
                                 {
-                                    flag += i_Myid + ":";
+                                    failures += i_Myid + ":";
                                 }
                             }
                             catch (Exception er)
                             {
-                                flag = er.Message;
+                                failures = er.Message;
                             }
                         }
-                        if (flag.Length > 0)
+                        if (failures.Length > 0)
                         {
-                            lbl_msg.Text = "上传失败:" + flag;
+                            lbl_msg.Text = "上传失败:" + failures;
                         }
                         else
                         {
