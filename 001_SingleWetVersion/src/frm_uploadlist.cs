@@ -428,7 +428,7 @@ namespace SingleWetVersion
         {
             string result = "";
             string sqlstr = "";
-            string message = "";
+            string docNumber = "";
             string failures = "";
 
             string i_Myid = "";
@@ -463,11 +463,11 @@ namespace SingleWetVersion
                                     // Skips "功" and the colon after it, so "操作成功:ABC123" gives
                                     // "ABC123", which is stored as the document number.
                                     int inx = result.IndexOf("功") + 2;
-                                    message = result.Substring(inx, result.Length - inx);
+                                    docNumber = result.Substring(inx, result.Length - inx);
                                     // The remote system has already accepted the record at this
                                     // point. If this update fails, the id is still added to failures,
                                     // and the local row stays Upload=0.
-                                    sqlstr = "update saver set S4='" + message.Replace("'", "''") + "',Upload=1 where id='" + i_Myid.Replace("'", "''") + "'";
+                                    sqlstr = "update saver set S4='" + docNumber.Replace("'", "''") + "',Upload=1 where id='" + i_Myid.Replace("'", "''") + "'";
                                     try
                                     {
                                         baseclass.opDataBase.getcom(sqlstr);
@@ -534,8 +534,8 @@ namespace SingleWetVersion
                                 if (result.Contains("操作成功:"))
                                 {
                                     int inx = result.IndexOf("功") + 2;
-                                    message = result.Substring(inx, result.Length - inx);
-                                    sqlstr = "update saver set S4='" + message.Replace("'", "''") + "',Upload=1 where id='" + i_Myid.Replace("'", "''") + "'";
+                                    docNumber = result.Substring(inx, result.Length - inx);
+                                    sqlstr = "update saver set S4='" + docNumber.Replace("'", "''") + "',Upload=1 where id='" + i_Myid.Replace("'", "''") + "'";
                                     try
                                     {
                                         baseclass.opDataBase.getcom(sqlstr);
