@@ -68,7 +68,7 @@ namespace SingleWetVersion.数据维护
             {
                 if (this.tb_sqldbpath.Text.Trim() != "")
                 {
-                    if (this.is_exist(this.tb_sqldbpath.Text.Trim()))
+                    if (this.not_exist(this.tb_sqldbpath.Text.Trim()))
                     {
                         string sourceFileName = this.tb_bkpath.Text.Trim();
                         string destFileName = this.tb_sqldbpath.Text.Trim();
@@ -87,13 +87,13 @@ namespace SingleWetVersion.数据维护
                     }
                     else if (MessageBox.Show("文件已存在，新备份的文件将覆盖旧文件", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                     {
-                        string str2 = this.tb_bkpath.Text.Trim();
-                        string str3 = this.tb_sqldbpath.Text.Trim();
-                        bool flag2 = true;
+                        string sourceFileName = this.tb_bkpath.Text.Trim();
+                        string destFileName = this.tb_sqldbpath.Text.Trim();
+                        bool overwrite = true;
                         try
                         {
-                            File.Copy(str2, str3, flag2);
-                            VideoOperate.WritePrivateProfileString("Path", "Backpath", str3, this.ls_filepath);
+                            File.Copy(sourceFileName, destFileName, overwrite);
+                            VideoOperate.WritePrivateProfileString("Path", "Backpath", destFileName, this.ls_filepath);
                             VideoOperate.WritePrivateProfileString("Path", "Backdate", DateTime.Now.ToString("yyyy-MM-dd"), this.ls_filepath);
                             MessageBox.Show("备份成功", "提示提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
@@ -291,7 +291,7 @@ namespace SingleWetVersion.数据维护
             base.PerformLayout();
         }
 
-        private bool is_exist(string path)
+        private bool not_exist(string path)
         {
             if (!File.Exists(path))
             {
