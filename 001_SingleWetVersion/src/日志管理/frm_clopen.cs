@@ -67,7 +67,6 @@ namespace SingleWetVersion.日志管理
         {
             using (SolidBrush brush = new SolidBrush(this.dv_list.RowHeadersDefaultCellStyle.ForeColor))
             {
-                int num;
                 Rectangle rect = new Rectangle(2, e.RowBounds.Top, this.dv_list.RowHeadersWidth - 2, e.RowBounds.Height - 1);
                 Brush brush2 = new SolidBrush(Color.FromArgb(0x89, 0xb0, 0xd9));
                 try
@@ -78,14 +77,11 @@ namespace SingleWetVersion.日志管理
                 {
                     if (brush2 != null)
                     {
-                        (brush2 as IDisposable).Dispose();
+                        brush2.Dispose();
                     }
                 }
-                string s = e.RowIndex.ToString();
-                num = 0;
-                num = Convert.ToInt32(s) + 1;
-                string str2 = num.ToString();
-                e.Graphics.DrawString(str2, this.dv_list.DefaultCellStyle.Font, brush, (float)(e.RowBounds.Location.X + 15), (float)(e.RowBounds.Location.Y + 5));
+                string rowNumber = (e.RowIndex + 1).ToString();
+                e.Graphics.DrawString(rowNumber, this.dv_list.DefaultCellStyle.Font, brush, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
             }
         }
 

@@ -36,8 +36,8 @@ namespace SingleWetVersion.计划管理
 			}
 			catch (System.Exception er)
 			{
-                string button = Convert.ToString(er.Message);
-                MessageBox.Show(button + "图标加载失败", "警告", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                string message = er.Message;
+                MessageBox.Show(message + "图标加载失败", "警告", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
         #region 画面属性
@@ -1056,20 +1056,15 @@ namespace SingleWetVersion.计划管理
                     if (solidBrush != null)
 
 
-                        ((System.IDisposable)solidBrush).Dispose();
+                        solidBrush.Dispose();
                 }
-                string rowNumber = e.RowIndex.ToString();
-                int iRow = 0;
-
-                iRow = Convert.ToInt32(rowNumber) + 1;
-
-                string f = iRow.ToString();
+                string rowNumber = (e.RowIndex + 1).ToString();
 
 
 
                 // Draws the 1-based row number in the row header: RowIndex 0 is shown as "1". The
                 // +15/+5 offsets place the text inside the header cell.
-                e.Graphics.DrawString(f, this.dv_list.DefaultCellStyle.Font, b, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(rowNumber, this.dv_list.DefaultCellStyle.Font, b, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
 
             }
         }
@@ -1091,18 +1086,13 @@ namespace SingleWetVersion.计划管理
                     if (solidBrush != null)
 
 
-                        ((System.IDisposable)solidBrush).Dispose();
+                        solidBrush.Dispose();
                 }
-                string rowNumber = e.RowIndex.ToString();
-                int iRow = 0;
-
-                iRow = Convert.ToInt32(rowNumber) + 1;
-
-                string f = iRow.ToString();
+                string rowNumber = (e.RowIndex + 1).ToString();
 
 
 
-                e.Graphics.DrawString(f, this.dataGridView1.DefaultCellStyle.Font, b, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(rowNumber, this.dataGridView1.DefaultCellStyle.Font, b, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
 
             }
         }
