@@ -123,20 +123,20 @@ namespace SingleWetVersion.计划管理
                 // With an empty grid nothing happens and no message is shown.
                 if (dv_list.Rows.Count > 0)
                 {
-                    string li = dv_list.SelectedCells[0].Value.ToString();
+                    string ls_planid = dv_list.SelectedCells[0].Value.ToString();
                     //记录日志所用判断变量
                     string str_old = "";
                     bool flag = false;
 
-                    if (li.Length > 0)
+                    if (ls_planid.Length > 0)
                     {
-                        if (MessageBox.Show("确定要停用计划单号为" + li + " 的行吗？", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                        if (MessageBox.Show("确定要停用计划单号为" + ls_planid + " 的行吗？", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                         {
                             string sql_Rz = "";
                             // Suspending only sets state to 1. The row itself is kept, and
                             // BindData shows it as 停用 in red.
                             string cmdText = "update jhdan set state=1 where 计划单号=@计划单号";
-                            flag = opDataBase.ExecuteSql(cmdText, new OleDbParameter[] { new OleDbParameter("@计划单号", li) });
+                            flag = opDataBase.ExecuteSql(cmdText, new OleDbParameter[] { new OleDbParameter("@计划单号", ls_planid) });
 
                             if (flag)
                             {
@@ -376,15 +376,12 @@ namespace SingleWetVersion.计划管理
                 // Paints the row header background, leaving a 2-pixel margin on the left and 1
                 // pixel at the bottom.
                 Rectangle rectangle = new Rectangle(2, e.RowBounds.Top, dv_list.RowHeadersWidth - 2, e.RowBounds.Height - 1);
-                using (Brush anotherBru = new SolidBrush(Color.FromArgb(137, 176, 217)))
+                using (Brush headerBrush = new SolidBrush(Color.FromArgb(137, 176, 217)))
                 {
-                    e.Graphics.FillRectangle(anotherBru, rectangle);
+                    e.Graphics.FillRectangle(headerBrush, rectangle);
                 }
-                string rowindex = e.RowIndex.ToString();
-                int rose = 0;
                 // RowIndex is zero-based, so the first row is shown as 1.
-                rose = Convert.ToInt32(rowindex) + 1;
-                string strRowNumber = rose.ToString();
+                string strRowNumber = (e.RowIndex + 1).ToString();
                 e.Graphics.DrawString(strRowNumber, this.dv_list.DefaultCellStyle.Font, brush, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
 
                 //显示已经停用的记录的单据号为红色
@@ -457,19 +454,19 @@ namespace SingleWetVersion.计划管理
             {
                 if (dv_list.Rows.Count > 0)
                 {
-                    string li = dv_list.SelectedCells[0].Value.ToString();
+                    string ls_planid = dv_list.SelectedCells[0].Value.ToString();
                     //记录日志所用判断变量
                     string str_old = "";
                     bool flag = false;
-                    if (li.Length > 0)
+                    if (ls_planid.Length > 0)
                     {
-                        if (MessageBox.Show("确定要启用计划单号为" + li + " 的行吗？", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                        if (MessageBox.Show("确定要启用计划单号为" + ls_planid + " 的行吗？", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                         {
                             string sql_Rz = "";
                             // Re-enabling sets state back to 0. The accumulated amounts and any
                             // 结算金额 are left as they are.
                             string cmdText = "update jhdan set state=0 where 计划单号=@计划单号";
-                            flag = opDataBase.ExecuteSql(cmdText, new OleDbParameter[] { new OleDbParameter("@计划单号", li) });
+                            flag = opDataBase.ExecuteSql(cmdText, new OleDbParameter[] { new OleDbParameter("@计划单号", ls_planid) });
 
                             if (flag)
                             {
@@ -526,14 +523,14 @@ namespace SingleWetVersion.计划管理
             {
                 if (dv_list.Rows.Count > 0)
                 {
-                    string li = dv_list.SelectedCells[0].Value.ToString();
+                    string ls_planid = dv_list.SelectedCells[0].Value.ToString();
                     //记录日志所用判断变量
                     string str_old = "";
                     bool flag = false;
 
-                    if (li.Length > 0)
+                    if (ls_planid.Length > 0)
                     {
-                        if (MessageBox.Show("确定要结算计划单号为" + li + " 的行吗？", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                        if (MessageBox.Show("确定要结算计划单号为" + ls_planid + " 的行吗？", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                         {
                             string sql_Rz = "";
                             // Settling fixes 结算金额 at 计划金额 minus 累计金额 and suspends the plan in the
@@ -541,7 +538,7 @@ namespace SingleWetVersion.计划管理
                             // to zero. For example, a plan of 1000 with 650.5 accumulated gets
                             // 结算金额 349.50 and shows 剩余量 0.00.
                             string cmdText = "update jhdan set 结算金额=convert(dec(10,2),(计划金额-累计金额)),state=1 where 计划单号=@计划单号";
-                            flag = opDataBase.ExecuteSql(cmdText, new OleDbParameter[] { new OleDbParameter("@计划单号", li) });
+                            flag = opDataBase.ExecuteSql(cmdText, new OleDbParameter[] { new OleDbParameter("@计划单号", ls_planid) });
                             if (flag)
                             {
                                 string ls_rz = "";
