@@ -81,7 +81,7 @@ namespace SingleWetVersion.决策管理
         private grproLib.GridppReport Report = new grproLib.GridppReportClass();
         public DataTable ldt_data;
         private string[] ls_fs;
-        private string str = Application.StartupPath + "\\Report\\toolbar.grf";
+        private string ls_toolbarfile = Application.StartupPath + "\\Report\\toolbar.grf";
         /// <summary>
         /// cond and where hold the operators and connector words that init_cond and init_where
         /// append to the first three rows' combo boxes.
@@ -101,7 +101,7 @@ namespace SingleWetVersion.决策管理
         private char[] ch = new char[] { ',' };
 
         /// <summary>
-        /// load_field runs here, before Load, so lb_s is filled by the time clera runs in
+        /// load_field runs here, before Load, so lb_s is filled by the time clear_chosen runs in
         /// frm_allp_Load.
         /// </summary>
         public frm_allp()
@@ -798,7 +798,7 @@ namespace SingleWetVersion.决策管理
                 string message = exception.Message.ToString();
                 MessageBox.Show(message + "图标加载失败", "警告", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            this.clera();
+            this.clear_chosen();
             this.BringToFront();
             // Numbers show at most two decimals, with no forced zeros: 1234.567 shows as
             // "1234.57", 0.5 as ".5", and 0 as an empty cell.
@@ -856,7 +856,7 @@ namespace SingleWetVersion.决策管理
         /// Removes from lb_s any field already chosen in lb_t, so a field is never listed on both
         /// sides.
         /// </summary>
-        private void clera()
+        private void clear_chosen()
         {
             for (int i = 0; i < this.lb_t.Items.Count; i++)
             {
@@ -892,7 +892,7 @@ namespace SingleWetVersion.决策管理
         /// database columns. At most 255 characters are read. If the key is missing, the default
         /// "0" becomes one entry and maps to "".
         /// </summary>
-        private void init_lb_s()
+        private void init_lb_t()
         {
             string str = "";
             StringBuilder retVal = new StringBuilder(0x4b0);
@@ -1031,8 +1031,7 @@ namespace SingleWetVersion.决策管理
             string str3 = "";
             if (str2.Length > 0)
             {
-                string str4 = str2;
-                switch (str4)
+                switch (str2)
                 {
                     case "id":
                         str3 = "";
@@ -1210,30 +1209,30 @@ namespace SingleWetVersion.决策管理
         /// Counts the condition rows that are enabled. Row 2 unlocks at 1 or more and row 3 at 2 or
         /// more. Each qualifying selection raises it, including a repeat choice in the same box.
         /// </summary>
-        private int i = 1;
+        private int li_condrows = 1;
         private void cbx_where1_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The first non-empty connector choice on row 1 enables row 2.
-            if ((((this.i >= 1) && (this.cbx_where1.Text.Trim().Length > 0)) && (this.cbx_where1.SelectedItem.ToString() != "")))
+            if ((((this.li_condrows >= 1) && (this.cbx_where1.Text.Trim().Length > 0)) && (this.cbx_where1.SelectedItem.ToString() != "")))
             {
           
                 this.cbx_field2.Enabled = true;
                 this.cbx_cond2.Enabled = true;
                 this.tb_values2.Enabled = true;
                 this.cbx_where2.Enabled = true;
-                this.i++;
+                this.li_condrows++;
             }
         }
         private void cbx_where2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if ((((this.i >= 2) && (this.cbx_where2.Text.Trim().Length > 0)) && (this.cbx_where2.SelectedItem.ToString() != "")))
+            if ((((this.li_condrows >= 2) && (this.cbx_where2.Text.Trim().Length > 0)) && (this.cbx_where2.SelectedItem.ToString() != "")))
             {
           
                 this.cbx_field3.Enabled = true;
                 this.cbx_cond3.Enabled = true;
                 this.tb_values3.Enabled = true;
                 this.cbx_where3.Enabled = true;
-                this.i++;
+                this.li_condrows++;
             }
         }
         /// <summary>
@@ -1242,10 +1241,9 @@ namespace SingleWetVersion.决策管理
         /// </summary>
         private void btn_add_Click(object sender, EventArgs e)
         {
-            int num = 0;
-            num = this.lb_t.Items.Count;
+            int count = this.lb_t.Items.Count;
             bool flag = false;
-            if (num < 1)
+            if (count < 1)
             {
                 try
                 {
@@ -1321,9 +1319,9 @@ namespace SingleWetVersion.决策管理
             string str2 = "";
             string str3 = "";
             DateTime time = Convert.ToDateTime(this.dtp_ks.Text);
-            string dtStraId = time.ToString("yyyy-MM-dd") + " " + this.dtp_timestart.Text.ToString();
+            string startTime = time.ToString("yyyy-MM-dd") + " " + this.dtp_timestart.Text.ToString();
             DateTime time2 = Convert.ToDateTime(this.dtp_zz.Text);
-            string str6 = time2.ToString("yyyy-MM-dd") + " " + this.dtp_timeend.Text.ToString();
+            string endTime = time2.ToString("yyyy-MM-dd") + " " + this.dtp_timeend.Text.ToString();
             time = Convert.ToDateTime(this.dtp_ks.Text);
             string str7 = time.ToString("yyyy-MM-dd");
             string str8 = " 至 ";
@@ -1333,13 +1331,13 @@ namespace SingleWetVersion.决策管理
 
             // The start must be strictly earlier than the end. An equal start and end is rejected
             // too.
-            if (!(Convert.ToDateTime(dtStraId) < Convert.ToDateTime(str6)))
+            if (!(Convert.ToDateTime(startTime) < Convert.ToDateTime(endTime)))
             {
                 MessageBox.Show("开始时间不能小于结束时间", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             else
             {
-                str = " cdate(sDate+' '+sTime)>=#" + dtStraId + "# and cdate(sDate+' '+sTime)<=#" + str6 + "#";
+                str = " cdate(sDate+' '+sTime)>=#" + startTime + "# and cdate(sDate+' '+sTime)<=#" + endTime + "#";
                 if (this.lb_t.Items.Count == 0)
                 {
                     MessageBox.Show("请选择汇总项目!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1359,7 +1357,7 @@ namespace SingleWetVersion.决策管理
                     }
                     this.ls_fs = new string[this.lb_t.Items.Count];
                     parameter.ls_title = new string[this.lb_t.Items.Count];
-                    string filed = "";
+                    string ls_hzfields = "";
                     for (int i = 0; i < this.lb_t.Items.Count; i++)
                     {
                         // An unmapped display name comes back as ":" and becomes "" here, which
@@ -1381,7 +1379,7 @@ namespace SingleWetVersion.决策管理
                             // These hzN aliases are collected here but are not used in the query
                             // built below.
                             this.ls_hzprintsql = this.ls_hzprintsql + str5 + " as hz" + ((i + 1)).ToString() + ",";
-                            filed = filed + "hz" + ((i + 1)).ToString() + ",";
+                            ls_hzfields = ls_hzfields + "hz" + ((i + 1)).ToString() + ",";
                             this.ls_fs[i] = this.lb_t.Items[i].ToString();
                             parameter.ls_title[i] = this.lb_t.Items[i].ToString();
                             this.ls_group = this.ls_group + str5 + ",";
@@ -1446,16 +1444,15 @@ namespace SingleWetVersion.决策管理
         {
             string str = "";
             string str2 = "";
-            string str3 = "";
 
             DateTime time = Convert.ToDateTime(this.dtp_ks.Text);
-            string dtStraId = time.ToString("yyyy-MM-dd") + " " + this.dtp_timestart.Text.ToString();
+            string startTime = time.ToString("yyyy-MM-dd") + " " + this.dtp_timestart.Text.ToString();
             DateTime time2 = Convert.ToDateTime(this.dtp_zz.Text);
-            string str6 = time2.ToString("yyyy-MM-dd") + " " + this.dtp_timeend.Text.ToString();
+            string endTime = time2.ToString("yyyy-MM-dd") + " " + this.dtp_timeend.Text.ToString();
             // sDate and sTime are joined and converted with cdate so the range compares whole
             // timestamps. The '#' delimiters mark date literals for the Access/Jet engine behind
             // opDataBase.
-            str2 = str2+" cdate(sDate+' '+sTime)>=#" + dtStraId + "# and cdate(sDate+' '+sTime)<=#" + str6 + "#";
+            str2 = str2+" cdate(sDate+' '+sTime)>=#" + startTime + "# and cdate(sDate+' '+sTime)<=#" + endTime + "#";
             try
             {
                 // Each condition row has its own try/catch. A row with nothing selected in its
@@ -1588,16 +1585,13 @@ namespace SingleWetVersion.决策管理
             {
                 if (str == "")
                 {
-                    str3 = str2;
-                    return str3;
+                    return str2;
                 }
                 // The parentheses keep an "or" between conditions from escaping the date range.
                 // For example, "(A='x'or B='y') and cdate(...)>=#...#".
-                str3 = "(" + str + ") and " + str2;
-                return str3;
+                return "(" + str + ") and " + str2;
             }
-            str3 = str;
-            return str3;
+            return str;
         }
         /// <summary>
         /// Builds one comparison from a mapped column name, an operator and a user value. The
@@ -1605,12 +1599,12 @@ namespace SingleWetVersion.决策管理
         /// The value is always wrapped in single quotes as a text literal. For example,
         /// ("Cargoname:", "=", "O'Neil") gives "Cargoname='O''Neil'".
         /// </summary>
-        private string lf_condition(string ls_filed, string ls_cond, string ls_values)
+        private string lf_condition(string ls_field, string ls_cond, string ls_values)
         {
             // Embedded single quotes are doubled so the value cannot close the literal early. A
             // null value passes through as null and ends up as empty quotes.
             string safeValues = (ls_values == null) ? null : ls_values.Replace("'", "''");
-            return (ls_filed.Substring(0, ls_filed.Length - 1) + ls_cond + "'" + safeValues + "'");
+            return (ls_field.Substring(0, ls_field.Length - 1) + ls_cond + "'" + safeValues + "'");
         }
         private string ls_dbfield(string ls_fld)
         {
@@ -1655,11 +1649,8 @@ namespace SingleWetVersion.决策管理
                         brush2.Dispose();
                     }
                 }
-                string text = e.RowIndex.ToString();
-                int num2 = 0;
-                num2 = Convert.ToInt32(text) + 1;
-                string s = num2.ToString();
-                e.Graphics.DrawString(s, this.dv_list.DefaultCellStyle.Font, brush, (float)(e.RowBounds.Location.X + 15), (float)(e.RowBounds.Location.Y + 5));
+                string rowNumber = (e.RowIndex + 1).ToString();
+                e.Graphics.DrawString(rowNumber, this.dv_list.DefaultCellStyle.Font, brush, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
             }
         }
 
