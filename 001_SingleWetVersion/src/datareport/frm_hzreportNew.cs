@@ -14,14 +14,14 @@ namespace SingleWetVersion.datareport
         /// Number of enabled filter rows; row 1 always is. Raised when a connector is chosen and
         /// lowered by btn_refresh_Click.
         /// </summary>
-        private int i = 1;
+        private int li_condrows = 1;
         private Point point;
         private bool b_oneopen;
 
         public frm_hzreportNew()
         {
-            // load_field runs here rather than in Load, so lb_s is filled before init_lb_s and
-            // clera run.
+            // load_field runs here rather than in Load, so lb_s is filled before init_lb_t and
+            // clear_chosen run.
             Application.DoEvents();
             base.SetStyle(ControlStyles.UserPaint, true);
             base.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
@@ -38,7 +38,7 @@ namespace SingleWetVersion.datareport
         {
             int count = 0;
             count = this.lb_t.Items.Count;
-            bool b_repate = false;
+            bool b_repeat = false;
             if (count < 5)
             {
                 try
@@ -50,11 +50,11 @@ namespace SingleWetVersion.datareport
                             if (this.lb_t.Items[i].ToString().Trim() == this.lb_s.SelectedItem.ToString().Trim())
                             {
                                 MessageBox.Show("字段信息不能重复添加", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                b_repate = true;
+                                b_repeat = true;
                                 break;
                             }
                         }
-                        if (!b_repate)
+                        if (!b_repeat)
                         {
                             this.lb_t.Items.Add(this.lb_s.SelectedItem.ToString());
                             this.lb_s.Items.RemoveAt(this.lb_s.SelectedIndex);
@@ -231,17 +231,18 @@ namespace SingleWetVersion.datareport
         }
 
         /// <summary>
-        /// Disables and clears filter rows from i down to 2, then clears row 1. set_row acts only
-        /// on 1 to 3, so higher values of i pass without effect. 0x3f is 63 pixels.
+        /// Disables and clears filter rows from li_condrows down to 2, then clears row 1. set_row
+        /// acts only on 1 to 3, so higher values of li_condrows pass without effect. 0x3f is 63
+        /// pixels.
         /// </summary>
         private void btn_refresh_Click(object sender, EventArgs e)
         {
-            if (this.i > 1)
+            if (this.li_condrows > 1)
             {
-                while (this.i > 1)
+                while (this.li_condrows > 1)
                 {
-                    this.set_row(this.i);
-                    this.i--;
+                    this.set_row(this.li_condrows);
+                    this.li_condrows--;
                 }
             }
             this.cbx_field1.SelectedIndex = -1;
@@ -301,12 +302,12 @@ namespace SingleWetVersion.datareport
         }
 
         /// <summary>
-        /// Choosing a connector on row 1 enables row 2. i is raised each time this runs with a
-        /// non-empty choice while i is at least 1.
+        /// Choosing a connector on row 1 enables row 2. li_condrows is raised each time this runs
+        /// with a non-empty choice while li_condrows is at least 1.
         /// </summary>
         private void cbx_where1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.i >= 1)
+            if (this.li_condrows >= 1)
             {
                 if ((this.cbx_where1.Text.Trim().Length > 0) && (this.cbx_where1.SelectedItem.ToString() != ""))
                 {
@@ -314,14 +315,14 @@ namespace SingleWetVersion.datareport
                     this.cbx_cond2.Enabled = true;
                     this.tb_values2.Enabled = true;
                     this.cbx_where2.Enabled = true;
-                    this.i++;
+                    this.li_condrows++;
                 }
             }
         }
 
         private void cbx_where2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.i >= 2)
+            if (this.li_condrows >= 2)
             {
                 if ((this.cbx_where2.Text.Trim().Length > 0) && (this.cbx_where2.SelectedItem.ToString() != ""))
                 {
@@ -329,16 +330,16 @@ namespace SingleWetVersion.datareport
                     this.cbx_cond3.Enabled = true;
                     this.tb_values3.Enabled = true;
                     this.cbx_where3.Enabled = true;
-                    this.i++;
+                    this.li_condrows++;
                 }
             }
         }
 
         /// <summary>
         /// Removes from lb_s every field already in lb_t, so no field shows in both lists. It must
-        /// run after load_field has filled lb_s and init_lb_s has filled lb_t.
+        /// run after load_field has filled lb_s and init_lb_t has filled lb_t.
         /// </summary>
-        private void clera()
+        private void clear_chosen()
         {
             for (int i = 0; i < this.lb_t.Items.Count; i++)
             {
@@ -425,10 +426,8 @@ namespace SingleWetVersion.datareport
                         brush2.Dispose();
                     }
                 }
-                int i = 0;
-                i = Convert.ToInt32(e.RowIndex.ToString()) + 1;
-                string s = i.ToString();
-                e.Graphics.DrawString(s, this.dv_list.DefaultCellStyle.Font, brush, (float)(e.RowBounds.Location.X + 15), (float)(e.RowBounds.Location.Y + 5));
+                string rowNumber = (e.RowIndex + 1).ToString();
+                e.Graphics.DrawString(rowNumber, this.dv_list.DefaultCellStyle.Font, brush, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
             }
         }
 
@@ -442,16 +441,16 @@ namespace SingleWetVersion.datareport
 
         /// <summary>
         /// Opens with 00:00:00 to 23:59:59 as the time bounds. The order matters: lb_t must be
-        /// filled before init_gridview builds its columns from it, and clera needs both lists
-        /// filled.
+        /// filled before init_gridview builds its columns from it, and clear_chosen needs both
+        /// lists filled.
         /// </summary>
         private void frm_hzreportNew_Load(object sender, EventArgs e)
         {
             this.dtp_timestart.Text = "00:00:00";
             this.dtp_timeend.Text = "23:59:59";
-            this.init_lb_s();
+            this.init_lb_t();
             this.init_gridview();
-            this.clera();
+            this.clear_chosen();
             base.BringToFront();
             this.dv_list.DefaultCellStyle.Format = "0.####";
             // Quarter buttons are shown only in quarter mode, which starts on quarter 1. Month
@@ -541,9 +540,9 @@ namespace SingleWetVersion.datareport
         /// 4 to the 30th of month 6, since DaysInMonth for month 6 is 30. Assigning dtp_ks.Text
         /// fires dtp_ks_ValueChanged, which does nothing while parameter.btnstate is 季汇总.
         /// </summary>
-        private void init_dtpcontrol(int setion)
+        private void init_dtpcontrol(int quarter)
         {
-            switch (setion)
+            switch (quarter)
             {
                 case 1:
                 {
@@ -629,13 +628,12 @@ namespace SingleWetVersion.datareport
         /// folder. Each entry is a column name mapped to its display name, and an entry with no
         /// mapping adds an empty item. At most 0xff characters are read.
         /// </summary>
-        private void init_lb_s()
+        private void init_lb_t()
         {
             string str = "";
             StringBuilder sb = new StringBuilder(0x4b0);
             VideoOperate.GetPrivateProfileString("Hzlist", "HzlistSome", "0", sb, 0xff, this.ls_filepath);
-            string str2 = sb.ToString();
-            string[] strArray = str2.Split(this.ch);
+            string[] strArray = sb.ToString().Split(this.ch);
             for (int i = 0; i < strArray.Length; i++)
             {
                 str = this.get_newfld(strArray[i]);
@@ -659,11 +657,11 @@ namespace SingleWetVersion.datareport
         }
 
         /// <summary>
-        /// Turns one filter row into SQL text. ls_filed carries the trailing ':' from get_oldfld,
+        /// Turns one filter row into SQL text. ls_field carries the trailing ':' from get_oldfld,
         /// which is removed here. Every value becomes a quoted literal: "Cargoname:", "等于", "x"
         /// gives Cargoname='x', and "包含" gives Cargoname like '%x%'.
         /// </summary>
-        private string lf_condition(string ls_filed, string ls_cond, string ls_values)
+        private string lf_condition(string ls_field, string ls_cond, string ls_values)
         {
             string str = "";
             string str2 = "";
@@ -698,11 +696,11 @@ namespace SingleWetVersion.datareport
             }
             if (ls_cond == "包含")
             {
-                str = ls_filed.Substring(0, ls_filed.Length - 1) + " like '%" + ls_values + "%'";
+                str = ls_field.Substring(0, ls_field.Length - 1) + " like '%" + ls_values + "%'";
             }
             else
             {
-                str = ls_filed.Substring(0, ls_filed.Length - 1) + str2 + "'" + ls_values + "'";
+                str = ls_field.Substring(0, ls_field.Length - 1) + str2 + "'" + ls_values + "'";
             }
             return str;
         }
@@ -1047,8 +1045,7 @@ namespace SingleWetVersion.datareport
         /// </summary>
         private string ls_dbfield(string ls_fld)
         {
-            string str = get_oldfld(ls_fld);
-            return str;
+            return get_oldfld(ls_fld);
         }
 
         private void lb_s_DoubleClick(object sender, EventArgs e)
