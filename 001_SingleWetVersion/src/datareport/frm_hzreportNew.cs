@@ -110,61 +110,61 @@ namespace SingleWetVersion.datareport
 
         private void btn_ok_Click(object sender, EventArgs e)
         {
-            string str7;
-            string str = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
-            string str5 = "";
-            string str6 = "";
+            string endTime;
+            string startDate = "";
+            string endDate = "";
+            string dateRange = "";
+            string sql = "";
+            string condition = "";
+            string startTime = "";
             this.ls_item = "";
             this.ls_group = "";
             this.ls_hzprintsql = "";
-            str = Convert.ToDateTime(this.dtp_ks.Text).ToString("yyyy-MM-dd");
-            str6 = this.dtp_timestart.Text.ToString();
+            startDate = Convert.ToDateTime(this.dtp_ks.Text).ToString("yyyy-MM-dd");
+            startTime = this.dtp_timestart.Text.ToString();
             // rq1 and rq2 are static and hold date plus time as "yyyy-MM-dd HH:mm:ss".
             // btn_print_Click passes them to the print form.
-            rq1 = str + " " + str6;
-            str2 = Convert.ToDateTime(this.dtp_zz.Text).ToString("yyyy-MM-dd");
-            str7 = this.dtp_timeend.Text.ToString();
-            rq2 = str2 + " " + str7;
-            str3 = str3 + "cdate(sDate)>=cdate('" + str + "') and cdate(sDate)<=cdate('" + str2 + "') and cdate(sTime)>=cdate('" + str6 + "') and cdate(sTime)<=cdate('" + str7 + "')";
-            str4 = this.load_where();
-            if (str4.Length > 0)
+            rq1 = startDate + " " + startTime;
+            endDate = Convert.ToDateTime(this.dtp_zz.Text).ToString("yyyy-MM-dd");
+            endTime = this.dtp_timeend.Text.ToString();
+            rq2 = endDate + " " + endTime;
+            dateRange = dateRange + "cdate(sDate)>=cdate('" + startDate + "') and cdate(sDate)<=cdate('" + endDate + "') and cdate(sTime)>=cdate('" + startTime + "') and cdate(sTime)<=cdate('" + endTime + "')";
+            sql = this.load_where();
+            if (sql.Length > 0)
             {
-                str5 = "(" + str4 + ")";
+                condition = "(" + sql + ")";
             }
             else
             {
-                str5 = str3;
+                condition = dateRange;
             }
             this.ls_fs = new string[this.lb_t.Items.Count];
             parameter.ls_title = new string[this.lb_t.Items.Count];
-            string str8 = "";
+            string ls_hzfields = "";
             for (int i = 0; i < this.lb_t.Items.Count; i++)
             {
-                string str9 = this.ls_dbfield(this.lb_t.Items[i].ToString());
+                string column = this.ls_dbfield(this.lb_t.Items[i].ToString());
                 // Drops the ':' from ls_dbfield. An empty remainder means the list item has no
                 // mapped column.
-                str9 = str9.Substring(0, str9.Length - 1);
-                if (str9.Length > 0)
+                column = column.Substring(0, column.Length - 1);
+                if (column.Length > 0)
                 {
-                    if (str9 != this.lb_t.Items[i].ToString())
+                    if (column != this.lb_t.Items[i].ToString())
                     {
                         // The grid query aliases the column back to the display name, so grid
                         // headers show what the user picked. The print query below uses hz1, hz2
                         // and so on, in list order, instead.
-                        this.ls_item = this.ls_item + str9 + " as " + this.lb_t.Items[i].ToString() + ",";
+                        this.ls_item = this.ls_item + column + " as " + this.lb_t.Items[i].ToString() + ",";
                     }
                     else
                     {
                         this.ls_item = this.ls_item + this.lb_t.Items[i].ToString() + ",";
                     }
-                    this.ls_hzprintsql = this.ls_hzprintsql + str9 + " as hz" + (i + 1) + ",";
-                    str8 = str8 + "hz" + (i + 1) + ",";
+                    this.ls_hzprintsql = this.ls_hzprintsql + column + " as hz" + (i + 1) + ",";
+                    ls_hzfields = ls_hzfields + "hz" + (i + 1) + ",";
                     this.ls_fs[i] = this.lb_t.Items[i].ToString();
                     parameter.ls_title[i] = this.lb_t.Items[i].ToString();
-                    this.ls_group = this.ls_group + str9 + ",";
+                    this.ls_group = this.ls_group + column + ",";
                 }
                 else
                 {
@@ -175,15 +175,15 @@ namespace SingleWetVersion.datareport
             // Removes the trailing comma. btn_sub_Click never lets lb_t drop below one item; with
             // none, ls_group would be empty and Substring would throw.
             this.ls_group = this.ls_group.Substring(0, this.ls_group.Length - 1);
-            if (str5.Length > 0)
+            if (condition.Length > 0)
             {
                 // Only rows with cs=1 are totalled, so sum(cs) as 车数 equals the number of rows in
                 // each group: three such rows give 3. The grid query and the print query further
                 // down both group by the chosen fields only.
-                str4 = "select " + this.ls_item + " sum(Gross) as 毛重,sum(Tare) as 皮重,sum(Net) as 净重,sum(Balance) as 结算重量,sum(Amount) as 金额,sum(cs) as 车数 from saver where  " + str5 + " and cs=1  group by " + this.ls_group;
+                sql = "select " + this.ls_item + " sum(Gross) as 毛重,sum(Tare) as 皮重,sum(Net) as 净重,sum(Balance) as 结算重量,sum(Amount) as 金额,sum(cs) as 车数 from saver where  " + condition + " and cs=1  group by " + this.ls_group;
                 this.dv_list.DataSource = null;
-                this.str_draw = str4;
-                DataTable table = opDataBase.GetTable(str4);
+                this.str_draw = sql;
+                DataTable table = opDataBase.GetTable(sql);
                 if (table.Rows.Count <= 0)
                 {
                     MessageBox.Show("没有查询到信息!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -192,8 +192,8 @@ namespace SingleWetVersion.datareport
                 {
                     opDataBase.AddAmountTo(table);
                     this.dv_list.DataSource = table;
-                    str4 = "select " + this.ls_hzprintsql + " sum(Gross) as 毛重,sum(Tare) as 皮重,sum(Net) as 净重,sum(Balance) as 结算重量,sum(Amount) as 金额,sum(cs) as 车数 from saver where  " + str5 + " and cs=1  group by " + this.ls_group;
-                    this.ls_hzsql = str4;
+                    sql = "select " + this.ls_hzprintsql + " sum(Gross) as 毛重,sum(Tare) as 皮重,sum(Net) as 净重,sum(Balance) as 结算重量,sum(Amount) as 金额,sum(cs) as 车数 from saver where  " + condition + " and cs=1  group by " + this.ls_group;
+                    this.ls_hzsql = sql;
                     this.ls_prnfield = this.ls_item;
                     // The working strings are cleared here and again at the start of each query.
                     // The print SQL and item list are kept in ls_hzsql and ls_prnfield for
@@ -759,21 +759,21 @@ namespace SingleWetVersion.datareport
         /// </summary>
         private string load_where()
         {
-            string str = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
-            string str5 = "";
-            string str6 = "";
-            string str7 = "";
-            str2 = Convert.ToDateTime(this.dtp_ks.Text).ToString("yyyy-MM-dd");
-            str3 = Convert.ToDateTime(this.dtp_zz.Text).ToString("yyyy-MM-dd");
-            str6 = this.dtp_timestart.Text.Trim();
-            str7 = this.dtp_timeend.Text.Trim();
+            string conditions = "";
+            string startDate = "";
+            string endDate = "";
+            string dateRange = "";
+            string result = "";
+            string startTime = "";
+            string endTime = "";
+            startDate = Convert.ToDateTime(this.dtp_ks.Text).ToString("yyyy-MM-dd");
+            endDate = Convert.ToDateTime(this.dtp_zz.Text).ToString("yyyy-MM-dd");
+            startTime = this.dtp_timestart.Text.Trim();
+            endTime = this.dtp_timeend.Text.Trim();
             // sDate and sTime are concatenated, converted with cdate and compared against #...#
             // date literals. Start and end are each a full date plus time, so the whole stretch
             // between them counts, not the same hours on each day.
-            str4 = str4 + " cdate(sDate+' '+sTime)>=#" + str2 + " " + str6 + "# and cdate(sDate+' '+sTime)<=#" + str3 + " " + str7 + "#";
+            dateRange = dateRange + " cdate(sDate+' '+sTime)>=#" + startDate + " " + startTime + "# and cdate(sDate+' '+sTime)<=#" + endDate + " " + endTime + "#";
             try
             {
                 // Each row sits in its own try. A row whose combo has no selection throws on
@@ -781,7 +781,7 @@ namespace SingleWetVersion.datareport
                 // apply.
                 if ((this.cbx_field1.SelectedIndex != -1) && (this.cbx_field1.SelectedItem.ToString() != null) && (this.cbx_cond1.SelectedItem.ToString() != null) && (this.tb_values1.Text.Trim().ToString() != ""))
                 {
-                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field1.SelectedItem.ToString()), this.cbx_cond1.SelectedItem.ToString(), this.tb_values1.Text.Trim().ToString());
+                    conditions = conditions + this.lf_condition(this.ls_dbfield(this.cbx_field1.SelectedItem.ToString()), this.cbx_cond1.SelectedItem.ToString(), this.tb_values1.Text.Trim().ToString());
                 }
             }
             catch
@@ -795,18 +795,18 @@ namespace SingleWetVersion.datareport
                     // The connector comes from the previous row and is written before this row's
                     // condition, so row 1's connector joins rows 1 and 2. With no condition before
                     // it, none is written.
-                    if ((str != "") && (this.cbx_where1.SelectedItem.ToString() != ""))
+                    if ((conditions != "") && (this.cbx_where1.SelectedItem.ToString() != ""))
                     {
                         if (this.cbx_where1.SelectedItem.ToString() == "并且")
                         {
-                            str = str + "and ";
+                            conditions = conditions + "and ";
                         }
                         else
                         {
-                            str = str + "or ";
+                            conditions = conditions + "or ";
                         }
                     }
-                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field2.SelectedItem.ToString()), this.cbx_cond2.SelectedItem.ToString(), this.tb_values2.Text.Trim().ToString());
+                    conditions = conditions + this.lf_condition(this.ls_dbfield(this.cbx_field2.SelectedItem.ToString()), this.cbx_cond2.SelectedItem.ToString(), this.tb_values2.Text.Trim().ToString());
                 }
             }
             catch
@@ -817,18 +817,18 @@ namespace SingleWetVersion.datareport
             {
                 if (this.cbx_field3.Enabled && (this.cbx_field3.Text != "") && (this.cbx_field3.SelectedItem.ToString() != "") && (this.cbx_cond3.SelectedItem.ToString() != "") && (this.tb_values3.Text.Trim().ToString() != ""))
                 {
-                    if ((str != "") && (this.cbx_where2.SelectedItem.ToString() != ""))
+                    if ((conditions != "") && (this.cbx_where2.SelectedItem.ToString() != ""))
                     {
                         if (this.cbx_where2.SelectedItem.ToString() == "并且")
                         {
-                            str = str + "and ";
+                            conditions = conditions + "and ";
                         }
                         else
                         {
-                            str = str + "or ";
+                            conditions = conditions + "or ";
                         }
                     }
-                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field3.SelectedItem.ToString()), this.cbx_cond3.SelectedItem.ToString(), this.tb_values3.Text.Trim().ToString());
+                    conditions = conditions + this.lf_condition(this.ls_dbfield(this.cbx_field3.SelectedItem.ToString()), this.cbx_cond3.SelectedItem.ToString(), this.tb_values3.Text.Trim().ToString());
                 }
             }
             catch
@@ -843,14 +843,14 @@ namespace SingleWetVersion.datareport
                     {
                         if (this.cbx_where3.SelectedItem.ToString() == "并且")
                         {
-                            str = str + "and ";
+                            conditions = conditions + "and ";
                         }
                         else
                         {
-                            str = str + "or ";
+                            conditions = conditions + "or ";
                         }
                     }
-                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field4.SelectedItem.ToString()), this.cbx_cond4.SelectedItem.ToString(), this.tb_values4.Text.Trim().ToString());
+                    conditions = conditions + this.lf_condition(this.ls_dbfield(this.cbx_field4.SelectedItem.ToString()), this.cbx_cond4.SelectedItem.ToString(), this.tb_values4.Text.Trim().ToString());
                 }
             }
             catch
@@ -865,14 +865,14 @@ namespace SingleWetVersion.datareport
                     {
                         if (this.cbx_where4.SelectedItem.ToString() == "并且")
                         {
-                            str = str + "and ";
+                            conditions = conditions + "and ";
                         }
                         else
                         {
-                            str = str + "or ";
+                            conditions = conditions + "or ";
                         }
                     }
-                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field5.SelectedItem.ToString()), this.cbx_cond5.SelectedItem.ToString(), this.tb_values5.Text.Trim().ToString());
+                    conditions = conditions + this.lf_condition(this.ls_dbfield(this.cbx_field5.SelectedItem.ToString()), this.cbx_cond5.SelectedItem.ToString(), this.tb_values5.Text.Trim().ToString());
                 }
             }
             catch
@@ -887,34 +887,34 @@ namespace SingleWetVersion.datareport
                     {
                         if (this.cbx_where5.Text.Trim() == "并且")
                         {
-                            str = str + "and ";
+                            conditions = conditions + "and ";
                         }
                         else
                         {
-                            str = str + "or ";
+                            conditions = conditions + "or ";
                         }
                     }
-                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field6.SelectedItem.ToString()), this.cbx_cond6.SelectedItem.ToString(), this.tb_values6.Text.Trim().ToString());
+                    conditions = conditions + this.lf_condition(this.ls_dbfield(this.cbx_field6.SelectedItem.ToString()), this.cbx_cond6.SelectedItem.ToString(), this.tb_values6.Text.Trim().ToString());
                 }
             }
             catch
             {
                 MessageBox.Show("查询信息设置不正确，请重试", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            if (str4.Length > 0)
+            if (dateRange.Length > 0)
             {
-                if (str == "")
+                if (conditions == "")
                 {
-                    str5 = str4;
+                    result = dateRange;
                 }
                 else
                 {
-                    str5 = "(" + str + ") and " + str4;
+                    result = "(" + conditions + ") and " + dateRange;
                 }
-                return str5;
+                return result;
             }
-            str5 = str;
-            return str5;
+            result = conditions;
+            return result;
         }
 
         /// <summary>

@@ -1442,8 +1442,8 @@ namespace SingleWetVersion.决策管理
         /// </summary>
         private string load_where()
         {
-            string str = "";
-            string str2 = "";
+            string conditions = "";
+            string dateRange = "";
 
             DateTime time = Convert.ToDateTime(this.dtp_ks.Text);
             string startTime = time.ToString("yyyy-MM-dd") + " " + this.dtp_timestart.Text.ToString();
@@ -1452,7 +1452,7 @@ namespace SingleWetVersion.决策管理
             // sDate and sTime are joined and converted with cdate so the range compares whole
             // timestamps. The '#' delimiters mark date literals for the Access/Jet engine behind
             // opDataBase.
-            str2 = str2+" cdate(sDate+' '+sTime)>=#" + startTime + "# and cdate(sDate+' '+sTime)<=#" + endTime + "#";
+            dateRange = dateRange+" cdate(sDate+' '+sTime)>=#" + startTime + "# and cdate(sDate+' '+sTime)<=#" + endTime + "#";
             try
             {
                 // Each condition row has its own try/catch. A row with nothing selected in its
@@ -1460,7 +1460,7 @@ namespace SingleWetVersion.决策管理
                 // other rows still apply.
                 if ((this.cbx_field1.SelectedIndex != -1) && (this.cbx_field1.SelectedItem.ToString() != null) && ((this.cbx_cond1.SelectedItem.ToString() != null) && (this.tb_values1.Text.Trim().ToString() != "")))
                 {
-                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field1.SelectedItem.ToString()), this.cbx_cond1.SelectedItem.ToString(), this.tb_values1.Text.Trim().ToString());
+                    conditions = conditions + this.lf_condition(this.ls_dbfield(this.cbx_field1.SelectedItem.ToString()), this.cbx_cond1.SelectedItem.ToString(), this.tb_values1.Text.Trim().ToString());
                 }
             }
             catch
@@ -1474,18 +1474,18 @@ namespace SingleWetVersion.决策管理
                     // The connector comes from the row above. "与" becomes "and" and any other
                     // choice becomes "or". No connector is written before the first condition
                     // given, since it starts the expression.
-                    if ((str != "") && (this.cbx_where1.SelectedItem.ToString() != ""))
+                    if ((conditions != "") && (this.cbx_where1.SelectedItem.ToString() != ""))
                     {
                         if (this.cbx_where1.SelectedItem.ToString() == "与")
                         {
-                            str = str + "and ";
+                            conditions = conditions + "and ";
                         }
                         else
                         {
-                            str = str + "or ";
+                            conditions = conditions + "or ";
                         }
                     }
-                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field2.SelectedItem.ToString()), this.cbx_cond2.SelectedItem.ToString(), this.tb_values2.Text.Trim().ToString());
+                    conditions = conditions + this.lf_condition(this.ls_dbfield(this.cbx_field2.SelectedItem.ToString()), this.cbx_cond2.SelectedItem.ToString(), this.tb_values2.Text.Trim().ToString());
                 }
             }
             catch
@@ -1497,18 +1497,18 @@ namespace SingleWetVersion.决策管理
  
                 if (((((this.cbx_field3.Enabled && (this.cbx_field3.Text != "")) && ((this.cbx_field3.SelectedItem.ToString() != "") && (this.cbx_cond3.SelectedItem.ToString() != ""))) && (this.tb_values3.Text.Trim().ToString() != ""))))
                 {
-                    if ((str != "") && (this.cbx_where2.SelectedItem.ToString() != ""))
+                    if ((conditions != "") && (this.cbx_where2.SelectedItem.ToString() != ""))
                     {
                         if (this.cbx_where2.SelectedItem.ToString() == "与")
                         {
-                            str = str + "and ";
+                            conditions = conditions + "and ";
                         }
                         else
                         {
-                            str = str + "or ";
+                            conditions = conditions + "or ";
                         }
                     }
-                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field3.SelectedItem.ToString()), this.cbx_cond3.SelectedItem.ToString(), this.tb_values3.Text.Trim().ToString());
+                    conditions = conditions + this.lf_condition(this.ls_dbfield(this.cbx_field3.SelectedItem.ToString()), this.cbx_cond3.SelectedItem.ToString(), this.tb_values3.Text.Trim().ToString());
                 }
             }
             catch
@@ -1523,14 +1523,14 @@ namespace SingleWetVersion.决策管理
                     {
                         if (this.cbx_where3.SelectedItem.ToString() == "与")
                         {
-                            str = str + "and ";
+                            conditions = conditions + "and ";
                         }
                         else
                         {
-                            str = str + "or ";
+                            conditions = conditions + "or ";
                         }
                     }
-                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field4.SelectedItem.ToString()), this.cbx_cond4.SelectedItem.ToString(), this.tb_values4.Text.Trim().ToString());
+                    conditions = conditions + this.lf_condition(this.ls_dbfield(this.cbx_field4.SelectedItem.ToString()), this.cbx_cond4.SelectedItem.ToString(), this.tb_values4.Text.Trim().ToString());
                 }
             }
             catch
@@ -1545,14 +1545,14 @@ namespace SingleWetVersion.决策管理
                     {
                         if (this.cbx_where4.SelectedItem.ToString() == "与")
                         {
-                            str = str + "and ";
+                            conditions = conditions + "and ";
                         }
                         else
                         {
-                            str = str + "or ";
+                            conditions = conditions + "or ";
                         }
                     }
-                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field5.SelectedItem.ToString()), this.cbx_cond5.SelectedItem.ToString(), this.tb_values5.Text.Trim().ToString());
+                    conditions = conditions + this.lf_condition(this.ls_dbfield(this.cbx_field5.SelectedItem.ToString()), this.cbx_cond5.SelectedItem.ToString(), this.tb_values5.Text.Trim().ToString());
                 }
             }
             catch
@@ -1567,31 +1567,31 @@ namespace SingleWetVersion.决策管理
                     {
                         if (this.cbx_where5.Text.Trim() == "与")
                         {
-                            str = str + "and ";
+                            conditions = conditions + "and ";
                         }
                         else
                         {
-                            str = str + "or ";
+                            conditions = conditions + "or ";
                         }
                     }
-                    str = str + this.lf_condition(this.ls_dbfield(this.cbx_field6.SelectedItem.ToString()), this.cbx_cond6.SelectedItem.ToString(), this.tb_values6.Text.Trim().ToString());
+                    conditions = conditions + this.lf_condition(this.ls_dbfield(this.cbx_field6.SelectedItem.ToString()), this.cbx_cond6.SelectedItem.ToString(), this.tb_values6.Text.Trim().ToString());
                 }
             }
             catch
             {
                 MessageBox.Show("查询信息设置不正确，请重试", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            if (str2.Length > 0)
+            if (dateRange.Length > 0)
             {
-                if (str == "")
+                if (conditions == "")
                 {
-                    return str2;
+                    return dateRange;
                 }
                 // The parentheses keep an "or" between conditions from escaping the date range.
                 // For example, "(A='x'or B='y') and cdate(...)>=#...#".
-                return "(" + str + ") and " + str2;
+                return "(" + conditions + ") and " + dateRange;
             }
-            return str;
+            return conditions;
         }
         /// <summary>
         /// Builds one comparison from a mapped column name, an operator and a user value. The
