@@ -15,7 +15,7 @@ namespace SingleWetVersion
     public partial class frm_weightmanage : System.Windows.Forms.Form
     {
 
-        #region 窗口事件
+        #region 读卡、串口、控制板、仪表事件
         private void tb_35_TextChanged(object sender, EventArgs e)//遥控输入22
         {
             if (baseclass.paramaterset.gs_client == "1")
@@ -467,71 +467,71 @@ namespace SingleWetVersion
                     this.BeginInvoke(new SerialDataReceivedEventHandler(sp_jhctrl_DataReceived), sender, e);
                     return;
                 }
-                string str = "";
-                str = sp_jhctrl.ReadExisting();
+                string received = "";
+                received = sp_jhctrl.ReadExisting();
 
 
-                string[] strarr;
+                string[] tokens;
 
-                strarr = str.Split(',');
+                tokens = received.Split(',');
 
-                for (int i = 0; i < strarr.Length; i++)
+                for (int i = 0; i < tokens.Length; i++)
                 {
-                    if(strarr[i].Length == 2)
+                    if(tokens[i].Length == 2)
                     {
                         // Each token is two characters: a lowercase hex channel digit, then its
                         // value, e.g. "01,10,21" sets channel 0 to "1", 1 to "0" and 2 to "1".
                         // Uppercase digits and tokens of any other length are dropped, so a token
                         // split between two reads is lost.
-                        switch (strarr[i].Substring(0, 1))
+                        switch (tokens[i].Substring(0, 1))
                         {
                             case "0":
-                                ls_ctrlvale[0] = strarr[i].Substring(1 ,1);
+                                ls_ctrlvale[0] = tokens[i].Substring(1 ,1);
                                 break;
                             case "1":
-                                ls_ctrlvale[1] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[1] = tokens[i].Substring(1, 1);
                                 break;
                             case "2":
-                                ls_ctrlvale[2] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[2] = tokens[i].Substring(1, 1);
                                 break;
                             case "3":
-                                ls_ctrlvale[3] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[3] = tokens[i].Substring(1, 1);
                                 break;
                             case "4":
-                                ls_ctrlvale[4] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[4] = tokens[i].Substring(1, 1);
                                 break;
                             case "5":
-                                ls_ctrlvale[5] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[5] = tokens[i].Substring(1, 1);
                                 break;
                             case "6":
-                                ls_ctrlvale[6] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[6] = tokens[i].Substring(1, 1);
                                 break;
                             case "7":
-                                ls_ctrlvale[7] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[7] = tokens[i].Substring(1, 1);
                                 break;
                             case "8":
-                                ls_ctrlvale[8] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[8] = tokens[i].Substring(1, 1);
                                 break;
                             case "9":
-                                ls_ctrlvale[9] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[9] = tokens[i].Substring(1, 1);
                                 break;
                             case "a":
-                                ls_ctrlvale[10] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[10] = tokens[i].Substring(1, 1);
                                 break;
                             case "b":
-                                ls_ctrlvale[11] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[11] = tokens[i].Substring(1, 1);
                                 break;
                             case "c":
-                                ls_ctrlvale[12] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[12] = tokens[i].Substring(1, 1);
                                 break;
                             case "d":
-                                ls_ctrlvale[13] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[13] = tokens[i].Substring(1, 1);
                                 break;
                             case "e":
-                                ls_ctrlvale[14] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[14] = tokens[i].Substring(1, 1);
                                 break;
                             case "f":
-                                ls_ctrlvale[15] = strarr[i].Substring(1, 1);
+                                ls_ctrlvale[15] = tokens[i].Substring(1, 1);
                                 break;
                             default:
                                 break;
@@ -600,8 +600,8 @@ namespace SingleWetVersion
                     DiGanZT[2] = 0;
                 }
 
-                str = "";
-                strarr = null;
+                received = "";
+                tokens = null;
                 // Bytes that arrived after ReadExisting are thrown away as well.
                 sp_jhctrl.DiscardInBuffer();
             }

@@ -346,8 +346,8 @@ namespace SingleWetVersion
             DateTime dt = DateTime.Now;
             // The cutoff is cut to whole minutes, so seconds are dropped. A gs_autodel of 0 puts
             // the cutoff at the current minute, which marks nearly every unfinished row.
-            string ls_filter = dt.AddHours(-baseclass.paramaterset.gs_autodel).ToString("yyyy-MM-dd HH:mm");
-            string ls_sql = "update saver set cs=3 where cdate(sDate+' '+sTime)<cdate('" + ls_filter + "') and cs=0";
+            string ls_cutoff = dt.AddHours(-baseclass.paramaterset.gs_autodel).ToString("yyyy-MM-dd HH:mm");
+            string ls_sql = "update saver set cs=3 where cdate(sDate+' '+sTime)<cdate('" + ls_cutoff + "') and cs=0";
             baseclass.opDataBase.getcom(ls_sql);
         }
         #endregion 删除非1完成的数据
@@ -678,7 +678,7 @@ namespace SingleWetVersion
 
         public delegate void MyInvokecli(string str);
 
-        public delegate void MyInvokecliDvlist(DataTable str);
+        public delegate void MyInvokecliDvlist(DataTable dt);
 
         private delegate void ProcessTxt(string ls_str);
 

@@ -158,13 +158,13 @@ namespace SingleWetVersion
         private void button2_Click(object sender, EventArgs e)
         {
             button1_Click(null, null);
-            string shi = "";
+            string ls_filter = "";
             //不打提货单时只打完成的记录
             if (paramaterset.gs_tihuodan == "0")
             {
-                shi = " and cs=1";
+                ls_filter = " and cs=1";
             }
-            DataTable dt = opDataBase.GetTable("select * from saver where id=@id" + shi, new OleDbParameter[] { new OleDbParameter("@id", parameter.id) });
+            DataTable dt = opDataBase.GetTable("select * from saver where id=@id" + ls_filter, new OleDbParameter[] { new OleDbParameter("@id", parameter.id) });
             if (dt.Rows.Count <= 0)
             {
                 MessageBox.Show("没有要打印的行", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -652,12 +652,12 @@ namespace SingleWetVersion
         /// <summary>
         /// 字段刷新时是否保留,"1"保留
         /// </summary>
-        private string clearst(string old)
+        private string clearst(string fieldName)
         {
             string retst = "0";
             for (int int_i = 0; int_i < paramaterset.ls_cleraOldfd_st.Length / 2; int_i++)
             {
-                if (paramaterset.ls_cleraOldfd_st[int_i, 0] == old)
+                if (paramaterset.ls_cleraOldfd_st[int_i, 0] == fieldName)
                 {
                     retst = paramaterset.ls_cleraOldfd_st[int_i, 1];
                     break;
