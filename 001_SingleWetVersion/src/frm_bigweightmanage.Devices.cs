@@ -441,16 +441,16 @@ namespace SingleWetVersion
         {
             try
             {
-                byte[] b = new Byte[1];
+                byte[] sendData = new Byte[1];
 
                 // The byte packs id into the high four bits and flag into the low four. For
                 // example, SetOut1(7, 1) gives 7*16+1 = 113 = 0x71. Both values must be 0..15:
                 // SetOut1(16, 0) gives 256, Convert.ToByte throws OverflowException, the empty
                 // catch swallows it, and nothing is written.
-                int valDec = id * 16 + flag;
-                b[0] = Convert.ToByte(valDec);
+                int li_command = id * 16 + flag;
+                sendData[0] = Convert.ToByte(li_command);
 
-                sp_jhctrl.Write(b, 0, b.Length);
+                sp_jhctrl.Write(sendData, 0, sendData.Length);
             }
             catch { }
         }

@@ -211,18 +211,18 @@ namespace SingleWetVersion
             button1_Click(null, null);
                                     
             string sql_tmp = "";
-            string shi ;
+            string ls_filter ;
             // When gs_tihuodan is "0", only rows with cs=1 can be printed.
             if (paramaterset.gs_tihuodan == "0")
             {
-                 shi = " and cs=1";
+                 ls_filter = " and cs=1";
             }
             else
             {
-                shi = "";
+                ls_filter = "";
             }
 
-            sql_tmp = ("select * from saver where id='" + sql_quote(parameter.id) + "'" + shi);
+            sql_tmp = ("select * from saver where id='" + sql_quote(parameter.id) + "'" + ls_filter);
             System.Data.DataTable DT_tmp = opDataBase.GetTable(sql_tmp);
             if (DT_tmp.Rows.Count <= 0)
             {

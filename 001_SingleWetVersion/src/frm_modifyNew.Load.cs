@@ -364,8 +364,7 @@ namespace SingleWetVersion
             Int32 b = i_color & 255;
             Int32 g = i_color >> 8 & 255;
             Int32 r = i_color >> 16 & 255;
-            Color cl1 = Color.FromArgb(b, g, r);
-            return cl1;
+            return Color.FromArgb(b, g, r);
         }
 
         private Int32 cvalue(Color cl)
@@ -377,9 +376,7 @@ namespace SingleWetVersion
             Int32 g = li_argb >> 8 & 255;
             Int32 r = li_argb >> 16 & 255;
 
-            Int32 li_newvalue = b << 16 | g << 8 | r;
-
-            return li_newvalue;
+            return b << 16 | g << 8 | r;
             
 
         }

@@ -292,12 +292,12 @@ namespace SingleWetVersion
         /// array, so 42 rows give Length 84 and 42 iterations. The first match wins. A name that is
         /// not found returns "0", which means the field gets cleared.
         /// </summary>
-        private string clearst(string old)
+        private string clearst(string fieldName)
         {
             string retst = "0";
             for (int int_i = 0; int_i < baseclass.paramaterset.ls_cleraOldfd_st.Length / 2; int_i++)
             {
-                if (baseclass.paramaterset.ls_cleraOldfd_st[int_i, 0] == old)
+                if (baseclass.paramaterset.ls_cleraOldfd_st[int_i, 0] == fieldName)
                 {
                     retst = baseclass.paramaterset.ls_cleraOldfd_st[int_i, 1];
                     break;

@@ -14,9 +14,9 @@ namespace SingleWetVersion
         /// <summary>
         /// 根据原系统品种名称获得颜色值
         /// </summary>
-        /// <param name="oldfld">原系统品种名称</param>
+        /// <param name="tag">原系统品种名称</param>
         /// <returns>颜色值</returns>
-        private Color get_color(string oldfld)
+        private Color get_color(string tag)
         {
             // If no row matches, the colour stays Wheat. The first matching row wins.
             Color klr = Color.Wheat;
@@ -25,7 +25,7 @@ namespace SingleWetVersion
             // A 5×2 table gives 5 rows. Column 1 holds the name and column 0 holds a number.
             for (int inti = 0; inti < baseclass.paramaterset.ls_color_oldfield.Length / 2; inti++)
             {
-                if (oldfld == baseclass.paramaterset.ls_color_oldfield[inti, 1].ToString())
+                if (tag == baseclass.paramaterset.ls_color_oldfield[inti, 1].ToString())
                 {
                     int r; 
                     // A non-numeric value in column 0 throws here.
@@ -65,11 +65,9 @@ namespace SingleWetVersion
                     if (b1 != null)
                         b1.Dispose();
                 }
-                int rn=0;
                 // Row indexes start at 0, so the header shows index + 1. Row 0 is shown as "1".
-                rn=e.RowIndex+1;
-                String ssnn = rn.ToString();
-                e.Graphics.DrawString(ssnn, e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
+                String l_index = (e.RowIndex+1).ToString();
+                e.Graphics.DrawString(l_index, e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
             }
         }
         /// <summary>
