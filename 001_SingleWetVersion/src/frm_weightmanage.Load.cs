@@ -173,8 +173,8 @@ namespace SingleWetVersion
             catch (Exception ex)
             { 
                 baseclass.paramaterset.NoteSaver(ex.Message.ToString());
-                string s = ex.Message.ToString();
-                MessageBox.Show(s + "图标加载失败", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                string msg = ex.Message.ToString();
+                MessageBox.Show(msg + "图标加载失败", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         #endregion
