@@ -241,17 +241,11 @@ namespace SingleWetVersion
 
                 //画行号
 
-                string rowIdx = (e.RowIndex).ToString();
-
-                int ls_num = 0;
-
-                // Example: e.RowIndex 4 gives ls_num 5.
-                ls_num = Convert.ToInt32(rowIdx) + 1;
-
-                string ls_str = ls_num.ToString();
+                // Example: e.RowIndex 4 is drawn as 5.
+                string rowNumber = (e.RowIndex + 1).ToString();
 
                 // The number is drawn 15 px right and 5 px down from the row's top-left corner.
-                e.Graphics.DrawString(ls_str, this.dv_list.DefaultCellStyle.Font, b, e.RowBounds.Location.X + 15
+                e.Graphics.DrawString(rowNumber, this.dv_list.DefaultCellStyle.Font, b, e.RowBounds.Location.X + 15
 
                 , e.RowBounds.Location.Y + 5);
 

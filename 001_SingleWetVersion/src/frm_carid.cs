@@ -498,15 +498,9 @@ namespace SingleWetVersion
                     // block.
                     if (b != null) b.Dispose();
                 }
-                String str = e.RowIndex.ToString();
-
-                int i = 0;
-
                 // Row headers show 1-based numbers, so RowIndex 0 is drawn as "1".
-                i= Convert.ToInt32 (str)+1;
-
-                str = i.ToString();
-                e.Graphics.DrawString(str, this.dv_list.DefaultCellStyle.Font, br, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);//调节行头数据字体位置
+                string rowNumber = (e.RowIndex + 1).ToString();
+                e.Graphics.DrawString(rowNumber, this.dv_list.DefaultCellStyle.Font, br, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);//调节行头数据字体位置
             }
         }
 

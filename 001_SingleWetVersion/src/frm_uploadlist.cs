@@ -161,13 +161,8 @@ namespace SingleWetVersion
                     }
                 }
 
-                string strRowNumber = e.RowIndex.ToString();
-
-                int crntRowIndx = 0;
                 // RowIndex is zero-based, so the first row is numbered 1.
-                crntRowIndx = Convert.ToInt32(strRowNumber) + 1;
-
-                strRowNumber = crntRowIndx.ToString();
+                string strRowNumber = (e.RowIndex + 1).ToString();
                 e.Graphics.DrawString(strRowNumber, this.dv_list.DefaultCellStyle.Font, v_SolidBrush, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
             }
         }
@@ -191,12 +186,7 @@ namespace SingleWetVersion
                     }
                 }
 
-                string strRowNumber = e.RowIndex.ToString();
-
-                int crntRowIndx = 0;
-                crntRowIndx = Convert.ToInt32(strRowNumber) + 1;
-
-                strRowNumber = crntRowIndx.ToString();
+                string strRowNumber = (e.RowIndex + 1).ToString();
                 e.Graphics.DrawString(strRowNumber, this.dv_uplist.DefaultCellStyle.Font, v_SolidBrush, e.RowBounds.Location.X + 15, e.RowBounds.Location.Y + 5);
             }
         }

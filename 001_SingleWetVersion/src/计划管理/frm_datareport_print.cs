@@ -130,7 +130,7 @@ namespace SingleWetVersion.计划管理
             else 
             {
                   // str_query holds the whole SQL statement for every mode except 图片打印.
-                  string p_command = baseclass.parameter.str_query; ;
+                  string p_command = baseclass.parameter.str_query;
                   DataTable dt = baseclass.opDataBase.GetTable(p_command);
                   grid__.Utility.FillRecordToReport(Report, dt);
                 axGRDisplayViewer1.Report = Report;
