@@ -113,41 +113,16 @@ namespace SingleWetVersion.计划管理
                     new OleDbParameter("bz", this.tb_bz.Text.Trim()), new OleDbParameter("js", "0"), new OleDbParameter("jiesuan", "0")
                  };
                 flag = opDataBase.ExecuteSql(text, oleDbParameterArray);
-                string str2 = "添加:";
                 // Builds the audit text, e.g. "添加:计划单号:<id>,卡号:<card>,…,收货单位:<rev>,". The figure
                 // and the remark are appended below, labelled by mode.
-                string[] strArray = new string[19];
-                strArray[0] = str2;
-                strArray[1] = "计划单号:";
-                strArray[2] = this.tb_id.Text.Trim();
-                strArray[3] = ",";
-                strArray[4] = "卡号:";
-                strArray[5] = this.tb_cardid.Text.Trim();
-                strArray[6] = ",";
-                strArray[7] = "类型:";
-                strArray[8] = this.cbx_type.Text.Trim();
-                strArray[9] = ",";
-                strArray[10] = "货名:";
-                strArray[11] = this.tb_prod.Text.Trim();
-                strArray[12] = ",";
-                strArray[13] = "发货单位:";
-                strArray[14] = this.tb_send.Text.Trim();
-                strArray[15] = ",";
-                strArray[16] = "收货单位:";
-                strArray[17] = this.tb_rev.Text.Trim();
-                strArray[18] = ",";
-                text = string.Concat(strArray);
+                text = "添加:" + "计划单号:" + this.tb_id.Text.Trim() + "," + "卡号:" + this.tb_cardid.Text.Trim() + "," + "类型:" + this.cbx_type.Text.Trim() + "," + "货名:" + this.tb_prod.Text.Trim() + "," + "发货单位:" + this.tb_send.Text.Trim() + "," + "收货单位:" + this.tb_rev.Text.Trim() + ",";
                 if ((paramaterset.gs_jhtype == "0"))
                 {
-                    str2 = text;
-                    strArray = new string[] { str2, "金额:", this.tb_sl.Text.Trim(), ",", "备注:", this.tb_bz.Text.Trim() };
-                    text = string.Concat(strArray);
+                    text = text + "金额:" + this.tb_sl.Text.Trim() + "," + "备注:" + this.tb_bz.Text.Trim();
                 }
                 else
                 {
-                    str2 = text;
-                    strArray = new string[] { str2, "吨数:", this.tb_sl.Text.Trim(), ",", "备注:", this.tb_bz.Text.Trim() };
-                    text = string.Concat(strArray);
+                    text = text + "吨数:" + this.tb_sl.Text.Trim() + "," + "备注:" + this.tb_bz.Text.Trim();
                 }
                 // Each action writes one row to jhrizhi with the date, time, operator, the text
                 // built above, the local IP and a module label.
@@ -204,27 +179,14 @@ namespace SingleWetVersion.计划管理
                 // of the box instead.
                 OleDbParameter[] oleDbParameterArrayAdd = new OleDbParameter[] { new OleDbParameter("jhl", this.ldt_plan), new OleDbParameter("bz", this.tb_bz.Text.Trim()), new OleDbParameter("jhid", this.tb_id.Text.Trim()) };
                 flag = opDataBase.ExecuteSql(text, oleDbParameterArrayAdd);
-                string str2 = "追加:";
-                string[] strArray2 = new string[10];
-                strArray2[0] = str2;
-                strArray2[1] = "计划单号:";
-                strArray2[2] = this.tb_id.Text.Trim();
-                strArray2[3] = ",";
-                strArray2[4] = "收货单位:";
-                strArray2[5] = this.tb_rev.Text.Trim();
-                strArray2[6] = ",";
-                text = string.Concat(strArray2);
+                text = "追加:" + "计划单号:" + this.tb_id.Text.Trim() + "," + "收货单位:" + this.tb_rev.Text.Trim() + ",";
                 if ((paramaterset.gs_jhtype == "0"))
                 {
-                    str2 = text;
-                    strArray2 = new string[] { str2, "金额:", this.tb_sl.Text.Trim(), "," };
-                    text = string.Concat(strArray2);
+                    text = text + "金额:" + this.tb_sl.Text.Trim() + ",";
                 }
                 else
                 {
-                    str2 = text;
-                    strArray2 = new string[] { str2, "吨数:", this.tb_sl.Text.Trim(), "," };
-                    text = string.Concat(strArray2);
+                    text = text + "吨数:" + this.tb_sl.Text.Trim() + ",";
                 }
                 cmdText = "insert into jhrizhi(日期,时间,操作员,动作,IP,模块) values(@日期,@时间,@操作员,@动作,@IP,@模块)";
                 OleDbParameter[] oleDbParameterArray5 = new OleDbParameter[] { new OleDbParameter("@日期", DateTime.Now.ToString("yyyy-MM-dd")), new OleDbParameter("@时间", DateTime.Now.ToString("HH:mm:ss")), new OleDbParameter("@操作员", paramaterset.gs_operater), new OleDbParameter("@动作", text), new OleDbParameter("@IP", parameter.str_localIP), new OleDbParameter("@模块", "计划管理->追加计划") };
@@ -321,8 +283,7 @@ namespace SingleWetVersion.计划管理
         private string load_newid()
         {
             DataTable table;
-            int year = DateTime.Now.Year;
-            string str = year.ToString() + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00");
+            string str = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00");
             string commandText = "select max(计划单号) as 计划单号 from jhdan where 计划单号 like'%" + str + "%'";
             table = opDataBase.GetTable(commandText);
             if ((table.Rows.Count > 0) && (table.Rows[0][0].ToString().Length > 0))
@@ -348,46 +309,38 @@ namespace SingleWetVersion.计划管理
             string str = "";
             if ((this.ls_cardid != this.tb_cardid.Text.Trim()))
             {
-                string[] strArray = new string[] { str, "卡号由", this.ls_cardid, "修改为", this.tb_cardid.Text };
-                str = string.Concat(strArray);
+                str = str + "卡号由" + this.ls_cardid + "修改为" + this.tb_cardid.Text;
             }
             if ((this.ls_type != this.cbx_type.Text.Trim()))
             {
-                string[] strArray2 = new string[] { str, "类型由", this.ls_type, "修改为", this.cbx_type.Text };
-                str = string.Concat(strArray2);
+                str = str + "类型由" + this.ls_type + "修改为" + this.cbx_type.Text;
             }
             if ((this.ls_send != this.tb_send.Text.Trim()))
             {
-                string[] strArray3 = new string[] { str, "发货单位由", this.ls_send, "修改为", this.tb_send.Text };
-                str = string.Concat(strArray3);
+                str = str + "发货单位由" + this.ls_send + "修改为" + this.tb_send.Text;
             }
             if ((this.ls_rev != this.tb_rev.Text.Trim()))
             {
-                string[] strArray4 = new string[] { str, "收货单位由", this.ls_rev, "修改为", this.tb_rev.Text };
-                str = string.Concat(strArray4);
+                str = str + "收货单位由" + this.ls_rev + "修改为" + this.tb_rev.Text;
             }
             if ((this.ls_prod != this.tb_prod.Text.Trim()))
             {
-                string[] strArray5 = new string[] { str, "货名由", this.ls_prod, "修改为", this.tb_prod.Text };
-                str = string.Concat(strArray5);
+                str = str + "货名由" + this.ls_prod + "修改为" + this.tb_prod.Text;
             }
             if ((baseclass.paramaterset.gs_jhtype == "0"))
             {
                 if ((this.ls_sl != this.tb_sl.Text.Trim()))
                 {
-                    string[] strArray6 = new string[] { str, "金额由", this.ls_sl, "修改为", this.tb_sl.Text };
-                    str = string.Concat(strArray6);
+                    str = str + "金额由" + this.ls_sl + "修改为" + this.tb_sl.Text;
                 }
             }
             else if ((this.ls_sl != this.tb_sl.Text.Trim()))
             {
-                string[] strArray7 = new string[] { str, "吨数由", this.ls_sl, "修改为", this.tb_sl.Text };
-                str = string.Concat(strArray7);
+                str = str + "吨数由" + this.ls_sl + "修改为" + this.tb_sl.Text;
             }
             if ((this.ls_bz != this.tb_bz.Text.Trim()))
             {
-                string[] strArray8 = new string[] { str, "备注由", this.ls_bz, "修改为", this.tb_bz.Text };
-                str = string.Concat(strArray8);
+                str = str + "备注由" + this.ls_bz + "修改为" + this.tb_bz.Text;
             }
             return str;
         }
