@@ -922,121 +922,121 @@ namespace SingleWetVersion.datareport
         /// opens the vehicle picker, other codes go to frm_base as parameter.basekind, and an empty
         /// code means no picker. When no name matches, index ends at the row count.
         /// </summary>
-        private string lx_state(string str)
+        private string lx_state(string name)
         {
             int index = 0;
             for (index = 0; index < (paramaterset.ls_new_oldfield.Length / 2); index++)
             {
-                if (paramaterset.ls_new_oldfield[index, 0] == str)
+                if (paramaterset.ls_new_oldfield[index, 0] == name)
                 {
                     break;
                 }
             }
-            string str2 = "";
+            string oldField = "";
             // Only an index below 0x21 is read from the array.
             if (index < 0x21)
             {
-                str2 = paramaterset.ls_new_oldfield[index, 1];
+                oldField = paramaterset.ls_new_oldfield[index, 1];
             }
-            string str3 = "";
-            if (str2.Length > 0)
+            string kind = "";
+            if (oldField.Length > 0)
             {
-                switch (str2)
+                switch (oldField)
                 {
                     case "id":
-                        str3 = "";
+                        kind = "";
                         break;
 
                     case "Platenumber":
-                        str3 = "c";
+                        kind = "c";
                         break;
 
                     case "Cargoname":
-                        str3 = "h";
+                        kind = "h";
                         break;
 
                     case "Consignor":
-                        str3 = "f";
+                        kind = "f";
                         break;
 
                     case "Consignee":
-                        str3 = "s";
+                        kind = "s";
                         break;
 
                     case "Type":
-                        str3 = "l";
+                        kind = "l";
                         break;
 
                     case "Specification":
-                        str3 = "g";
+                        kind = "g";
                         break;
 
                     case "S1":
-                        str3 = "备用1";
+                        kind = "备用1";
                         break;
 
                     case "S2":
-                        str3 = "备用2";
+                        kind = "备用2";
                         break;
 
                     case "S3":
-                        str3 = "备用3";
+                        kind = "备用3";
                         break;
 
                     case "S4":
-                        str3 = "备用4";
+                        kind = "备用4";
                         break;
 
                     case "S5":
-                        str3 = "备用5";
+                        kind = "备用5";
                         break;
 
                     case "S6":
-                        str3 = "备用6";
+                        kind = "备用6";
                         break;
 
                     case "S7":
-                        str3 = "备用7";
+                        kind = "备用7";
                         break;
 
                     case "S8":
-                        str3 = "备用8";
+                        kind = "备用8";
                         break;
 
                     case "S9":
-                        str3 = "备用9";
+                        kind = "备用9";
                         break;
 
                     case "S10":
-                        str3 = "备用10";
+                        kind = "备用10";
                         break;
 
                     case "S11":
-                        str3 = "备用11";
+                        kind = "备用11";
                         break;
 
                     case "S12":
-                        str3 = "备用12";
+                        kind = "备用12";
                         break;
 
                     case "S13":
-                        str3 = "备用13";
+                        kind = "备用13";
                         break;
 
                     case "S14":
-                        str3 = "备用14";
+                        kind = "备用14";
                         break;
 
                     case "S15":
-                        str3 = "备用15";
+                        kind = "备用15";
                         break;
 
                     default:
-                        str3 = "";
+                        kind = "";
                         break;
                 }
             }
-            return str3;
+            return kind;
         }
 
         /// <summary>

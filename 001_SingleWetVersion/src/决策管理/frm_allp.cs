@@ -1011,122 +1011,122 @@ namespace SingleWetVersion.决策管理
         /// frm_carid. Other non-empty codes go to frm_base as basekind. An empty result, including
         /// for "id" and unknown fields, opens no picker.
         /// </summary>
-        private string lx_state(string str)
+        private string lx_state(string name)
         {
             int index = 0;
             for (index = 0; index < (paramaterset.ls_new_oldfield.Length / 2); index++)
             {
-                if (paramaterset.ls_new_oldfield[index, 0] == str)
+                if (paramaterset.ls_new_oldfield[index, 0] == name)
                 {
                     break;
                 }
             }
-            string str2 = "";
+            string oldField = "";
             // If no row matches, index ends at the row count. The lookup only reads the table when
-            // index is below 33; otherwise str2 stays empty and the result is "".
+            // index is below 33; otherwise oldField stays empty and the result is "".
             if (index < 33)
             {
-                str2 = paramaterset.ls_new_oldfield[index, 1];
+                oldField = paramaterset.ls_new_oldfield[index, 1];
             }
-            string str3 = "";
-            if (str2.Length > 0)
+            string kind = "";
+            if (oldField.Length > 0)
             {
-                switch (str2)
+                switch (oldField)
                 {
                     case "id":
-                        str3 = "";
+                        kind = "";
                         break;
 
                     case "Platenumber":
-                        str3 = "c";
+                        kind = "c";
                         break;
 
                     case "Cargoname":
-                        str3 = "h";
+                        kind = "h";
                         break;
 
                     case "Consignor":
-                        str3 = "f";
+                        kind = "f";
                         break;
 
                     case "Consignee":
-                        str3 = "s";
+                        kind = "s";
                         break;
 
                     case "Type":
-                        str3 = "l";
+                        kind = "l";
                         break;
 
                     case "Specification":
-                        str3 = "g";
+                        kind = "g";
                         break;
 
                     case "S1":
-                        str3 = "备用1";
+                        kind = "备用1";
                         break;
 
                     case "S2":
-                        str3 = "备用2";
+                        kind = "备用2";
                         break;
 
                     case "S3":
-                        str3 = "备用3";
+                        kind = "备用3";
                         break;
 
                     case "S4":
-                        str3 = "备用4";
+                        kind = "备用4";
                         break;
 
                     case "S5":
-                        str3 = "备用5";
+                        kind = "备用5";
                         break;
 
                     case "S6":
-                        str3 = "备用6";
+                        kind = "备用6";
                         break;
 
                     case "S7":
-                        str3 = "备用7";
+                        kind = "备用7";
                         break;
 
                     case "S8":
-                        str3 = "备用8";
+                        kind = "备用8";
                         break;
 
                     case "S9":
-                        str3 = "备用9";
+                        kind = "备用9";
                         break;
 
                     case "S10":
-                        str3 = "备用10";
+                        kind = "备用10";
                         break;
 
                     case "S11":
-                        str3 = "备用11";
+                        kind = "备用11";
                         break;
 
                     case "S12":
-                        str3 = "备用12";
+                        kind = "备用12";
                         break;
 
                     case "S13":
-                        str3 = "备用13";
+                        kind = "备用13";
                         break;
 
                     case "S14":
-                        str3 = "备用14";
+                        kind = "备用14";
                         break;
 
                     case "S15":
-                        str3 = "备用15";
+                        kind = "备用15";
                         break;
 
                     default:
-                        str3 = "";
+                        kind = "";
                         break;
                 }
             }
-            return str3;
+            return kind;
         }
         private void init_parameter()
         {
@@ -1315,19 +1315,18 @@ namespace SingleWetVersion.决策管理
         }
         private void btn_find_Click(object sender, EventArgs e)
         {
-            string str = "";
-            string str2 = "";
-            string str3 = "";
+            string dateRange = "";
+            string sql = "";
+            string condition = "";
             DateTime time = Convert.ToDateTime(this.dtp_ks.Text);
             string startTime = time.ToString("yyyy-MM-dd") + " " + this.dtp_timestart.Text.ToString();
             DateTime time2 = Convert.ToDateTime(this.dtp_zz.Text);
             string endTime = time2.ToString("yyyy-MM-dd") + " " + this.dtp_timeend.Text.ToString();
             time = Convert.ToDateTime(this.dtp_ks.Text);
-            string str7 = time.ToString("yyyy-MM-dd");
-            string str8 = " 至 ";
+            string startDate = time.ToString("yyyy-MM-dd");
             time = Convert.ToDateTime(this.dtp_zz.Text);
             // Text for the chart caption, in the form "yyyy-MM-dd 至 yyyy-MM-dd".
-            this.ls_rq = str7 + str8 + time.ToString("yyyy-MM-dd");
+            this.ls_rq = startDate + " 至 " + time.ToString("yyyy-MM-dd");
 
             // The start must be strictly earlier than the end. An equal start and end is rejected
             // too.
@@ -1337,23 +1336,23 @@ namespace SingleWetVersion.决策管理
             }
             else
             {
-                str = " cdate(sDate+' '+sTime)>=#" + startTime + "# and cdate(sDate+' '+sTime)<=#" + endTime + "#";
+                dateRange = " cdate(sDate+' '+sTime)>=#" + startTime + "# and cdate(sDate+' '+sTime)<=#" + endTime + "#";
                 if (this.lb_t.Items.Count == 0)
                 {
                     MessageBox.Show("请选择汇总项目!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 else
                 {
-                    // load_where already includes the date range, so its result replaces str
+                    // load_where already includes the date range, so its result replaces dateRange
                     // rather than being added to it.
-                    str2 = this.load_where();
-                    if (str2.Length > 0)
+                    sql = this.load_where();
+                    if (sql.Length > 0)
                     {
-                        str3 = str2;
+                        condition = sql;
                     }
                     else
                     {
-                        str3 = str;
+                        condition = dateRange;
                     }
                     this.ls_fs = new string[this.lb_t.Items.Count];
                     parameter.ls_title = new string[this.lb_t.Items.Count];
@@ -1362,15 +1361,15 @@ namespace SingleWetVersion.决策管理
                     {
                         // An unmapped display name comes back as ":" and becomes "" here, which
                         // sends it to the error branch below.
-                        string str5 = this.ls_dbfield(this.lb_t.Items[i].ToString());
-                        str5 = str5.Substring(0, str5.Length - 1);
-                        if (str5.Length > 0)
+                        string column = this.ls_dbfield(this.lb_t.Items[i].ToString());
+                        column = column.Substring(0, column.Length - 1);
+                        if (column.Length > 0)
                         {
                             // Adds an alias only when the column and display names differ, so grid
                             // headers show the display name.
-                            if (str5 != this.lb_t.Items[i].ToString())
+                            if (column != this.lb_t.Items[i].ToString())
                             {
-                                this.ls_item = this.ls_item + str5 + " as " + this.lb_t.Items[i].ToString() + ",";
+                                this.ls_item = this.ls_item + column + " as " + this.lb_t.Items[i].ToString() + ",";
                             }
                             else
                             {
@@ -1378,11 +1377,11 @@ namespace SingleWetVersion.决策管理
                             }
                             // These hzN aliases are collected here but are not used in the query
                             // built below.
-                            this.ls_hzprintsql = this.ls_hzprintsql + str5 + " as hz" + ((i + 1)).ToString() + ",";
+                            this.ls_hzprintsql = this.ls_hzprintsql + column + " as hz" + ((i + 1)).ToString() + ",";
                             ls_hzfields = ls_hzfields + "hz" + ((i + 1)).ToString() + ",";
                             this.ls_fs[i] = this.lb_t.Items[i].ToString();
                             parameter.ls_title[i] = this.lb_t.Items[i].ToString();
-                            this.ls_group = this.ls_group + str5 + ",";
+                            this.ls_group = this.ls_group + column + ",";
                         }
                         else
                         {
@@ -1393,16 +1392,16 @@ namespace SingleWetVersion.决策管理
                     // Drops the trailing comma. ls_item keeps its own trailing comma because the
                     // sum list follows it directly.
                     this.ls_group = this.ls_group.Substring(0, this.ls_group.Length - 1);
-                    if (str3.Length > 0)
+                    if (condition.Length > 0)
                     {
                         // Only records with cs=1 are totalled. 净重, 金额 and 车数 are the column names
                         // that the grid and frm_allpbar receive.
-                        str2 = "select " + this.ls_item + " sum(Net) as 净重,sum(Amount) as 金额,sum(cs) as 车数 from saver where  " + str3 + " and cs=1    group by " + this.ls_group;
+                        sql = "select " + this.ls_item + " sum(Net) as 净重,sum(Amount) as 金额,sum(cs) as 车数 from saver where  " + condition + " and cs=1    group by " + this.ls_group;
                         dv_list.DataSource = null;
                         // The exact query text is kept in str_draw, and the result table in
                         // ldt_data, for outside use.
-                        this.str_draw = str2;
-                        DataTable retdt = opDataBase.GetTable(str2);
+                        this.str_draw = sql;
+                        DataTable retdt = opDataBase.GetTable(sql);
                         this.dv_list.DataSource = retdt;
                         this.ldt_data = retdt;
                         this.ls_prnfield = this.ls_item;
