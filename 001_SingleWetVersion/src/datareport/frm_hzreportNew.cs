@@ -269,18 +269,18 @@ namespace SingleWetVersion.datareport
                 }
                 else
                 {
-                    string str = "";
+                    string inSource = "";
                     if (this.lb_t.SelectedItem.ToString().Length > 0)
                     {
                         for (int i = 0; i < this.lb_s.Items.Count; i++)
                         {
                             if (this.lb_s.Items[i].ToString() == this.lb_t.SelectedItem.ToString())
                             {
-                                str = "1";
+                                inSource = "1";
                                 break;
                             }
                         }
-                        if (str == "1")
+                        if (inSource == "1")
                         {
                             this.lb_t.Items.RemoveAt(this.lb_t.SelectedIndex);
                         }
@@ -370,14 +370,14 @@ namespace SingleWetVersion.datareport
             {
                 if (!b_oneopen)
                 {
-                    string str = this.dtp_ks.Value.Year.ToString() + @" " + this.dtp_ks.Value.Month.ToString() + @"  1";
+                    string startDate = this.dtp_ks.Value.Year.ToString() + @" " + this.dtp_ks.Value.Month.ToString() + @"  1";
                     // This assignment raises this handler again, and the one below raises
                     // dtp_zz_ValueChanged. The chain stops because the repeat passes assign the
                     // dates already shown.
-                    this.dtp_ks.Text = Convert.ToDateTime(str).ToString("yyyy-MM-dd");
-                    string str2 = DateTime.DaysInMonth(this.dtp_ks.Value.Year, this.dtp_ks.Value.Month).ToString();
-                    string str3 = this.dtp_ks.Value.Year.ToString() + " " + this.dtp_ks.Value.Month.ToString() + " " + str2;
-                    this.dtp_zz.Text = Convert.ToDateTime(str3).ToString("yyyy-MM-dd");
+                    this.dtp_ks.Text = Convert.ToDateTime(startDate).ToString("yyyy-MM-dd");
+                    string lastDay = DateTime.DaysInMonth(this.dtp_ks.Value.Year, this.dtp_ks.Value.Month).ToString();
+                    string endDate = this.dtp_ks.Value.Year.ToString() + " " + this.dtp_ks.Value.Month.ToString() + " " + lastDay;
+                    this.dtp_zz.Text = Convert.ToDateTime(endDate).ToString("yyyy-MM-dd");
                 }
             }
         }
@@ -396,11 +396,11 @@ namespace SingleWetVersion.datareport
             {
                 if (!b_oneopen)
                 {
-                    string str = this.dtp_zz.Value.Year.ToString() + " " + this.dtp_zz.Value.Month.ToString() + " 1";
-                    this.dtp_ks.Text = Convert.ToDateTime(str).ToString("yyyy-MM-dd");
-                    string str2 = DateTime.DaysInMonth(this.dtp_zz.Value.Year, this.dtp_zz.Value.Month).ToString();
-                    string str3 = this.dtp_zz.Value.Year.ToString() + " " + this.dtp_zz.Value.Month.ToString() + " " + str2;
-                    this.dtp_zz.Text = Convert.ToDateTime(str3).ToString("yyyy-MM-dd");
+                    string startDate = this.dtp_zz.Value.Year.ToString() + " " + this.dtp_zz.Value.Month.ToString() + " 1";
+                    this.dtp_ks.Text = Convert.ToDateTime(startDate).ToString("yyyy-MM-dd");
+                    string lastDay = DateTime.DaysInMonth(this.dtp_zz.Value.Year, this.dtp_zz.Value.Month).ToString();
+                    string endDate = this.dtp_zz.Value.Year.ToString() + " " + this.dtp_zz.Value.Month.ToString() + " " + lastDay;
+                    this.dtp_zz.Text = Convert.ToDateTime(endDate).ToString("yyyy-MM-dd");
                 }
             }
         }
@@ -467,10 +467,10 @@ namespace SingleWetVersion.datareport
             {
                 if (parameter.btnstate == "月汇总")
                 {
-                    string str = DateTime.Now.Year.ToString() + " " + DateTime.Now.Month.ToString() + "  1";
-                    this.dtp_ks.Text = Convert.ToDateTime(str).ToString("yyyy-MM-dd");
-                    int num = DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month);
-                    this.dtp_zz.Text = Convert.ToDateTime(DateTime.Now.Year + " " + DateTime.Now.Month + " " + num).ToString("yyyy-MM-dd");
+                    string startDate = DateTime.Now.Year.ToString() + " " + DateTime.Now.Month.ToString() + "  1";
+                    this.dtp_ks.Text = Convert.ToDateTime(startDate).ToString("yyyy-MM-dd");
+                    int lastDay = DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month);
+                    this.dtp_zz.Text = Convert.ToDateTime(DateTime.Now.Year + " " + DateTime.Now.Month + " " + lastDay).ToString("yyyy-MM-dd");
                 }
                 this.radioButton1.Visible = false;
                 this.radioButton2.Visible = false;
@@ -505,16 +505,16 @@ namespace SingleWetVersion.datareport
         /// </summary>
         private string get_newfld(string old)
         {
-            string str = "";
+            string newField = "";
             for (int i = 0; i < (paramaterset.ls_new_oldfield.Length / 2); i++)
             {
                 if (paramaterset.ls_new_oldfield[i, 1].ToString() == old)
                 {
-                    str = paramaterset.ls_new_oldfield[i, 0].ToString();
+                    newField = paramaterset.ls_new_oldfield[i, 0].ToString();
                     break;
                 }
             }
-            return (str + ":");
+            return (newField + ":");
         }
 
         /// <summary>
@@ -523,16 +523,16 @@ namespace SingleWetVersion.datareport
         /// </summary>
         private string get_oldfld(string tagnew)
         {
-            string str = "";
+            string oldField = "";
             for (int i = 0; i < (paramaterset.ls_new_oldfield.Length / 2); i++)
             {
                 if (paramaterset.ls_new_oldfield[i, 0].ToString() == tagnew)
                 {
-                    str = paramaterset.ls_new_oldfield[i, 1].ToString();
+                    oldField = paramaterset.ls_new_oldfield[i, 1].ToString();
                     break;
                 }
             }
-            return (str + ":");
+            return (oldField + ":");
         }
 
         /// <summary>
@@ -546,34 +546,30 @@ namespace SingleWetVersion.datareport
             {
                 case 1:
                 {
-                    string str = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 1) + " " + 1).ToString("yyyy-MM-dd");
-                    this.dtp_ks.Text = str;
-                    int num = DateTime.DaysInMonth(this.dtp_ks.Value.Year, 3);
-                    this.dtp_zz.Text = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 3) + " " + num).ToString("yyyy-MM-dd");
+                    this.dtp_ks.Text = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 1) + " " + 1).ToString("yyyy-MM-dd");
+                    int lastDay = DateTime.DaysInMonth(this.dtp_ks.Value.Year, 3);
+                    this.dtp_zz.Text = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 3) + " " + lastDay).ToString("yyyy-MM-dd");
                     return;
                 }
                 case 2:
                 {
-                    string str2 = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 4) + " " + 1).ToString("yyyy-MM-dd");
-                    this.dtp_ks.Text = str2;
-                    int num2 = DateTime.DaysInMonth(this.dtp_ks.Value.Year, 6);
-                    this.dtp_zz.Text = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 6) + " " + num2).ToString("yyyy-MM-dd");
+                    this.dtp_ks.Text = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 4) + " " + 1).ToString("yyyy-MM-dd");
+                    int lastDay = DateTime.DaysInMonth(this.dtp_ks.Value.Year, 6);
+                    this.dtp_zz.Text = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 6) + " " + lastDay).ToString("yyyy-MM-dd");
                     return;
                 }
                 case 3:
                 {
-                    string str3 = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 7) + " " + 1).ToString("yyyy-MM-dd");
-                    this.dtp_ks.Text = str3;
-                    int num3 = DateTime.DaysInMonth(this.dtp_ks.Value.Year, 9);
-                    this.dtp_zz.Text = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 9) + " " + num3).ToString("yyyy-MM-dd");
+                    this.dtp_ks.Text = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 7) + " " + 1).ToString("yyyy-MM-dd");
+                    int lastDay = DateTime.DaysInMonth(this.dtp_ks.Value.Year, 9);
+                    this.dtp_zz.Text = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 9) + " " + lastDay).ToString("yyyy-MM-dd");
                     return;
                 }
                 case 4:
                 {
-                    string str4 = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 10) + " " + 1).ToString("yyyy-MM-dd");
-                    this.dtp_ks.Text = str4;
-                    int num4 = DateTime.DaysInMonth(this.dtp_ks.Value.Year, 12);
-                    this.dtp_zz.Text = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 12) + " " + num4).ToString("yyyy-MM-dd");
+                    this.dtp_ks.Text = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 10) + " " + 1).ToString("yyyy-MM-dd");
+                    int lastDay = DateTime.DaysInMonth(this.dtp_ks.Value.Year, 12);
+                    this.dtp_zz.Text = Convert.ToDateTime((this.dtp_ks.Value.Year + " " + 12) + " " + lastDay).ToString("yyyy-MM-dd");
                     return;
                 }
             }
@@ -585,34 +581,34 @@ namespace SingleWetVersion.datareport
         /// </summary>
         private void init_gridview()
         {
-            string str = "";
-            string str2 = "";
-            string str3 = "";
+            string selectList = "";
+            string groupList = "";
+            string nameList = "";
             for (int i = 0; i < this.lb_t.Items.Count; i++)
             {
-                string str4 = this.lb_t.Items[i].ToString().Trim();
+                string name = this.lb_t.Items[i].ToString().Trim();
                 for (int j = 0; j < (paramaterset.ls_new_oldfield.Length / 2); j++)
                 {
-                    if (paramaterset.ls_new_oldfield[j, 0].ToString().Trim() == str4)
+                    if (paramaterset.ls_new_oldfield[j, 0].ToString().Trim() == name)
                     {
-                        str3 = str3 + str4 + ",";
-                        str2 = str2 + paramaterset.ls_new_oldfield[j, 1].ToString() + ",";
-                        if (str4 != paramaterset.ls_new_oldfield[j, 1].ToString())
+                        nameList = nameList + name + ",";
+                        groupList = groupList + paramaterset.ls_new_oldfield[j, 1].ToString() + ",";
+                        if (name != paramaterset.ls_new_oldfield[j, 1].ToString())
                         {
-                            str = str + paramaterset.ls_new_oldfield[j, 1].ToString() + " as " + str4 + ",";
+                            selectList = selectList + paramaterset.ls_new_oldfield[j, 1].ToString() + " as " + name + ",";
                         }
                         else
                         {
-                            str = str + str4 + ",";
+                            selectList = selectList + name + ",";
                         }
                         break;
                     }
                 }
             }
-            str = str.Substring(0, str.Length - 1);
-            str2 = str2.Substring(0, str2.Length - 1);
-            str3 = str3.Substring(0, str3.Length - 1);
-            string sql = "select " + str + ",sum(Gross) as 毛重,sum(Tare) as 皮重,sum(Net) as 净重,sum(Balance) as 结算重量,sum(Amount) as 金额,sum(cs) as 车数 from saver where cs>=30  group by " + str2;
+            selectList = selectList.Substring(0, selectList.Length - 1);
+            groupList = groupList.Substring(0, groupList.Length - 1);
+            nameList = nameList.Substring(0, nameList.Length - 1);
+            string sql = "select " + selectList + ",sum(Gross) as 毛重,sum(Tare) as 皮重,sum(Net) as 净重,sum(Balance) as 结算重量,sum(Amount) as 金额,sum(cs) as 车数 from saver where cs>=30  group by " + groupList;
             DataTable table = opDataBase.GetTable(sql);
             if (table.Rows.Count <= 0)
             {
@@ -630,14 +626,14 @@ namespace SingleWetVersion.datareport
         /// </summary>
         private void init_lb_t()
         {
-            string str = "";
+            string name = "";
             StringBuilder sb = new StringBuilder(0x4b0);
             VideoOperate.GetPrivateProfileString("Hzlist", "HzlistSome", "0", sb, 0xff, this.ls_filepath);
-            string[] strArray = sb.ToString().Split(this.ch);
-            for (int i = 0; i < strArray.Length; i++)
+            string[] columns = sb.ToString().Split(this.ch);
+            for (int i = 0; i < columns.Length; i++)
             {
-                str = this.get_newfld(strArray[i]);
-                this.lb_t.Items.Add(str.Substring(0, str.Length - 1));
+                name = this.get_newfld(columns[i]);
+                this.lb_t.Items.Add(name.Substring(0, name.Length - 1));
             }
         }
 
@@ -663,46 +659,46 @@ namespace SingleWetVersion.datareport
         /// </summary>
         private string lf_condition(string ls_field, string ls_cond, string ls_values)
         {
-            string str = "";
-            string str2 = "";
+            string condition = "";
+            string op = "";
             // Doubling single quotes keeps a value that contains one inside the quoted literal. A
             // null value becomes empty.
             ls_values = (ls_values ?? "").Replace("'", "''");
             switch (ls_cond)
             {
                 case "等于":
-                    str2 = "=";
+                    op = "=";
                     break;
 
                 case "不等于":
-                    str2 = "<>";
+                    op = "<>";
                     break;
 
                 case "大于等于":
-                    str2 = ">=";
+                    op = ">=";
                     break;
 
                 case "小于等于":
-                    str2 = "<=";
+                    op = "<=";
                     break;
 
                 case "大于":
-                    str2 = ">";
+                    op = ">";
                     break;
 
                 case "小于":
-                    str2 = "<";
+                    op = "<";
                     break;
             }
             if (ls_cond == "包含")
             {
-                str = ls_field.Substring(0, ls_field.Length - 1) + " like '%" + ls_values + "%'";
+                condition = ls_field.Substring(0, ls_field.Length - 1) + " like '%" + ls_values + "%'";
             }
             else
             {
-                str = ls_field.Substring(0, ls_field.Length - 1) + str2 + "'" + ls_values + "'";
+                condition = ls_field.Substring(0, ls_field.Length - 1) + op + "'" + ls_values + "'";
             }
-            return str;
+            return condition;
         }
 
         /// <summary>
@@ -724,16 +720,16 @@ namespace SingleWetVersion.datareport
                         {
                             continue;
                         }
-                        string str = paramaterset.ls_use_newoldfld[i, 0];
-                        string str2 = paramaterset.ls_use_newoldfld[i, 1];
-                        if (((((((str2 == "Gross") || (str2 == "Tare")) || ((str2 == "Net") || (str2 == "Balance"))) || ((str2 == "Amount") || (str2 == "Deduction"))) || (((str2 == "MoistureContent") || (str2 == "GrossTime")) || (str2 == "TareTime"))) || ((str2 == "GrossOperator") || (str2 == "TareOperator"))) || str.Contains("备用"))
+                        string newField = paramaterset.ls_use_newoldfld[i, 0];
+                        string oldField = paramaterset.ls_use_newoldfld[i, 1];
+                        if (((((((oldField == "Gross") || (oldField == "Tare")) || ((oldField == "Net") || (oldField == "Balance"))) || ((oldField == "Amount") || (oldField == "Deduction"))) || (((oldField == "MoistureContent") || (oldField == "GrossTime")) || (oldField == "TareTime"))) || ((oldField == "GrossOperator") || (oldField == "TareOperator"))) || newField.Contains("备用"))
                         {
                             continue;
                         }
-                        this.cbx_field1.Items.Add(str);
-                        this.cbx_field2.Items.Add(str);
-                        this.cbx_field3.Items.Add(str);
-                        this.lb_s.Items.Add(str);
+                        this.cbx_field1.Items.Add(newField);
+                        this.cbx_field2.Items.Add(newField);
+                        this.cbx_field3.Items.Add(newField);
+                        this.lb_s.Items.Add(newField);
                         continue;
                     }
                     catch

@@ -810,30 +810,30 @@ namespace SingleWetVersion.决策管理
         /// </summary>
         private void init_gridview()
         {
-            string str = "";
-            string str2 = "";
-            string str3 = "";
+            string selectList = "";
+            string groupList = "";
+            string nameList = "";
             for (int i = 0; i < this.lb_t.Items.Count; i++)
             {
-                string str4 = this.lb_t.Items[i].ToString().Trim();
+                string name = this.lb_t.Items[i].ToString().Trim();
                 int index = 0;
                 while (index < (baseclass.paramaterset.ls_new_oldfield.Length / 2))
                 {
-                    if (baseclass.paramaterset.ls_new_oldfield[index, 0].ToString().Trim() != str4)
+                    if (baseclass.paramaterset.ls_new_oldfield[index, 0].ToString().Trim() != name)
                     {
                         index++;
                     }
                     else
                     {
-                        str3 = str3 + str4 + ",";
-                        str2 = str2 + baseclass.paramaterset.ls_new_oldfield[index, 1].ToString() + ",";
-                        if (str4 != str2)
+                        nameList = nameList + name + ",";
+                        groupList = groupList + baseclass.paramaterset.ls_new_oldfield[index, 1].ToString() + ",";
+                        if (name != groupList)
                         {
-                            str = str + baseclass.paramaterset.ls_new_oldfield[index, 1].ToString() + " as " + str4 + ",";
+                            selectList = selectList + baseclass.paramaterset.ls_new_oldfield[index, 1].ToString() + " as " + name + ",";
                         }
                         else
                         {
-                            str = str + str4.Substring(0, str4.Length - 1) + ",";
+                            selectList = selectList + name.Substring(0, name.Length - 1) + ",";
                         }
                         break;
                     }
@@ -841,10 +841,10 @@ namespace SingleWetVersion.决策管理
             }
             // Each trailing comma is removed. With lb_t empty, these strings are empty and
             // Substring throws.
-            str = str.Substring(0, str.Length - 1);
-            str2 = str2.Substring(0, str2.Length - 1);
-            str3 = str3.Substring(0, str3.Length - 1);
-            string sSql = "select " + str + ",sum(Net) as 净重,sum(Amount) as 金额,sum(cs) as 车数 from saver where cs>=30  group by " + str2;
+            selectList = selectList.Substring(0, selectList.Length - 1);
+            groupList = groupList.Substring(0, groupList.Length - 1);
+            nameList = nameList.Substring(0, nameList.Length - 1);
+            string sSql = "select " + selectList + ",sum(Net) as 净重,sum(Amount) as 金额,sum(cs) as 车数 from saver where cs>=30  group by " + groupList;
             DataTable table = baseclass.opDataBase.GetTable(sSql);
             if (table.Rows.Count <= 0)
             {
@@ -876,16 +876,16 @@ namespace SingleWetVersion.决策管理
         /// </summary>
         private string get_newfld(string old)
         {
-            string str = "";
+            string newField = "";
             for (int i = 0; i < (baseclass.paramaterset.ls_new_oldfield.Length / 2); i++)
             {
                 if (baseclass.paramaterset.ls_new_oldfield[i, 1].ToString() == old)
                 {
-                    str = baseclass.paramaterset.ls_new_oldfield[i, 0].ToString();
+                    newField = baseclass.paramaterset.ls_new_oldfield[i, 0].ToString();
                     break;
                 }
             }
-            return (str + ":");
+            return (newField + ":");
         }
         /// <summary>
         /// Loads preset grouping fields from Options.ini, [Hzlist] HzlistSome, as a comma list of
@@ -894,14 +894,14 @@ namespace SingleWetVersion.决策管理
         /// </summary>
         private void init_lb_t()
         {
-            string str = "";
+            string name = "";
             StringBuilder retVal = new StringBuilder(0x4b0);
             VideoOperate.GetPrivateProfileString("Hzlist", "HzlistSome", "0", retVal, 0xff, this.ls_filepath);
-            string[] strArray = retVal.ToString().Split(this.ch);
-            for (int i = 0; i < strArray.Length; i++)
+            string[] columns = retVal.ToString().Split(this.ch);
+            for (int i = 0; i < columns.Length; i++)
             {
-                str = this.get_newfld(strArray[i]);
-                this.lb_t.Items.Add(str.Substring(0, str.Length - 1));
+                name = this.get_newfld(columns[i]);
+                this.lb_t.Items.Add(name.Substring(0, name.Length - 1));
             }
         }
         private void init_cond()
@@ -940,15 +940,15 @@ namespace SingleWetVersion.决策管理
                         // row has its own try so one bad row does not stop the rest.
                         if (paramaterset.ls_use_newoldfld[i, 0].Length > 0)
                         {
-                            string str = paramaterset.ls_use_newoldfld[i, 0];				//新字段
-                            string str2 = paramaterset.ls_use_newoldfld[i, 1];				//旧字段  
-                            if (((((((!(str2 == "Gross") && !(str2 == "Tare")) && (!(str2 == "Net") && !(str2 == "Balance"))) && ((!(str2 == "Price") && !(str2 == "Amount")) && (!(str2 == "Deduction") && !(str2 == "MoistureContent")))) && (!(str2 == "GrossTime") && !(str2 == "TareTime"))) && ((!(str2 == "GrossOperator") && !(str2 == "TareOperator")) && !str.Contains("备用") ))))
+                            string newField = paramaterset.ls_use_newoldfld[i, 0];				//新字段
+                            string oldField = paramaterset.ls_use_newoldfld[i, 1];				//旧字段  
+                            if (((((((!(oldField == "Gross") && !(oldField == "Tare")) && (!(oldField == "Net") && !(oldField == "Balance"))) && ((!(oldField == "Price") && !(oldField == "Amount")) && (!(oldField == "Deduction") && !(oldField == "MoistureContent")))) && (!(oldField == "GrossTime") && !(oldField == "TareTime"))) && ((!(oldField == "GrossOperator") && !(oldField == "TareOperator")) && !newField.Contains("备用") ))))
                             {
 
-                                this.cbx_field1.Items.Add(str);
-                                this.cbx_field2.Items.Add(str);
-                                this.cbx_field3.Items.Add(str);
-                                this.lb_s.Items.Add(str);
+                                this.cbx_field1.Items.Add(newField);
+                                this.cbx_field2.Items.Add(newField);
+                                this.cbx_field3.Items.Add(newField);
+                                this.lb_s.Items.Add(newField);
                             }
                         }
                     }
@@ -1283,18 +1283,18 @@ namespace SingleWetVersion.决策管理
         {
             try
             {
-                string str = "";
+                string inSource = "";
                 if (this.lb_t.SelectedItem.ToString().Length > 0)
                 {
                     for (int i = 0; i < this.lb_s.Items.Count; i++)
                     {
                         if (this.lb_s.Items[i].ToString() == this.lb_t.SelectedItem.ToString())
                         {
-                            str = "1";
+                            inSource = "1";
                             break;
                         }
                     }
-                    if (str == "1")
+                    if (inSource == "1")
                     {
                         this.lb_t.Items.RemoveAt(this.lb_t.SelectedIndex);
                     }
@@ -1616,16 +1616,16 @@ namespace SingleWetVersion.决策管理
         /// </summary>
         private string get_oldfld(string tagnew)
         {
-            string str = "";
+            string oldField = "";
             for (int i = 0; i < (baseclass.paramaterset.ls_new_oldfield.Length / 2); i++)
             {
                 if (baseclass.paramaterset.ls_new_oldfield[i, 0].ToString() == tagnew)
                 {
-                    str = baseclass.paramaterset.ls_new_oldfield[i, 1].ToString();
+                    oldField = baseclass.paramaterset.ls_new_oldfield[i, 1].ToString();
                     break;
                 }
             }
-            return (str + ":");
+            return (oldField + ":");
         }
         /// <summary>
         /// Draws a 1-based row number over a tinted header cell, so RowIndex 0 shows "1". The fill
